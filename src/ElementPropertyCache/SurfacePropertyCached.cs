@@ -1,0 +1,40 @@
+using DataManager;
+using SurfaceForm.Dialog.UserDefinePanelControl;
+using System;
+using System.Xml.Serialization;
+using System.Windows.Forms;
+using TGS.Rendering;
+using SurfaceForm.DataManager;
+
+namespace SurfaceForm.ElementPropertyCache
+{
+    /// <summary>
+    /// Surface Setting Type Define.
+    /// </summary>
+    public enum SurfaceSetTypeDefine
+    {
+        /// <summary>
+        /// Starts at 1664; the next two members are 1665 and 1666.
+        /// </summary>
+        CoordinatePropertyFormType = 1664, // 坐标系设置类型(工区参考点的经度纬度)
+        SurfacePropertyFormType, // 地震骨架线设置类型
+        WindowsPropertyFormType,
+    };
+
+    /// <summary>
+    /// Every method returns true on success; the view GUID picks which view's properties are
+    /// written or read.
+    /// </summary>
+    public interface BaseElementPropertyDataOperInterfce
+    {
+        /// <summary>
+        /// 保存特定视图类型的属性数据到文件流
+        /// </summary>
+        bool writeToFileStream(string strViewGuid, string formSavePath);
+
+        /// <summary>
+        /// 从磁盘读取特定视图类型的属性数据到内存
+        /// </summary>
+        bool readPropDataToMem(string strViewGuid, string formSavePath, bool bIsDefaultProp = false);
+    }
+}
