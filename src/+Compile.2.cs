@@ -1,10 +1,6 @@
-using TGS.BaseData;
 using System.Windows.Forms;
 using SurfaceForm.Dialog;
-using DataManager;
 using TGS.Controls.Tree.NodeTag;
-using TGS.DataInterface.DataModel;
-using DevExpress.XtraTreeList.Nodes;
 
 namespace SurfaceForm
 {

@@ -55,17 +55,16 @@ namespace SurfaceForm.DataManager
             wellData.Sort(KPoint_Compare.CompareKPoint);
             //去重
             wellData = wellData.Distinct(new KPoint_Compare()).ToList();
-            // The enum names and the classes built here do not line up one to one; the mapping is
-            // kept as written. A type outside these three leaves kriging null.
+            // A type outside these three leaves kriging null.
             switch (isoLinePara.m_krigingType)
             {
-                case KrigingType.Simple:
+                case KrigingType.Kriging:
                     kriging = new Kriging(wellData);
                     break;
-                case KrigingType.Ordinary:
+                case KrigingType.SimpleKriging:
                     kriging = new SimpleKriging(wellData);
                     break;
-                case KrigingType.Universal:
+                case KrigingType.UniversalKriging:
                     kriging = new UniversalKriging(wellData);
                     break;
             }
@@ -75,13 +74,13 @@ namespace SurfaceForm.DataManager
             // A model type outside these three leaves model null and the next line throws.
             switch (isoLinePara.m_krigingModelType)
             {
-                case KrigingModelType.Gaussian:
+                case KrigingModelType.ModelGaussian:
                     model = new ModelGaussian();
                     break;
-                case KrigingModelType.Exponential:
+                case KrigingModelType.ModelExponential:
                     model = new ModelExponential();
                     break;
-                case KrigingModelType.Spherical:
+                case KrigingModelType.ModelSpherical:
                     model = new ModelSpherical();
                     break;
             }

@@ -1,10 +1,8 @@
-using DataManager;
 using SurfaceForm.Dialog.UserDefinePanelControl;
 using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using TGS.Rendering;
-using SurfaceForm.DataManager;
 
 namespace SurfaceForm.ElementPropertyCache
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BELNEZA.Utility.ObjectSerialize;
+using TGS.Utility.ObjectSerialize;
 
 namespace SurfaceForm.ElementPropertyCache
 {
@@ -134,7 +134,7 @@ namespace SurfaceForm.ElementPropertyCache
         /// Always returns true; the caller's prop must not be null, because the fields are set
         /// without a check.
         /// </summary>
-        public bool ConvertToWellMarkItemProp(ref BELNEZA.Surface.WellMarkItemProp prop)
+        public bool ConvertToWellMarkItemProp(ref TGS.Surface.WellMarkItemProp prop)
         {
             prop.StrGuid = strGuid;
             // The stored size is ten times the render size: the default 5.0 becomes 0.5.
@@ -144,7 +144,7 @@ namespace SurfaceForm.ElementPropertyCache
             {
                 // Creates a font only when missing, so an existing font keeps its other settings
                 // and only the height is replaced.
-                prop.LabelFont = new BELNEZA.Rendering.FontInfo();
+                prop.LabelFont = new TGS.Rendering.FontInfo();
             }
             prop.LabelFont.FtHeight = fLabelFtSz;
             prop.UlShowNum = uShowLabelNum;
@@ -219,7 +219,7 @@ namespace SurfaceForm.ElementPropertyCache
         /// Only guid, symbol type, colour and size are copied; the colour template and Z range are
         /// not applied to prop.
         /// </summary>
-        public bool ConvertToPointCloudProp(ref BELNEZA.Surface.PointCloudProp prop,uint uNodeColor)
+        public bool ConvertToPointCloudProp(ref TGS.Surface.PointCloudProp prop,uint uNodeColor)
         {
             if (null == prop)
                 return false;
@@ -297,7 +297,7 @@ namespace SurfaceForm.ElementPropertyCache
 
         public List<BaseElementProperty> elementPropList { get; set; }
 
-        protected BELNEZA.Utility.ObjectSerialize.SerializeHelper _serializeHelper;
+        protected TGS.Utility.ObjectSerialize.SerializeHelper _serializeHelper;
 
         public SurfaceElementSetStyle()
         {
@@ -325,7 +325,7 @@ namespace SurfaceForm.ElementPropertyCache
             ConvertToElementSetPropertys(strViewGuid);
             // Writes only what ConvertToElementSetPropertys just queued; if the view has no cache
             // entry nothing is queued, yet the file is still written and true is returned.
-            BELNEZA.Utility.ObjectSerialize.SerializeHelper.SaveConfigFile(elementStyle, formSavePath);
+            TGS.Utility.ObjectSerialize.SerializeHelper.SaveConfigFile(elementStyle, formSavePath);
             //clear mem to save not default property
             elementStyle.clearMem();
             return true;
@@ -339,7 +339,7 @@ namespace SurfaceForm.ElementPropertyCache
             // Loads into the shared elementStyle, so its list must be empty here;
             // writeToFileStream and ConvertToElemntCache both clear it after use to keep that
             // true.
-            BELNEZA.Utility.ObjectSerialize.SerializeHelper.LoadConfigFile<SurfaceElementSetStyle>(formSavePath, elementStyle);
+            TGS.Utility.ObjectSerialize.SerializeHelper.LoadConfigFile<SurfaceElementSetStyle>(formSavePath, elementStyle);
 
             //resolve the file and set the element property cache
             return ConvertToElemntCache(strViewGuid,bIsDefaultProp);

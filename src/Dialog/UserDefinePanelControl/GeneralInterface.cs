@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using TGS.ModuleInterface.PropertyManager;
 using TGS.Surface;
+using TGS.GeoBaseProp;
 using TGSProjectManage;
+using Property = TGS.ModuleInterface.PropertyManager.Property;
 
 namespace SurfaceForm.Dialog.UserDefinePanelControl
 {
@@ -66,6 +68,179 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
             {"", StyleSymbolType.INVALID_VALUE}, 
             {"圆形", StyleSymbolType.AS_CIRCLE_TYPE}, 
             {"矩形", StyleSymbolType.AS_SQUARE_TYPE}
+        };
+    }
+
+    public class StyleColorDefine    // 颜色的定义
+    {
+        public static StyleColorType getColorTypyByName(string colorTypeName)
+        {
+            if (null == colorTypeName || !colorNameMap.ContainsKey(colorTypeName))
+            {
+                return StyleColorType.INVALID_VALUE;
+            }
+
+            return colorNameMap[colorTypeName];
+        }
+
+        public static string getColorNameByType(StyleColorType colorType)
+        {
+            if (!colorTypeMap.ContainsKey(colorType))
+            {
+                return colorTypeMap[StyleColorType.INVALID_VALUE];
+            }
+
+            return colorTypeMap[colorType];
+        }
+
+        /// <summary>
+        /// Resolves a colour style to an ARGB value: white and black are fixed, the template style
+        /// takes the template colour, the self-defined style the user's colour, and every style
+        /// that follows an object (folder, well, node, mark item, depth, symbol) that object's colour.
+        /// </summary>
+        public static uint getColorByColorType(StyleColorType colorType, uint templateColor, uint itemColor, uint defineSelfColor)
+        {
+            switch (colorType)
+            {
+                case StyleColorType.WHITE_COLOR:
+                    return 0xFFFFFFFF;
+                case StyleColorType.BLACK_COLOR:
+                    return 0xFF000000;
+                case StyleColorType.AS_MARKFLODER_TEMP_COLOR:
+                    return templateColor;
+                case StyleColorType.AS_DEFINESELF_COLOR:
+                    return defineSelfColor;
+                default:
+                    return itemColor;
+            }
+        }
+
+        /// <summary>
+        /// This map and colorNameMap must stay exact inverses so a name and a type round-trip
+        /// through both lookups.
+        /// </summary>
+        public static Dictionary<StyleColorType, string> colorTypeMap = new Dictionary<StyleColorType, string>
+        {
+            {StyleColorType.INVALID_VALUE, "" },
+            {StyleColorType.AS_FOLDER_COLOR, "随文件夹" },
+            {StyleColorType.WHITE_COLOR, "白色" },
+            {StyleColorType.BLACK_COLOR, "黑色" },
+            {StyleColorType.AS_WELL_COLOR, "随井" },
+            {StyleColorType.AS_DEPTHZ_COLOR, "随深度值" },
+            {StyleColorType.AS_NODE_COLOR, "随节点" },
+            {StyleColorType.AS_DEFINESELF_COLOR, "自定义" },
+            {StyleColorType.AS_MARKITEM_COLOR, "随井标识" },
+            {StyleColorType.AS_MARKFLODER_TEMP_COLOR, "随模板" },
+            {StyleColorType.AS_SYMBOL_COLOR, "随符号" }
+        };
+        public static Dictionary<string, StyleColorType> colorNameMap = new Dictionary<string, StyleColorType>
+        {
+            {"", StyleColorType.INVALID_VALUE },
+            {"随文件夹", StyleColorType.AS_FOLDER_COLOR },
+            {"白色", StyleColorType.WHITE_COLOR },
+            {"黑色", StyleColorType.BLACK_COLOR },
+            {"随井", StyleColorType.AS_WELL_COLOR },
+            {"随深度值", StyleColorType.AS_DEPTHZ_COLOR },
+            {"随节点", StyleColorType.AS_NODE_COLOR },
+            {"自定义", StyleColorType.AS_DEFINESELF_COLOR },
+            {"随井标识", StyleColorType.AS_MARKITEM_COLOR },
+            {"随模板", StyleColorType.AS_MARKFLODER_TEMP_COLOR },
+            {"随符号", StyleColorType.AS_SYMBOL_COLOR }
+        };
+    }
+
+    public class StyleLineDefine    // 线型的定义
+    {
+        public static StyleLineType getLineTypyByName(string lineTypeName)
+        {
+            if (null == lineTypeName || !lineNameMap.ContainsKey(lineTypeName))
+            {
+                return StyleLineType.INVALID_VALUE;
+            }
+
+            return lineNameMap[lineTypeName];
+        }
+
+        public static string getLineNameByType(StyleLineType lineType)
+        {
+            if (!lineTypeMap.ContainsKey(lineType))
+            {
+                return lineTypeMap[StyleLineType.INVALID_VALUE];
+            }
+
+            return lineTypeMap[lineType];
+        }
+
+        // The engine's line type: 0 solid, 1 dashed; an invalid type is drawn solid.
+        public static int getLineTypeByType(StyleLineType lineType)
+        {
+            return StyleLineType.DASH_TYPE == lineType ? 1 : 0;
+        }
+
+        public static Dictionary<StyleLineType, string> lineTypeMap = new Dictionary<StyleLineType, string>
+        {
+            {StyleLineType.INVALID_VALUE, "" },
+            {StyleLineType.SINGLE_TYPE, "实线" },
+            {StyleLineType.DASH_TYPE, "虚线" }
+        };
+        public static Dictionary<string, StyleLineType> lineNameMap = new Dictionary<string, StyleLineType>
+        {
+            {"", StyleLineType.INVALID_VALUE },
+            {"实线", StyleLineType.SINGLE_TYPE },
+            {"虚线", StyleLineType.DASH_TYPE }
+        };
+    }
+
+    public class StylePositionDefine    // 停靠位置的定义
+    {
+        public static StylePositionType getPositionTypyByName(string positionTypeName)
+        {
+            if (null == positionTypeName || !positionNameMap.ContainsKey(positionTypeName))
+            {
+                return StylePositionType.INVALID_VALUE;
+            }
+
+            return positionNameMap[positionTypeName];
+        }
+
+        public static string getPositionNameByType(StylePositionType positionType)
+        {
+            if (!positionTypeMap.ContainsKey(positionType))
+            {
+                return positionTypeMap[StylePositionType.INVALID_VALUE];
+            }
+
+            return positionTypeMap[positionType];
+        }
+
+        // Only the bottom position is drawn below the object; every other one above it.
+        public static WellLocationProp.Types.SymbolShowType getPosTypeByType(StylePositionType positionType)
+        {
+            if (StylePositionType.BOTTOM_POS == positionType)
+            {
+                return WellLocationProp.Types.SymbolShowType.SS_STATIC_BELOW_OBJECT;
+            }
+
+            return WellLocationProp.Types.SymbolShowType.SS_STATIC_ABOVE_OBJECT;
+        }
+
+        public static Dictionary<StylePositionType, string> positionTypeMap = new Dictionary<StylePositionType, string>
+        {
+            {StylePositionType.INVALID_VALUE, "" },
+            {StylePositionType.TOP_POS, "上" },
+            {StylePositionType.MIDDLE_POS, "中" },
+            {StylePositionType.BOTTOM_POS, "下" },
+            {StylePositionType.SURFACE_POS, "曲面中间" },
+            {StylePositionType.MARK_POS, "井标识说明" }
+        };
+        public static Dictionary<string, StylePositionType> positionNameMap = new Dictionary<string, StylePositionType>
+        {
+            {"", StylePositionType.INVALID_VALUE },
+            {"上", StylePositionType.TOP_POS },
+            {"中", StylePositionType.MIDDLE_POS },
+            {"下", StylePositionType.BOTTOM_POS },
+            {"曲面中间", StylePositionType.SURFACE_POS },
+            {"井标识说明", StylePositionType.MARK_POS }
         };
     }
 

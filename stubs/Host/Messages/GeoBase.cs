@@ -1,0 +1,26 @@
+// Stand-in for the host platform's protobuf messages (TGS.GeoBase): plain classes with the fields the module uses, encoded by PbMessage.
+using Google.Protobuf.Collections;
+
+namespace TGS.GeoBase
+{
+    /// <summary>The view's layers: one entry per top-level layer with its child layers.</summary>
+    public sealed partial class LayerDataLst : PbMessage<LayerDataLst>
+    {
+        public RepeatedField<MultyLayer> Layerdata { get; } = new RepeatedField<MultyLayer>();
+    }
+
+    /// <summary>A top-level layer (LayerInfo, created with it since it is read unchecked) and its child layers.</summary>
+    public sealed partial class MultyLayer : PbMessage<MultyLayer>
+    {
+        public LayerData LayerInfo { get; set; } = new LayerData();
+        public RepeatedField<LayerData> Layer { get; } = new RepeatedField<LayerData>();
+    }
+
+    public sealed partial class LayerData : PbMessage<LayerData>
+    {
+        public string LayerName { get; set; } = "";
+        public string StrParentLayerName { get; set; } = "";
+        public int LayertypeId { get; set; }
+        public bool Visible { get; set; }
+    }
+}
