@@ -4,13 +4,13 @@ using System.Drawing;
 
 using GeostatisticalServices.Geometry;
 using GeostatisticalServices.Service;
+using GeostatisticalServices.Contour;
 using SurfaceForm.Dialog;
+using UserDefinePanelControl = SurfaceForm.Dialog.UserDefinePanelControl;
 
 using TGSProjectManage;
 using TGS.ModuleInterface.EventCenter;
-using TGS.DataInterface.DataFacility;
 using TGS.DataInterface.DataModel.Entity;
-using TGS.ModuleInterface.DataManage;
 using TGS.ModuleInterface.PropertyManager.Property;
 using TGS.ModuleInterface;
 using TGS.ModuleInterface.PropertyManager;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Google.Protobuf;
-using GeostatisticalModel;
 using GeostatisticalServices.Contour;
 using TGS.Surface;
 
@@ -25,7 +24,7 @@ namespace SurfaceForm.DataManager
             foreach (Line line in lines)
             {
                 KrigingContourLineData lineData = new KrigingContourLineData();
-                lineData.Type = line.LineType;
+                lineData.Type = (int)line.LineType;
                 lineData.ContourValue = line.ContourValue;
                 for (int i = 0; i < line.Points.Count; i++)
                 {

@@ -6,15 +6,9 @@ using System.IO;
 using System.Drawing;
 using TGSProjectManage;
 
-using TGS.DataInterface.IO;
 using TGS.DataInterface.DataModel.Entity;
 using TGS.DataInterface.DataModel;
-using TGS.DataInterface.DataModel.Geology;
-using TGS.DataInterface.DataModel.Interface;
 using TGS.DataInterface.DataModel.Wrapper;
-using TGS.DataInterface.DataModel.Interface.VarCollection;
-using TGS.DataInterface.DataService;
-using TGS.DataInterface.DataOperation;
 using TGS.ModuleInterface.PropertyManager;
 using TGS.ModuleInterface.PropertyManager.Property;
 using GeostatisticalServices.Geometry;
@@ -328,7 +322,6 @@ namespace SurfaceForm.DataManager
             {
                 return false;
             }
-            // The point list is cleared but nothing is added to it, so on true it is always empty.
             curPoints.Clear();
 
             PointFolderProperty folderProp = GetPropertyInfo(project).GetProperty(PropertyType.PointFolder, prop.FolderGuid) as PointFolderProperty;
@@ -343,7 +336,11 @@ namespace SurfaceForm.DataManager
                     dataList = varCollection as IDataList;
                 DataTable dataTable = dataList.getTable();
                 int colIndex = dataTable.Columns.IndexOf(prop.ShowName);
-
+                foreach (DataRow row in dataTable.Rows)
+                {
+                    double value = Convert.ToDouble(row[colIndex]);
+                    curPoints.Add(new Kpoint(Convert.ToDouble(row["X"]), Convert.ToDouble(row["Y"]), value, value));
+                }
             }
             return true;
         }
@@ -501,7 +498,7 @@ namespace SurfaceForm.DataManager
             Kpoint[,] gridDatas = null;
             KrigingAlgoPara para = null;
             
-            LayerDataWriteRead.readGridDatas(strGridDataPath, out gridDatas, out para);
+            LayerDataWriteRead.readGridDatas(strGridDataPath, ref gridDatas, ref para);
             // A zero step keeps the contour settings saved with the grid; any non-zero step
             // replaces start, end and step together.
             if (0 != dValueSpace)

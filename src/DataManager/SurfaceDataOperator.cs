@@ -5,7 +5,6 @@ using WellDataAssist;
 using TGSProjectManage;
 using DataManager;
 using TGS.DataInterface.DataModel;
-using DataManagerUI;
 using TGS.BaseData;
 using TGS.GeoBaseData;
 using Google.Protobuf;
@@ -342,8 +341,8 @@ namespace SurfaceForm.DataManager
             //添加或更新井上点信息
             if (generalData.WellLayerCoordTop.ContainsKey(wellCode))
             {
-                // The same topCoord array object goes into WellTopCoord and both layer-point
-                // dictionaries, so editing it through modifyWellLayrCoord also changes the others.
+                // The same array objects go into WellTopCoord/WellBotCoord and the layer-point
+                // dictionaries, so editing one through modifyWellLayrCoord also changes the other.
                 generalData.WellLayerCoordTop[wellCode] = topCoord;
             }
             else
@@ -353,11 +352,11 @@ namespace SurfaceForm.DataManager
 
             if (generalData.WellLayerCoordBot.ContainsKey(wellCode))
             {
-                generalData.WellLayerCoordBot[wellCode] = topCoord;
+                generalData.WellLayerCoordBot[wellCode] = botCoord;
             }
             else
             {
-                generalData.WellLayerCoordBot[wellCode] = topCoord;
+                generalData.WellLayerCoordBot[wellCode] = botCoord;
             }
         }
 
@@ -522,7 +521,7 @@ namespace SurfaceForm.DataManager
             }
             else
             {
-                for (int outer = 0; outer <= trajPts.Xs.Count - 1; outer++)
+                for (int outer = 0; outer < trajPts.Xs.Count - 1; outer++)
                 {
                     // Remembers how far the top search got, so the bottom search can start there,
                     // assuming the bottom is not shallower than the top.
@@ -574,7 +573,7 @@ namespace SurfaceForm.DataManager
             }
             else
             {
-                for (int outer = topTemp; outer <= trajPts.Xs.Count - 1; outer++)
+                for (int outer = topTemp; outer < trajPts.Xs.Count - 1; outer++)
                 {
                     float depBefore = trajPts.Datas[0].Values[outer];
                     float depAfter = trajPts.Datas[0].Values[outer + 1];
