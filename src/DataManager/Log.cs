@@ -1,4 +1,5 @@
 using GeostatisticalServices.Contour;
+using Line = GeostatisticalServices.Contour.Line;
 using GeostatisticalServices.Geometry;
 using SurfaceForm.Dialog;
 

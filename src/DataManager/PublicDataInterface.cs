@@ -13,6 +13,7 @@ using TGS.ModuleInterface.PropertyManager;
 using TGS.ModuleInterface.PropertyManager.Property;
 using GeostatisticalServices.Geometry;
 using GeostatisticalServices.Contour;
+using Line = GeostatisticalServices.Contour.Line;
 using GeostatisticalServices.Service;
 using TGS.Surface;
 using TGS.GeoBaseData;

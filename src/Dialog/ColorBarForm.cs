@@ -688,8 +688,8 @@ namespace SurfaceForm.Dialog
                 ColorAtla colorAtla = CompuerPosition(pt.X);
                 if (colorAtla == null)
                     return;
-                // Position is pt.X divided by 300, so x 150 gives 0.5.
-                colorAtla.colorPercent = (float)pt.X / 300;
+                // Position is pt.X over the bar's drawn width, the same scale the markers use.
+                colorAtla.colorPercent = (float)pt.X / (pictureBox1.Width - 2);
 
                 PictureEdit pictureBox = paintControl(ptCurrent, colorAtla);
                 panel1.Controls.Add(pictureBox);

@@ -22,7 +22,7 @@ namespace SurfaceForm.Dialog
             this.fontEditLabel = new DevExpress.XtraEditors.FontEdit();
             this.checkEditItalic = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditBold = new DevExpress.XtraEditors.CheckEdit();
-            this.comboBoxEditFontHeight = new BELNEZA.Controls.Cotrol.FontHeightCombox();
+            this.comboBoxEditFontHeight = new TGS.Controls.Cotrol.FontHeightCombox();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
@@ -232,7 +232,7 @@ namespace SurfaceForm.Dialog
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.CheckEdit checkEditFill;
         private DevExpress.XtraEditors.ColorEdit colorEditFill;
-        private BELNEZA.Controls.Cotrol.FontHeightCombox comboBoxEditFontHeight;
+        private TGS.Controls.Cotrol.FontHeightCombox comboBoxEditFontHeight;
         private DevExpress.XtraEditors.CheckEdit checkEditEachChar;
     }
 }

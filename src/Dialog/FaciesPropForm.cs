@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
-using BELNEZA.Rendering;
-using BELNEZA.Surface;
+using TGS.Rendering;
+using TGS.Surface;
 using System.Drawing;
 using System.Windows.Forms;
 

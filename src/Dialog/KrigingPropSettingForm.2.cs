@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TGSProjectManage;
-using TGS.Config.ParameterSet;
 using SurfaceForm.DataManager;
-using TGS.DataInterface.DataModel.Enum;
 
-using ModuleInterop.SubModuleInterop.DataManager;
 using TGS.Controls;
-using ParameterSet;
-using TGS.Algorithm.BasicMath;
 using TGS.DataInterface.DataModel.Entity;
 using TGS.ModuleInterface.EventCenter;
 using TGS.ModuleInterface.PropertyManager;

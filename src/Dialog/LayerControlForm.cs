@@ -4,19 +4,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using LayerTreeControl;
 using TGS.GeoBase;
-using TGS.GeoBase.MetaData;
 using TGS.ModuleInterface;
 using TGS.ModuleInterface.PropertyManager;
-using TGS.Rendering.ModuleInterface;
 using TGS.WellDataSelectUI;
-using TGSDataManager;
 using TGSProjectManage;
-using TGSWellDataManager;
 using LayerOperType = TGS.GeoBase.LayerOperType;
-using LayerTreeData = LayerTreeControl.LayerTreeData;
-using LayerTreeNodeOperData = LayerTreeControl.LayerTreeNodeOperData;
+using CheckItemEvent = SurfaceForm.Dialog.LayerTreeControl.CheckItemEvent;
+using MoveLayerEvent = SurfaceForm.Dialog.LayerTreeControl.MoveLayerEvent;
 namespace SurfaceForm.Dialog
 {
     public partial class LayerControlForm : XtraForm
@@ -60,7 +55,7 @@ namespace SurfaceForm.Dialog
         /// <param name="data"></param>
         private void InitControlData(LayerTreeData data)
         {
-            LayerTreeControl.LayerTreeControl layerTreeControl = new LayerTreeControl.LayerTreeControl();
+            LayerTreeControl layerTreeControl = new LayerTreeControl();
             layerTreeControl.CheckItemOper += new CheckItemEvent(CheckItemEvent);
             layerTreeControl.MoveLayerEventOper += new MoveLayerEvent(MoveLayerEvent);
             layerTreeControl.Dock = DockStyle.Fill;
@@ -200,22 +195,22 @@ namespace SurfaceForm.Dialog
         #endregion
         private void butMoveTop_Click(object sender, EventArgs e)
         {
-            ((LayerTreeControl.LayerTreeControl)groupLayerViewControl.Controls[0]).MoveToTop();
+            ((LayerTreeControl)groupLayerViewControl.Controls[0]).MoveToTop();
         }
 
         private void butMoveUp_Click(object sender, EventArgs e)
         {
-            ((LayerTreeControl.LayerTreeControl)groupLayerViewControl.Controls[0]).MoveUp();
+            ((LayerTreeControl)groupLayerViewControl.Controls[0]).MoveUp();
         }
 
         private void butMoveDown_Click(object sender, EventArgs e)
         {
-            ((LayerTreeControl.LayerTreeControl)groupLayerViewControl.Controls[0]).MoveDown();
+            ((LayerTreeControl)groupLayerViewControl.Controls[0]).MoveDown();
         }
 
         private void butMoveBottom_Click(object sender, EventArgs e)
         {
-            ((LayerTreeControl.LayerTreeControl)groupLayerViewControl.Controls[0]).MoveToBottom();
+            ((LayerTreeControl)groupLayerViewControl.Controls[0]).MoveToBottom();
         }
 
         private void butApply_Click(object sender, EventArgs e)

@@ -58,7 +58,7 @@ namespace SurfaceForm.Dialog
             var tagData = e.Node.Tag as LayerTreeNodeTagData;
             this.CheckItemOper(tagData, e.Node.Checked);
         }
-        public delegate bool MoveLayerEvent(LayerTreeNodeOperData data, BELNEZA.GeoBase.LayerOperType moveOperType);
+        public delegate bool MoveLayerEvent(LayerTreeNodeOperData data, TGS.GeoBase.LayerOperType moveOperType);
         public MoveLayerEvent MoveLayerEventOper;
         public bool MoveUp()
         {
@@ -81,7 +81,7 @@ namespace SurfaceForm.Dialog
             this.treeList1.EndUpdate();
             if (this.MoveLayerEventOper != null)
             {
-                return this.MoveLayerEventOper(dataArg, BELNEZA.GeoBase.LayerOperType.MoveUp);
+                return this.MoveLayerEventOper(dataArg, TGS.GeoBase.LayerOperType.MoveUp);
             }
             return true;
 
@@ -105,7 +105,7 @@ namespace SurfaceForm.Dialog
 
             if (this.MoveLayerEventOper != null)
             {
-                return this.MoveLayerEventOper(dataArg, BELNEZA.GeoBase.LayerOperType.MoveDown);
+                return this.MoveLayerEventOper(dataArg, TGS.GeoBase.LayerOperType.MoveDown);
             }
             return true;
         }
@@ -139,7 +139,7 @@ namespace SurfaceForm.Dialog
             this.treeList1.EndUpdate();
             if (this.MoveLayerEventOper != null)
             {
-                return this.MoveLayerEventOper(dataArg, BELNEZA.GeoBase.LayerOperType.Top);
+                return this.MoveLayerEventOper(dataArg, TGS.GeoBase.LayerOperType.Top);
             }
             return true;
 
@@ -174,7 +174,7 @@ namespace SurfaceForm.Dialog
             this.treeList1.EndUpdate();
             if (this.MoveLayerEventOper != null)
             {
-                return this.MoveLayerEventOper(dataArg, BELNEZA.GeoBase.LayerOperType.Bottom);
+                return this.MoveLayerEventOper(dataArg, TGS.GeoBase.LayerOperType.Bottom);
             }
             return true;
 

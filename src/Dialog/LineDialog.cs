@@ -39,8 +39,8 @@ namespace SurfaceForm.Dialog
         private IContainer components = null;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditMaxLineWidth;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditMinLineWidth;
-        BELNEZA.Controls.ColorAtla _startColorAtla = null;
-        BELNEZA.Controls.ColorAtla _endColorAtla = null;
+        TGS.Controls.ColorAtla _startColorAtla = null;
+        TGS.Controls.ColorAtla _endColorAtla = null;
 
         /// <summary>
         /// 初始化
@@ -78,15 +78,15 @@ namespace SurfaceForm.Dialog
             imageComboBoxEditLineStyle.SelectedIndex = lineInfo.LineStyle;
         }
 
-        public BELNEZA.Rendering.ColorBarData _colorList { get; set; }
+        public TGS.Rendering.ColorBarData _colorList { get; set; }
 
         /// <summary>
         /// 色阶
         /// </summary>
         /// <param name="list"></param>
-        private void SetCurveShadeGuide(BELNEZA.Rendering.ColorBarData list)
+        private void SetCurveShadeGuide(TGS.Rendering.ColorBarData list)
         {
-            _colorList = new BELNEZA.Rendering.ColorBarData();
+            _colorList = new TGS.Rendering.ColorBarData();
 
             // With no colour stops, three white stops at 0, 1 and 2 are used so the preview still
             // has segments to draw.
@@ -131,7 +131,7 @@ namespace SurfaceForm.Dialog
                 if (_colorList.Pos[_colorList.Pos.Count - 1] != 1.0)
                 {
                     _colorList.Pos.Add(1.0f);
-                    _colorList.Clr.Add(list.Clr[_colorList.Pos.Count - 1]);
+                    _colorList.Clr.Add(_colorList.Clr[_colorList.Clr.Count - 1]);
                 }
 
             }
@@ -250,8 +250,8 @@ namespace SurfaceForm.Dialog
             {
                Color colorStart = Color.FromArgb((Int32)_colorList.Clr[i]);
                 Color colorEnd = Color.FromArgb((Int32)_colorList.Clr[i + 1]);
-                _startColorAtla = new BELNEZA.Controls.ColorAtla(_colorList.Pos[i], colorStart.R, colorStart.G, colorStart.B);
-                _endColorAtla = new BELNEZA.Controls.ColorAtla(_colorList.Pos[i + 1], colorEnd.R, colorEnd.G, colorEnd.B);
+                _startColorAtla = new TGS.Controls.ColorAtla(_colorList.Pos[i], colorStart.R, colorStart.G, colorStart.B);
+                _endColorAtla = new TGS.Controls.ColorAtla(_colorList.Pos[i + 1], colorEnd.R, colorEnd.G, colorEnd.B);
 
                 DrawItem(e, _startColorAtla, _endColorAtla);
 
@@ -261,7 +261,7 @@ namespace SurfaceForm.Dialog
             }
 
         }
-        private void DrawItem(System.Windows.Forms.PaintEventArgs e, BELNEZA.Controls.ColorAtla start, BELNEZA.Controls.ColorAtla end)
+        private void DrawItem(System.Windows.Forms.PaintEventArgs e, TGS.Controls.ColorAtla start, TGS.Controls.ColorAtla end)
         {
             
             if (null == start) return;
@@ -274,9 +274,9 @@ namespace SurfaceForm.Dialog
             int ii = (int)(((float)(r.Width - 2) * start.colorPercent));
             for (int i = ii; i < ((float)(r.Width - 2) * end.colorPercent); i++)
             {
-                r2 = BELNEZA.Controls.ColorOper.Interpolate(start.rRGB, end.rRGB, i - r.Width * start.colorPercent, r.Width * (end.colorPercent - start.colorPercent));
-                g2 = BELNEZA.Controls.ColorOper.Interpolate(start.gRGB, end.gRGB, i - r.Width * start.colorPercent, r.Width * (end.colorPercent - start.colorPercent));
-                b2 = BELNEZA.Controls.ColorOper.Interpolate(start.bRGB, end.bRGB, i - r.Width * start.colorPercent, r.Width * (end.colorPercent - start.colorPercent));
+                r2 = TGS.Controls.ColorOper.Interpolate(start.rRGB, end.rRGB, i - r.Width * start.colorPercent, r.Width * (end.colorPercent - start.colorPercent));
+                g2 = TGS.Controls.ColorOper.Interpolate(start.gRGB, end.gRGB, i - r.Width * start.colorPercent, r.Width * (end.colorPercent - start.colorPercent));
+                b2 = TGS.Controls.ColorOper.Interpolate(start.bRGB, end.bRGB, i - r.Width * start.colorPercent, r.Width * (end.colorPercent - start.colorPercent));
 
                 // Interpolation can undershoot below 0, and Color.FromArgb rejects negative
                 // components.

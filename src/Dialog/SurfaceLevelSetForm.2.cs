@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using BELNEZA.Surface;
+using TGS.Surface;
 using SurfaceForm.ElementPropertyCache;
 
 

@@ -20,6 +20,18 @@ namespace SurfaceForm.ElementPropertyCache
     };
 
     /// <summary>
+    /// Element types of the surface settings; the surface setting shares its number with
+    /// SurfaceSetTypeDefine.SurfacePropertyFormType (1665).
+    /// </summary>
+    public class ElementTypeDefine
+    {
+        public enum ENUM_ELEMENT_TYPE
+        {
+            ENUM_ELEMENT_TYPE_SURFACE = 1665,
+        }
+    }
+
+    /// <summary>
     /// Every method returns true on success; the view GUID picks which view's properties are
     /// written or read.
     /// </summary>

@@ -106,7 +106,8 @@ namespace DevExpress.XtraBars
             b.AutoSize = true;
             b.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             b.FlatStyle = FlatStyle.Flat;
-            b.FlatAppearance.BorderSize = 0;
+            b.FlatAppearance.BorderSize = 1;
+            b.FlatAppearance.BorderColor = SystemColors.ControlDark;
             b.TextImageRelation = TextImageRelation.ImageBeforeText;
             b.ImageAlign = ContentAlignment.MiddleLeft;
             b.Click += (s, e) => PerformClick(link);

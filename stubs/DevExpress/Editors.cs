@@ -329,6 +329,68 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>Picture box that can take focus (for KeyDown), with a DevExpress border style and
+    /// a tool tip text.</summary>
+    public class PictureEdit : PictureBox, ISupportInitialize
+    {
+        private BorderStyles _borderStyle = BorderStyles.Default;
+        private string _toolTip;
+        private System.Windows.Forms.ToolTip _tip;
+
+        public PictureEdit()
+        {
+            SetStyle(ControlStyles.Selectable, true);
+            TabStop = true;
+            SizeMode = PictureBoxSizeMode.Zoom;
+        }
+
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+        public IStyleController StyleController { get; set; }
+        public event EventHandler EditValueChanged;
+
+        public object EditValue
+        {
+            get { return Image; }
+            set { Image = value as Image; EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public new BorderStyles BorderStyle
+        {
+            get { return _borderStyle; }
+            set
+            {
+                _borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+
+        public string ToolTip
+        {
+            get { return _toolTip; }
+            set
+            {
+                _toolTip = value;
+                if (_tip == null) _tip = new System.Windows.Forms.ToolTip();
+                _tip.SetToolTip(this, value);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (CanFocus) Focus();
+            base.OnMouseDown(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _tip != null) { _tip.Dispose(); _tip = null; }
+            base.Dispose(disposing);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
     /// <summary>Text editor. EditValue is the value; Text is its display (DisplayFormat), and typing sets
     /// EditValue (a decimal under a numeric mask, else the text).</summary>
     public class TextEdit : TextBox, ISupportInitialize
@@ -343,11 +405,19 @@ namespace DevExpress.XtraEditors
         internal TextEdit(RepositoryItemTextEdit properties)
         {
             _properties = properties ?? CreateRepositoryItem();
-            _properties.PropertiesChanged += (s, e) => ApplyProperties();
+            _properties.PropertiesChanged += OnPropertiesChanged;
             ApplyProperties();
         }
 
         protected virtual RepositoryItemTextEdit CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
+
+        private void OnPropertiesChanged(object sender, EventArgs e) { ApplyProperties(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _properties != null) _properties.PropertiesChanged -= OnPropertiesChanged;
+            base.Dispose(disposing);
+        }
 
         public RepositoryItemTextEdit Properties { get { return _properties; } }
         public IStyleController StyleController { get; set; }
@@ -444,11 +514,19 @@ namespace DevExpress.XtraEditors
         {
             base.DropDownStyle = ComboBoxStyle.DropDown;
             _properties = properties ?? CreateRepositoryItem();
-            _properties.PropertiesChanged += (s, e) => SyncItems();
+            _properties.PropertiesChanged += OnPropertiesChanged;
             SyncItems();
         }
 
         protected virtual RepositoryItemComboBox CreateRepositoryItem() { return new RepositoryItemComboBox(); }
+
+        private void OnPropertiesChanged(object sender, EventArgs e) { SyncItems(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _properties != null) _properties.PropertiesChanged -= OnPropertiesChanged;
+            base.Dispose(disposing);
+        }
 
         public RepositoryItemComboBox Properties { get { return _properties; } }
         public IStyleController StyleController { get; set; }

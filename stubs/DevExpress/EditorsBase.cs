@@ -389,6 +389,11 @@ namespace DevExpress.XtraEditors.Repository
         public int Columns { get { return _columns; } set { _columns = value; OnPropertiesChanged(); } }
     }
 
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public bool ShowMenu { get; set; } = true;
+    }
+
     public class RepositoryItemCollection : DxCollection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] values) { items.AddRange(values); OnChanged(); }

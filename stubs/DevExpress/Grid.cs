@@ -279,6 +279,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _overlayHasValue;
         private object _overlayValue;
         private DataGridView _hooked;
+        private GridColumn _focusedColumn;
+        private readonly HashSet<int> _checked = new HashSet<int>();
 
         public GridView()
         {
@@ -305,12 +307,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private DataGridView Dgv { get { return GridControl != null && GridControl.MainView == this ? GridControl.Dgv : null; } }
 
+        /// <summary>The rows: the grid's binding source (its Position is the focused row).</summary>
+        private BindingSource Rows { get { return GridControl != null && GridControl.MainView == this ? GridControl.Binding : null; } }
+
         private bool CheckBoxSelection
         {
             get { return OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect; }
         }
 
-        public int RowCount { get { DataGridView d = Dgv; return d == null ? 0 : d.Rows.Count; } }
+        public int RowCount { get { BindingSource b = Rows; return b == null || b.DataSource == null ? 0 : b.Count; } }
 
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
 
@@ -319,7 +324,34 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView d = Dgv;
             if (d == null || _hooked == d) return;
             _hooked = d;
-            d.CurrentCellChanged += (s, e) => UpdateFocusedRow();
+            BindingSource b = Rows;
+            b.PositionChanged += (s, e) => UpdateFocusedRow();
+            b.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) _checked.RemoveWhere(i => i >= RowCount);
+                UpdateFocusedRow();
+            };
+            d.VirtualMode = true;
+            d.CellValueNeeded += (s, e) => { if (d.Columns[e.ColumnIndex].Name == SelectorName) e.Value = _checked.Contains(e.RowIndex); };
+            d.CellValuePushed += (s, e) =>
+            {
+                if (d.Columns[e.ColumnIndex].Name != SelectorName) return;
+                if (Equals(e.Value, true)) _checked.Add(e.RowIndex); else _checked.Remove(e.RowIndex);
+            };
+            d.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (d.IsCurrentCellDirty && d.CurrentCell != null && d.Columns[d.CurrentCell.ColumnIndex].Name == SelectorName)
+                    d.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            d.CurrentCellChanged += (s, e) =>
+            {
+                if (d.CurrentCell != null)
+                {
+                    GridColumn c = ColumnAt(d.CurrentCell.ColumnIndex);
+                    if (c != null) _focusedColumn = c;
+                }
+                UpdateFocusedRow();
+            };
             d.CellBeginEdit += OnCellBeginEdit;
             d.CellEndEdit += (s, e) => _userEdit = false;
             d.CellValueChanged += OnDgvCellValueChanged;
@@ -327,7 +359,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             d.CellContentClick += OnCellContentClick;
             d.CellClick += OnCellClick;
             d.DataError += (s, e) => { e.ThrowException = false; };
-            d.DataBindingComplete += (s, e) => UpdateFocusedRow();
             d.Scroll += (s, e) => CloseEditor();
             SyncColumns();
         }
@@ -335,6 +366,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnDataSourceChanged()
         {
             CancelOverlay();
+            _checked.Clear();
             SyncColumns();
             UpdateFocusedRow();
         }
@@ -420,60 +452,50 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void UpdateFocusedRow()
         {
-            DataGridView d = Dgv;
-            int row = d != null && d.CurrentCell != null ? d.CurrentCell.RowIndex : InvalidRowHandle;
+            int row = FocusedRowHandle;
             if (row == _focusedRow) return;
             int prev = _focusedRow;
             _focusedRow = row;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, row));
         }
 
+        /// <summary>The focused row: the position of the grid's binding source.</summary>
         public int FocusedRowHandle
         {
             get
             {
-                DataGridView d = Dgv;
-                return d != null && d.CurrentCell != null ? d.CurrentCell.RowIndex : InvalidRowHandle;
+                BindingSource b = Rows;
+                return b != null && RowCount > 0 && b.Position >= 0 ? b.Position : InvalidRowHandle;
             }
             set
             {
-                DataGridView d = Dgv;
-                if (d == null || value < 0 || value >= d.Rows.Count) return;
-                int col = d.CurrentCell != null ? d.CurrentCell.ColumnIndex : FirstTextColumn(d);
-                if (col >= 0) d.CurrentCell = d.Rows[value].Cells[col];
+                BindingSource b = Rows;
+                if (b == null || value < 0 || value >= RowCount) return;
+                b.Position = value;
                 UpdateFocusedRow();
             }
         }
 
-        private static int FirstTextColumn(DataGridView d)
-        {
-            for (int i = 0; i < d.Columns.Count; i++) if (d.Columns[i].Visible && d.Columns[i].Name != SelectorName) return i;
-            return d.Columns.Count > 0 ? 0 : -1;
-        }
-
         public GridColumn FocusedColumn
         {
-            get
-            {
-                DataGridView d = Dgv;
-                return d != null && d.CurrentCell != null ? ColumnAt(d.CurrentCell.ColumnIndex) : null;
-            }
+            get { return _focusedColumn; }
             set
             {
+                _focusedColumn = value;
                 DataGridView d = Dgv;
                 int col = GridColumnIndex(value);
                 if (d == null || col < 0 || d.Rows.Count == 0) return;
-                int row = d.CurrentCell != null ? d.CurrentCell.RowIndex : 0;
-                d.CurrentCell = d.Rows[row].Cells[col];
+                int row = d.CurrentCell != null ? d.CurrentCell.RowIndex : Math.Max(0, FocusedRowHandle);
+                if (row < d.Rows.Count) d.CurrentCell = d.Rows[row].Cells[col];
             }
         }
 
         /// <summary>The data object of a row (a DataRowView for a DataTable, the list item otherwise).</summary>
         public object GetRow(int rowHandle)
         {
-            DataGridView d = Dgv;
-            if (d == null || rowHandle < 0 || rowHandle >= d.Rows.Count) return null;
-            return d.Rows[rowHandle].DataBoundItem;
+            BindingSource b = Rows;
+            if (b == null || rowHandle < 0 || rowHandle >= RowCount) return null;
+            return b[rowHandle];
         }
 
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
@@ -512,26 +534,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             IEditableObject eo = row as IEditableObject;
             if (eo != null) eo.EndEdit();
             DataGridView d = Dgv;
-            if (d != null) d.InvalidateRow(rowHandle);
+            if (d != null && rowHandle < d.Rows.Count) d.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
 
         /// <summary>Row handles of the selected rows (ticked rows in check-box selection mode).</summary>
         public int[] GetSelectedRows()
         {
-            DataGridView d = Dgv;
-            if (d == null) return new int[0];
             SortedSet<int> rows = new SortedSet<int>();
             if (CheckBoxSelection)
             {
-                int col = d.Columns.Contains(SelectorName) ? d.Columns[SelectorName].Index : -1;
-                if (col >= 0)
-                    foreach (DataGridViewRow r in d.Rows)
-                        if (Equals(r.Cells[col].Value, true)) rows.Add(r.Index);
+                foreach (int i in _checked) if (i < RowCount) rows.Add(i);
                 return new List<int>(rows).ToArray();
             }
+            DataGridView d = Dgv;
+            if (d == null) return new int[0];
             foreach (DataGridViewRow r in d.SelectedRows) rows.Add(r.Index);
-            foreach (DataGridViewCell c in d.SelectedCells) rows.Add(c.RowIndex);
+            if (OptionsSelection.MultiSelect) foreach (DataGridViewCell c in d.SelectedCells) rows.Add(c.RowIndex);
             if (rows.Count == 0 && FocusedRowHandle >= 0) rows.Add(FocusedRowHandle);
             return new List<int>(rows).ToArray();
         }
@@ -539,27 +558,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SelectAll()
         {
             DataGridView d = Dgv;
-            if (d == null) return;
             if (CheckBoxSelection)
             {
-                int col = d.Columns.Contains(SelectorName) ? d.Columns[SelectorName].Index : -1;
-                if (col >= 0) foreach (DataGridViewRow r in d.Rows) r.Cells[col].Value = true;
+                for (int i = 0; i < RowCount; i++) _checked.Add(i);
+                if (d != null) d.Invalidate();
                 return;
             }
-            if (OptionsSelection.MultiSelect) d.SelectAll();
+            if (d != null && OptionsSelection.MultiSelect) d.SelectAll();
         }
 
         public void ClearSelection()
         {
             DataGridView d = Dgv;
-            if (d == null) return;
             if (CheckBoxSelection)
             {
-                int col = d.Columns.Contains(SelectorName) ? d.Columns[SelectorName].Index : -1;
-                if (col >= 0) foreach (DataGridViewRow r in d.Rows) r.Cells[col].Value = false;
+                _checked.Clear();
+                if (d != null) d.Invalidate();
                 return;
             }
-            d.ClearSelection();
+            if (d != null) d.ClearSelection();
         }
 
         /// <summary>Opens the in-place editor of the focused cell (raising ShowingEditor).</summary>
@@ -694,8 +711,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn c = ColumnAt(e.ColumnIndex);
             RepositoryItemButtonEdit be = c != null ? c.ColumnEdit as RepositoryItemButtonEdit : null;
             if (be == null || be is RepositoryItemPopupBase) return;
-            if (d.CurrentCell == null || d.CurrentCell.RowIndex != e.RowIndex) d.CurrentCell = d.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            UpdateFocusedRow();
+            FocusedRowHandle = e.RowIndex;
             be.RaiseButtonClick(this, be.Buttons.Count > 0 ? be.Buttons[0] : new EditorButton());
         }
 
@@ -735,7 +751,7 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize
     {
         internal readonly DataGridView Dgv = new DataGridView();
-        private readonly BindingSource _binding = new BindingSource();
+        internal readonly BindingSource Binding = new BindingSource();
         private object _dataSource;
         private BaseView _mainView;
 
@@ -749,7 +765,7 @@ namespace DevExpress.XtraGrid
             Dgv.AllowUserToResizeRows = false;
             Dgv.BackgroundColor = SystemColors.Window;
             Dgv.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
-            Dgv.DataSource = _binding;
+            Dgv.DataSource = Binding;
             Controls.Add(Dgv);
         }
 
@@ -782,21 +798,21 @@ namespace DevExpress.XtraGrid
             set
             {
                 _dataSource = value;
-                _binding.DataSource = value;
+                Binding.DataSource = value;
                 if (_mainView != null) _mainView.OnDataSourceChanged();
             }
         }
 
         public string DataMember
         {
-            get { return _binding.DataMember; }
-            set { _binding.DataMember = value; }
+            get { return Binding.DataMember; }
+            set { Binding.DataMember = value; }
         }
 
         /// <summary>Re-reads the data source (rows added, removed or changed in code).</summary>
         public void RefreshDataSource()
         {
-            _binding.ResetBindings(false);
+            Binding.ResetBindings(false);
             Dgv.Invalidate();
         }
 

@@ -50,7 +50,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Base of layout items and groups: a rectangle (Location, Size) in its parent group.</summary>
-    public abstract class BaseLayoutItem
+    public abstract class BaseLayoutItem : ISupportInitialize
     {
         private string _text = "";
         private Point _location;
@@ -95,6 +95,9 @@ namespace DevExpress.XtraLayout
         }
 
         internal bool IsShown { get { return _visibility == LayoutVisibility.Always || _visibility == LayoutVisibility.OnlyInRuntime; } }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected void Changed()
         {
@@ -270,6 +273,7 @@ namespace DevExpress.XtraLayout
         private readonly List<Control> _generated = new List<Control>();
         private readonly List<Control> _placed = new List<Control>();
         private bool _dirty = true;
+        private bool _usesFlow;
         private bool _posted;
         private bool _building;
         private int _lock;
@@ -318,6 +322,12 @@ namespace DevExpress.XtraLayout
             EnsureBuilt();
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            if (_usesFlow) _dirty = true;
+            base.OnSizeChanged(e);
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             if (_lock == 0) EnsureBuilt();
@@ -336,6 +346,7 @@ namespace DevExpress.XtraLayout
                 foreach (Control c in _placed)
                     if (!c.IsDisposed && c.Parent != this) c.Parent = this;
                 _placed.Clear();
+                _usesFlow = false;
                 foreach (Control c in _generated) c.Dispose();
                 _generated.Clear();
                 Rectangle area = new Rectangle(RootIndent, RootIndent,
@@ -372,6 +383,7 @@ namespace DevExpress.XtraLayout
                 Rectangle r;
                 if (item.Size.IsEmpty)
                 {
+                    _usesFlow = true;
                     int h = PreferredHeight(item, width);
                     r = new Rectangle(origin.X, origin.Y + flowY, width, h);
                     flowY += h;

@@ -15,10 +15,24 @@ namespace DevExpress.XtraTab
     /// select a page.</summary>
     public class XtraTabControl : TabControl, ISupportInitialize
     {
+        private XtraTabPage _pending;
+
+        /// <summary>The selected page; a page set before it is added is selected when it is added.</summary>
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
+            set
+            {
+                if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
+                _pending = null;
+                SelectedTab = value;
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (_pending != null && e.Control == _pending) { SelectedTab = _pending; _pending = null; }
         }
 
         public int SelectedTabPageIndex

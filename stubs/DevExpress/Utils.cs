@@ -67,6 +67,16 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get { return _useTextOptions; } set { _useTextOptions = value; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
+    /// <summary>Text alignment and wrapping of an appearance.</summary>
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; } = HorzAlignment.Default;
+        public VertAlignment VAlignment { get; set; } = VertAlignment.Default;
+        public WordWrap WordWrap { get; set; } = WordWrap.Default;
+    }
+
+    public enum WordWrap { Default, Wrap, NoWrap }
+
     /// <summary>Font and colours of an element. Owners listen to Changed and apply what was set.</summary>
     public class AppearanceObject
     {
@@ -101,6 +111,7 @@ namespace DevExpress.Utils
         }
 
         public AppearanceOptions Options { get { return _options; } }
+        public TextOptions TextOptions { get; } = new TextOptions();
 
         protected virtual void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }

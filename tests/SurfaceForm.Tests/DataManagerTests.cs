@@ -10,6 +10,7 @@ using TGS.DataInterface.DataModel.Entity;
 using TGS.ModuleInterface.PropertyManager;
 using TGS.ModuleInterface.PropertyManager.Property;
 using Xunit;
+using Line = GeostatisticalServices.Contour.Line;
 
 namespace SurfaceForm.Tests
 {

@@ -1,0 +1,44 @@
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace SurfaceForm.Tests
+{
+    /// <summary>Reaches a form's designer-made controls, which are private fields.</summary>
+    static class Ui
+    {
+        public static T Get<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        public static void Click(object owner, string name) => Get<Button>(owner, name).PerformClick();
+
+        /// <summary>Answers the next file dialog with the given path (Mono's dialog form: its editable name box, then its OK button).</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    var box = FindNameBox(form);
+                    if (!form.GetType().FullName.Contains("DialogForm") || box == null) continue;
+                    timer.Stop();
+                    box.Text = path;
+                    form.AcceptButton?.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        static ComboBox FindNameBox(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox box && c.Visible && box.DropDownStyle != ComboBoxStyle.DropDownList) return box;
+                ComboBox inner = FindNameBox(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+    }
+}
