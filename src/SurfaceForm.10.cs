@@ -6,101 +6,35 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using Google.Protobuf;
-using TGSInterop;
 using TGS;
 using TGS.Controls;
-using TGS.GraphicsEngine;
 using TGS.Controls.Tree;
 using TGS.Utility;
-using TGS.Controls.Tree.Base;
-using TGS.Controls.Tree.TGSTree;
-using TGS.Controls.Tree.WellTrackTree;
 using TGS.Geometry;
 using TGS.Rendering;
 using TGS.ModuleInterface.Module;
 using TGS.ModuleInterface.PropertyManager;
-using TGS.ModuleInterface.Rectangle;
-using TGS.ModuleInterface.Render;
 using TGS.ModuleInterface.Window;
 using DevExpress.XtraBars;
 using TGS.GeoBaseData;
-using TGS.EventArgs;
-using TGS.BaseAlgorithm;
 using TGS.BasePB;
 using TGS.GeoBaseProp;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
-using SurfaceForm.Listener;
-using SurfaceForm.UIListener.OperFunctionUI;
-using TGS.ModuleInterface.Action;
-using TGS.ModuleInterface.Action.Private;
-using TGS.ModuleInterface.Action.Public;
 using TGS.ModuleInterface.EventCenter;
-using TGS.ModuleInterface.PropertyManager.Obj;
-using TGS.ModuleInterface.Style;
-using TGS.ModuleInterface.UI.Dialog;
-using TGS.ModuleInterface.UI.FrameEnvironment;
-using TGS.ModuleInterface.ZoomManager;
-using TGS.ModuleInterface.Zoombar;
-using TGS.ModuleInterface.Zoombar.Action;
 using TGS.Surface;
 using TGS.SurfaceData;
 using TGS.Template;
 using SurfaceForm.Dialog;
-using TGS.Controls.Project;
 using TGSProjectManage;
 using SurfaceForm.DataManager;
-using SurfaceForm.SurfaceAction;
-using TGS.GeoBaseData.WellStyleBusiness;
-using TGS.GeoCommandCenter;
 using WellDataAssist;
-using TGS.WellDataSelectUI.WellDataForm;
-using TGS.WellDataSelectUI.WellDataForm.DataForm;
-using TGS.WellDataSelectUI.WellDataForm.BaseForm;
 
 namespace SurfaceForm
 {
     public partial class SurfaceForm : RibbonListenerWindow, IWindowControl, IGSWindow
     {
-        #region public Field
-
-        private Panel2D skiaPane;
-
-        #endregion
-
-        #region private field
-
-        private SurfaceDataOperator surfaceDataOperator;
-
-        #endregion
-
-        #region private datafield
-
-        private List<string> allLayers;
-        
-        #endregion
-
         #region SurfaceForm
-
-        private BarCheckItem check_tra;
-        private BarEditItem txt_TrackType;
-
-        /// <summary>
-        /// 井斜类型列表
-        /// </summary>
-        private List<string> TrackTypeList
-        {
-            get
-            {
-                // The list file is read on every access, one type name per line; a line's position
-                // is taken as the TrackType enum value, so line order must match the enum.
-                if (!File.Exists(System.Environment.CurrentDirectory + @"\Data\TrackTypeList.txt"))
-                    return new List<string> {"直井", "斜井"};
-                return
-                   File.ReadAllLines(System.Environment.CurrentDirectory + @"\Data\TrackTypeList.txt").ToList();
-            }
-        }
-        WellTrackProp _wellTrackProp = null;
 
         void check_tra_CheckedChanged(object sender, ItemClickEventArgs e)
         {

@@ -26,7 +26,6 @@ using TGS.ModuleInterface.Window;
 using TGS.ModuleInterface.PropertyManager.Property;
 using GeostatisticalServices.Service;
 using GeostatisticalServices.Geometry;
-using GeostatisticalServices.Kriging;
 using GeostatisticalServices.Contour;
 using TGS.BaseData;
 using TGS.BasePB;
@@ -38,6 +37,7 @@ namespace SurfaceForm
     using global::SurfaceForm.ElementPropertyCache;
     using global::SurfaceForm.Dialog;
     using global::SurfaceForm.Dialog.UserDefinePanelControl;
+    using Line = GeostatisticalServices.Contour.Line;
 
     public partial class SurfaceForm : RibbonListenerWindow, IWindowControl, IGSWindow
     {

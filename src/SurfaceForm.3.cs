@@ -6,12 +6,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TesVSsprite;
 using TGS;
 using TGS.GeoBaseData;
 using TGS.GeoBaseProp;
 using TGS.ModuleInterface;
-using TGS.ModuleInterface.EventArgs;
 using TGS.ModuleInterface.EventCenter;
 using TGS.ModuleInterface.Module;
 using TGS.ModuleInterface.PropertyManager;
@@ -19,21 +17,18 @@ using TGS.ModuleInterface.PropertyManager.Property;
 using TGS.ModuleInterface.Window;
 using TGSProjectManage;
 using TGS.Utility.Helper;
+using DotNetUtilites.DigitalSignalProcess;
 using SurfaceForm.ElementPropertyCache;
 using ModuleInteropData;
-using DotNetUtilites.DigitalSignalProcess;
 using SurfaceForm.Dialog.UserDefinePanelControl;
 using SurfaceForm.DataManager;
 using System.Collections;
 using System.IO;
-using TGS.DataBase.Query;
 using TGS.DataInterface.DataModel;
 using TGS.Surface;
 using Google.Protobuf;
 using TGS.GeoShape;
 using TGS.BasePB;
-using TGS.Template.ColorTemplate;
-using TGS.Template.DisperseTemplate;
 using WellDataAssist;
 namespace SurfaceForm
 {
@@ -769,7 +764,7 @@ namespace SurfaceForm
             range.Miny = -4000;
             range.Maxy = 4000;
             InteropEventArgs args = new InteropEventArgs(range.ToByteArray());
-            if (!skiaPane.RaiseEvent((int)WorkspaceEvent.SetWorkspaceRange, args))
+            if (!skiaPane.RaiseEvent((int)WorkspaceEvent.SetWorkspaceRange, args) || !CreateFromWells())
             {
                 return false;
             }

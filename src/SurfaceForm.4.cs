@@ -10,16 +10,8 @@ using DevExpress.Utils;
 
 using Google.Protobuf;
 
-using TGS.BaseInterface;
-using TGS.BaseInterface.Skin2D;
-using TGS.BaseInterface.Services;
 using DevExpress.XtraEditors;
-using TGS.BaseInterface.ModuleInterface.BaseWindow;
-using TGS.BaseInterface.Tools;
-using TGS.BaseBusiness.DataInterface.Project;
 using TGS.DataParse;
-using TGS.Algorithm;
-using TGS.BaseInterface.ModuleInterface.WorkSpace;
 using SurfaceForm.Dialog;
 
 namespace SurfaceForm
@@ -120,7 +112,7 @@ namespace SurfaceForm
             // upward.
             if (!skiaPane.RaiseEvent((ushort)564, e))
             {
-                string file = Application.StartupPath + "\\Config\\色标方案 \\Default2.clr";
+                string file = Application.StartupPath + "\\Config\\色标方案\\Default2.clr";
                 model = LoadClrFile(file);
 
                 // Example: min 10, max 30 and 8 colours give a step of 2.5 and marks 10, 12.5 …

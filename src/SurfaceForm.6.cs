@@ -6,10 +6,10 @@ using System.Drawing;
 using TGS;
 using TGS.ModuleInterface;
 using TGS.ModuleInterface.Window;
-using TGS.Tool;
 using TGS.ModuleInterface.PropertyManager;
 using ModuleInteropData;
 using Google.Protobuf;
+using SurfaceForm.Module;
 
 namespace SurfaceForm
 {

@@ -7,21 +7,12 @@ using TGS;
 using TGS.GeoShape;
 using TGS.BasePB;
 using TGS.GeoBaseData;
-using TGS.GeoBaseShape;
 using TGS.GeoBaseProp;
 using TGS.Surface;
 using TGS.BaseTypePB;
-using TGS.Runtime;
-using TGS.Project;
-using TGS.Drawing.Wrap;
-using TGS.Drawing.Wrap.DrawTool;
-using TGS.Dependant.Algorithm;
 using TGS.ModuleInterface;
 using TGS.ModuleInterface.Window;
-using TGS.ModuleInterface.Project;
-using TGS.ModuleInterface.DataBase;
 using TGS.ModuleInterface.PropertyManager;
-using TGS.ModuleInterface.PropertyManager.RefreshApply;
 using TGS.ModuleInterface.PropertyManager.Property;
 using DevExpress.XtraEditors;
 using TGS.ModuleInterface.EventCenter;
@@ -30,15 +21,8 @@ using System.Data.SqlClient;
 using SurfaceForm.ElementPropertyCache;
 using TGS.GeoShape.PB.Net;
 using SurfaceForm.Dialog;
-using SurfaceForm.Wmodule;
-using WDADataSelectForm.Dialog;
-using ProjectPolygonNS.Dialog;
-using DataAccess;
-using WDADataMemoDataForm;
+using UserDefinePanelControl = SurfaceForm.Dialog.UserDefinePanelControl;
 using DevExpress.Utils;
-using TGS.GeoBaseData.Json;
-using TGS.Surface.Server;
-using TGS.DataInterface.SurfaceServerCall;
 using Google.Protobuf;
 namespace SurfaceForm
 {
@@ -557,9 +541,9 @@ namespace SurfaceForm
         public void registerUserSettingControlHandler()
         {
             //井道数据设置
-            elementPropertyOper.registerApplyHandler((uint)Property_Module_Type.DISPLAY_SINGLE_WELL, this.RefreshWellsPropHandler);
+            elementPropertyOper.registerApplyHandler((int)Property_Module_Type.DISPLAY_SINGLE_WELL, this.RefreshWellsPropHandler);
             //曲面属性管理
-            elementPropertyOper.registerApplyHandler((uint)Property_Module_Type.SURFACE_DATA, this.RefreshSurfacePropHandler);
+            elementPropertyOper.registerApplyHandler((int)Property_Module_Type.SURFACE_DATA, this.RefreshSurfacePropHandler);
             //多边形数据管理
             elementPropertyOper.registerApplyHandler((int)Property_Module_Type.DOLYGONE, this.RefreshPolygonPropHandler);
             // 折线文件数据管理
@@ -569,9 +553,9 @@ namespace SurfaceForm
             // 井标文件-Guid井标文件属性修改
             elementPropertyOper.registerApplyHandler((int)Property_Module_Type.DISPLAY_WELLMARK_FLODER, this.RefreshWellMarkFloderPropHandler);
             // 点云属性管理
-            elementPropertyOper.registerApplyHandler((uint)Property_Module_Type.POINTCLOUD_DATA, this.RefreshPointCloudPropHandler);
+            elementPropertyOper.registerApplyHandler((int)Property_Module_Type.POINTCLOUD_DATA, this.RefreshPointCloudPropHandler);
             // 为坐标系设置事件接口
-            elementPropertyOper.registerApplyHandler((uint)Property_Module_Type.DISPLAY_COORDINATE, this.RefreshCoordinatePropHandler);
+            elementPropertyOper.registerApplyHandler((int)Property_Module_Type.DISPLAY_COORDINATE, this.RefreshCoordinatePropHandler);
         }
         // 更新单井数据属性，根据指定的strWellCode更新井数据的显示属性
         protected bool RefreshWellPropHandler(string strGuid, string strWellCode)

@@ -14,18 +14,14 @@ using System.Windows.Forms;
 using TGS;
 using TGS.BaseData;
 using TGS.BasePB;
-using TGS.ColorTable;
 using TGS.DataInterface.DataModel;
 using TGS.DataInterface.DataModel.Entity;
 using TGS.DataInterface.DataModel.Wrapper;
 using TGS.GeoBaseData;
 using TGS.GeoBaseProp;
-using TGS.IO;
 using TGS.ModuleInterface.PropertyManager;
 using TGS.ModuleInterface.PropertyManager.Property;
-using TGS.ModuleInterface.SurfaceObject;
 using TGS.ModuleInterface.Window;
-using TGS.Project;
 using TGS.Surface;
 
 namespace SurfaceForm
@@ -322,6 +318,7 @@ namespace SurfaceForm
                     break;
 
                 case ChangeResource.MOVE_ELEMENT:
+                    ShowWellNameMenu(welldataBase, currentWellLocationInfo);
                     break;
 
                 default:

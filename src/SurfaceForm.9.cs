@@ -3,19 +3,17 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using TGS.Controls.Control;
-using TGS.Controls.PageGroup;
 using TGS.GeoBaseData;
-using TGS.ModuleInterface.Module.ModuleProjectData;
 using TGS.ModuleInterface.Window;
 using TGS.Rendering;
 using TGS.Surface;
 using System.Drawing;
-using TGS.InfoData;
 using TGS.GeoShape;
 using TGS.GeoBaseProp;
 using Google.Protobuf;
 using SurfaceForm.DataManager;
+using TGS.Controls.Control;
+using TGS.Controls.PageGroup;
 
 namespace SurfaceForm
 {

@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using Google.Protobuf;
 using TGS;
 using TGS.Controls;
-using TGS.EventArgs;
-using TGS.GeoEntityLayout;
 using TGS.ModuleInterface.EventCenter;
-using TGS.ModuleInterface.ZoomManager;
 using TGS.Utility;
 using TGS.Geometry;
 

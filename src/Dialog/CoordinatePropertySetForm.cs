@@ -8,8 +8,8 @@ namespace SurfaceForm.Dialog
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using SurfaceForm.Dialog.UserDefinePanelControl;
-    using SurfaceForm.ElementPropertyCache;
+    using global::SurfaceForm.Dialog.UserDefinePanelControl;
+    using global::SurfaceForm.ElementPropertyCache;
     using DevExpress.XtraTab;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;

@@ -35,7 +35,7 @@ namespace SurfaceForm.Dialog
         }
         protected void initWindows()
         {
-            windowStyle = SurfaceForm.ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(strViewGuid, SurfaceSetGuidCreator.createGuid(strViewGuid, SurfaceSetTypeDefine.WindowsPropertyFormType), 1666).objProp as WindowsSetStyle;
+            windowStyle = global::SurfaceForm.ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(strViewGuid, SurfaceSetGuidCreator.createGuid(strViewGuid, SurfaceSetTypeDefine.WindowsPropertyFormType), 1666).objProp as WindowsSetStyle;
 
             windowStyle.strWindowsName = strWindowsName;
             this.Text = "\"" + strWindowsName + "\"设置";

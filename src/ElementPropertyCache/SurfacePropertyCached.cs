@@ -20,6 +20,23 @@ namespace SurfaceForm.ElementPropertyCache
     };
 
     /// <summary>
+    /// Element types of the window's property cache, by the kind of element shown.
+    /// </summary>
+    public enum Property_Module_Type
+    {
+        DISPLAY_SINGLE_WELL = 2,
+        WELL_LINK_SEC = 16,
+        DISPLAY_WELLMARK_FLODER = 30,
+        SURFACE_DATA = 52,
+        DOLYGONE = 159,
+        POLYLINE = 160,
+        POINTCLOUD_DATA = 161,
+        DISPLAY_COORDINATE = 1664,
+        DISPLAY_SURFACE = 1665,
+        DISPLAY_WINDOW = 1666,
+    }
+
+    /// <summary>
     /// Element types of the surface settings; the surface setting shares its number with
     /// SurfaceSetTypeDefine.SurfacePropertyFormType (1665).
     /// </summary>

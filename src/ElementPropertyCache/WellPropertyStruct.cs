@@ -16,8 +16,8 @@ namespace SurfaceForm.ElementPropertyCache
             bWellNameIsVisible     = items[ 1].ToBoolean();
             // Stored through AddItem as uint but read back as Int32, then cast back to uint.
             nWellNameFtSize        = (uint)items[ 2].ToInt32();
-            wellNameColorStyle     = (SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[ 3].ToObject();
-            wellNamePosStyle       = (SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType)items[ 4].ToObject();
+            wellNameColorStyle     = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[ 3].ToObject();
+            wellNamePosStyle       = (global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType)items[ 4].ToObject();
             strWellNamePosName     = items[ 5].ToString();
             strWellNamePosGuid     = items[ 6].ToString();
             strWellNameFileName    = items[ 7].ToString();
@@ -27,7 +27,7 @@ namespace SurfaceForm.ElementPropertyCache
             bWellSymbolIsVisible   = items[11].ToBoolean();
             fSymbolSize            = items[12].ToSingle();
             strWellSymbolName      = items[13].ToString();
-            wellSymbolPosStyle     = (SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType)items[14].ToObject();
+            wellSymbolPosStyle     = (global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType)items[14].ToObject();
             strWellSymbolPosName   = items[15].ToString();
             strWellSymbolPosGuid   = items[16].ToString();
             strWellSymbolFileName  = items[17].ToString();
@@ -66,8 +66,8 @@ namespace SurfaceForm.ElementPropertyCache
             strWellCode              = "DefaultWellLoctinProp#0x00000000";
             bWellNameIsVisible       = true;
             nWellNameFtSize          = 6;
-            wellNameColorStyle       = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.BLACK_COLOR;
-            wellNamePosStyle         = SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType.BOTTOM_POS;
+            wellNameColorStyle       = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.BLACK_COLOR;
+            wellNamePosStyle         = global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType.BOTTOM_POS;
             strWellNamePosName       = "";
             strWellNameFileName      = "";
             strWellNamePosGuid       = "";
@@ -77,7 +77,7 @@ namespace SurfaceForm.ElementPropertyCache
             bWellSymbolIsVisible     = true;
             fSymbolSize              = 5;
             strWellSymbolName        = "默认井符号";
-            wellSymbolPosStyle       = SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType.BOTTOM_POS;
+            wellSymbolPosStyle       = global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType.BOTTOM_POS;
             strWellSymbolPosName     = "";
             strWellSymbolPosGuid     = "";
             strWellSymbolFileName    = "";
@@ -87,8 +87,8 @@ namespace SurfaceForm.ElementPropertyCache
         public String                                                strWellCode            { get; set; }
         public Boolean                                               bWellNameIsVisible     { get; set; }
         public UInt32                                                nWellNameFtSize        { get; set; }
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType     wellNameColorStyle     { get; set; }
-        public SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType  wellNamePosStyle       { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType     wellNameColorStyle     { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType  wellNamePosStyle       { get; set; }
         public String                                                strWellNamePosName     { get; set; }
         public String                                                strWellNamePosGuid     { get; set; }
         public String                                                strWellNameFileName    { get; set; }
@@ -98,7 +98,7 @@ namespace SurfaceForm.ElementPropertyCache
         public Boolean                                               bWellSymbolIsVisible   { get; set; }
         public float                                                 fSymbolSize            { get; set; }
         public String                                                strWellSymbolName      { get; set; }
-        public SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType  wellSymbolPosStyle     { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionType  wellSymbolPosStyle     { get; set; }
         public String                                                strWellSymbolPosName   { get; set; }
         public String                                                strWellSymbolPosGuid   { get; set; }
         public String                                                strWellSymbolFileName  { get; set; }
@@ -136,14 +136,14 @@ namespace SurfaceForm.ElementPropertyCache
             wellLocaProp.WellLocationProp.Visible               = bWellNameIsVisible;
             wellLocaProp.WellLocationProp.Font.FtHeight         = nWellNameFtSize;
             // Colour types may resolve to the folder colour or the well colour passed in.
-            wellLocaProp.WellLocationProp.Font.FtColor          = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorDefine.getColorByColorType
+            wellLocaProp.WellLocationProp.Font.FtColor          = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorDefine.getColorByColorType
             (
                 wellNameColorStyle,
                 folderColor,
                 uWellColor,
                 0
             );
-            wellLocaProp.WellLocationProp.WellNameType          = SurfaceForm.Dialog.UserDefinePanelControl.StylePositionDefine.getPosTypeByType(wellNamePosStyle);
+            wellLocaProp.WellLocationProp.WellNameType          = global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionDefine.getPosTypeByType(wellNamePosStyle);
             wellLocaProp.WellLocationProp.WellNameSurfaceName   = strWellNameFileName;
             wellLocaProp.WellLocationProp.NWellNameSurfaceType  = wellsNameType;
             wellLocaProp.WellLocationProp.WellMarkName          = wellMarkName;
@@ -152,7 +152,7 @@ namespace SurfaceForm.ElementPropertyCache
             wellLocaProp.WellLocationProp.StrSymbolName         = strWellSymbolName;
             wellLocaProp.WellLocationProp.SymbleMarkName        = symbleMarkName;
 
-            TGS.GeoBaseProp.WellLocationProp.Types.SymbolShowType symbleType = SurfaceForm.Dialog.UserDefinePanelControl.StylePositionDefine.getPosTypeByType(wellSymbolPosStyle);
+            TGS.GeoBaseProp.WellLocationProp.Types.SymbolShowType symbleType = global::SurfaceForm.Dialog.UserDefinePanelControl.StylePositionDefine.getPosTypeByType(wellSymbolPosStyle);
             // Symbols are never placed below the object: the below position is turned into above.
             if (TGS.GeoBaseProp.WellLocationProp.Types.SymbolShowType.SS_STATIC_BELOW_OBJECT == symbleType)
             {
@@ -175,8 +175,8 @@ namespace SurfaceForm.ElementPropertyCache
             strWellCode      = items[0].ToString();
             bIsVisible       = items[1].ToBoolean();
             fLineWidth       = items[2].ToSingle();
-            wellTarColorStyle = (SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[3].ToObject();
-            wellTarLineStyle  = (SurfaceForm.Dialog.UserDefinePanelControl.StyleLineType)items[4].ToObject();
+            wellTarColorStyle = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[3].ToObject();
+            wellTarLineStyle  = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleLineType)items[4].ToObject();
         }
 
         protected override void AddItem()
@@ -194,15 +194,15 @@ namespace SurfaceForm.ElementPropertyCache
             strWellCode       = "DefaultWellTraProp#0x00000001";
             bIsVisible        = true;
             fLineWidth        = 3.0f;
-            wellTarColorStyle = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.BLACK_COLOR;
-            wellTarLineStyle  = SurfaceForm.Dialog.UserDefinePanelControl.StyleLineType.SINGLE_TYPE;
+            wellTarColorStyle = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.BLACK_COLOR;
+            wellTarLineStyle  = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleLineType.SINGLE_TYPE;
         }
 
         public String strWellCode       { get; set; }
         public Boolean bIsVisible       { get; set; }
 
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType wellTarColorStyle { get; set; }
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleLineType  wellTarLineStyle  { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType wellTarColorStyle { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleLineType  wellTarLineStyle  { get; set; }
 
         public float fLineWidth       { get; set; }
 
@@ -233,14 +233,14 @@ namespace SurfaceForm.ElementPropertyCache
             // The stored width is divided by ten before use, for example the default 3.0 becomes
             // 0.3 in the rendered line.
             wellTraProp.WellTrackProp.Line.Width = fLineWidth / 10f;
-            wellTraProp.WellTrackProp.Line.Color = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorDefine.getColorByColorType
+            wellTraProp.WellTrackProp.Line.Color = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorDefine.getColorByColorType
             (
                 wellTarColorStyle,
                 folderColor,
                 uWellColor,
                 0
             );
-            wellTraProp.WellTrackProp.Line.Type  = SurfaceForm.Dialog.UserDefinePanelControl.StyleLineDefine.getLineTypeByType(wellTarLineStyle);
+            wellTraProp.WellTrackProp.Line.Type  = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleLineDefine.getLineTypeByType(wellTarLineStyle);
             return true;
         }
     }

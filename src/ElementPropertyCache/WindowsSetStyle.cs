@@ -76,10 +76,10 @@ namespace SurfaceForm.ElementPropertyCache
             strGuid = items[0].ToString();
             // Enum values are stored as objects and cast back, so renumbering StyleColorType
             // changes what older files load as.
-            symbolColor = (SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[1].ToObject();
+            symbolColor = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[1].ToObject();
             fSymbolSz = items[2].ToSingle();
             bLabelVisable = items[3].ToBoolean();
-            labelColor = (SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[4].ToObject();
+            labelColor = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[4].ToObject();
             fLabelFtSz = items[5].ToSingle();
             uShowLabelNum = (uint)items[6].ToInt32();
             bLockMarkItem = items[7].ToBoolean();
@@ -100,10 +100,10 @@ namespace SurfaceForm.ElementPropertyCache
         public WellMarkFloderStyle()
         {
             strGuid = "DefaultWellMarkFloderSetProp#0x00000018";
-            symbolColor = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.AS_MARKITEM_COLOR;
+            symbolColor = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.AS_MARKITEM_COLOR;
             fSymbolSz = 5.0f;
             bLabelVisable = true;
-            labelColor = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.AS_SYMBOL_COLOR;
+            labelColor = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.AS_SYMBOL_COLOR;
             fLabelFtSz = 4.0f;
             uShowLabelNum = 100;
             bLockMarkItem = false;
@@ -111,13 +111,13 @@ namespace SurfaceForm.ElementPropertyCache
 
         public string strGuid { get; set; }
 
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType symbolColor { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType symbolColor { get; set; }
 
         public float fSymbolSz { get; set; }
 
         public bool bLabelVisable { get; set; }
 
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType labelColor { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType labelColor { get; set; }
 
         public float fLabelFtSz { get; set; }
 
@@ -159,9 +159,9 @@ namespace SurfaceForm.ElementPropertyCache
         protected override void SetItem(List<SerializeItem> items)
         {
             strObjGuid = items[0].ToString();
-            symbolType = (SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolType)items[1].ToObject();
+            symbolType = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolType)items[1].ToObject();
             fSymbolSz = items[2].ToSingle();
-            symbolColor = (SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[3].ToObject();
+            symbolColor = (global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType)items[3].ToObject();
             strColorTemp = items[4].ToString();
             // Stored in the order min, max, step, which differs from the constructor's assignment
             // order; only the positions used here and in AddItem matter.
@@ -185,9 +185,9 @@ namespace SurfaceForm.ElementPropertyCache
         public PointCloudStyle()
         {
             strObjGuid = "DefaultPointCloudSetProp#0x00000020";
-            symbolType = SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolType.AS_CIRCLE_TYPE;
+            symbolType = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolType.AS_CIRCLE_TYPE;
             fSymbolSz = 5.0f;
-            symbolColor = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.AS_DEPTHZ_COLOR;
+            symbolColor = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType.AS_DEPTHZ_COLOR;
             strColorTemp = "通用连续颜色";
             dZMaxValue = 0.0;
             dZMinValue = 0.0;
@@ -196,11 +196,11 @@ namespace SurfaceForm.ElementPropertyCache
 
         public string strObjGuid { get; set; }
 
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolType symbolType { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolType symbolType { get; set; }
 
         public float fSymbolSz { get; set; }
 
-        public SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType symbolColor { get; set; }
+        public global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorType symbolColor { get; set; }
 
         public string strColorTemp { get; set; }
 
@@ -225,10 +225,10 @@ namespace SurfaceForm.ElementPropertyCache
                 return false;
 
             prop.StrGuid = strObjGuid;
-            prop.SymbolType = SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolDefine.getSymbolTypeByType(symbolType);
+            prop.SymbolType = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleSymbolDefine.getSymbolTypeByType(symbolType);
             // The node colour is passed for both colour arguments, so colour types that depend on
             // the node resolve to the node's own colour.
-            prop.USymbolColor = SurfaceForm.Dialog.UserDefinePanelControl.StyleColorDefine.getColorByColorType(symbolColor,
+            prop.USymbolColor = global::SurfaceForm.Dialog.UserDefinePanelControl.StyleColorDefine.getColorByColorType(symbolColor,
                 uNodeColor, uNodeColor, 0);
             prop.FSymbolSz = fSymbolSz / 10.0f;
             return true;

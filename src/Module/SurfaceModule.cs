@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using TGS.Project;
-using TGSInterop;
 using ModuleInteropData;
 using TGSProjectManage;
 using TGS.ModuleInterface.Window;
@@ -15,6 +13,17 @@ namespace SurfaceForm.Module
     public class SurfaceModule : CommonModule
     {
         protected bool IsCreate = false;
+
+        /// <summary>
+        /// Engine requests the map window sends for refreshes made through the module: the
+        /// colour bar of an element, the well location and the well track properties.
+        /// </summary>
+        public enum MsgCenterEventIds
+        {
+            MSG_WELL_TRACK_SETPROP = 219,
+            MSG_WELL_LOCATION_PROP = 226,
+            MSG_REFRESH_SURFACE_COLORBAR = 552,
+        }
 
         protected override void InitModule()
         {

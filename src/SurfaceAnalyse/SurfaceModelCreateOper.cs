@@ -6,7 +6,6 @@ using GeostatisticalServices.Geometry;
 
 using TGSProjectManage;
 using TGS.Controls.Tree.NodeTag;
-using TGS.GeoShape.Layers.GeoPanel2DManager;
 using TGS.GeoBaseData;
 
 using DataManager.NodeTag.Mark;
@@ -19,7 +18,6 @@ using DataManager.NodeTag.Surface;
 using SurfaceForm.DataManager;
 using SurfaceForm.Dialog;
 
-using PropertyData = TGS.ModuleInterface.PropertyManager.PropertyData;
 using DevExpress.XtraEditors;
 
 namespace SurfaceForm.SurfaceAnalyse

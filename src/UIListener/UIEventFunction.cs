@@ -1,11 +1,8 @@
 using System;
 using TGS;
-using TGS.EventArgs;
 using TGS.ModuleInterface.EventCenter;
-using TGS.ModuleInterface.Manager;
-using TGS.ModuleInterface.UI.FrameEnvironment;
-using TGSInterop;
 using TGSProjectManage;
+using TGS.ModuleInterface.UI;
 using SurfaceForm.SurfaceAnalyse;
 
 namespace SurfaceForm.UIListener

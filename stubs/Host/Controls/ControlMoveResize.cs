@@ -10,8 +10,8 @@ namespace TGS.Controls
 {
     public class ControlMoveResize
     {
-        private Control control;
-        private Control container;
+        private System.Windows.Forms.Control control;
+        private System.Windows.Forms.Control container;
         private int maxX;
         private bool dragging;
         private int grabX;
@@ -20,7 +20,7 @@ namespace TGS.Controls
         /// Makes <paramref name="ctrl"/> draggable along x inside <paramref name="parent"/>, with
         /// its centre at most at <paramref name="xMax"/> (container coordinates).
         /// </summary>
-        public void ControlMove(Control ctrl, Control parent, int xMax)
+        public void ControlMove(System.Windows.Forms.Control ctrl, System.Windows.Forms.Control parent, int xMax)
         {
             if (ctrl == null) throw new ArgumentNullException("ctrl");
             control = ctrl;

@@ -203,3 +203,14 @@ namespace TGS.Surface.Common
         FUNC_CALC_SURFACE_CONTOUR = TGS.EngineOp.UpdateContourMap,
     }
 }
+
+namespace TGS.Surface.Common
+{
+    /// <summary>Keys of a well's coordinate maps (CoordsX/CoordsY): well head, layer point, bottom.</summary>
+    public enum EnumWellLocation
+    {
+        EWL_TOP = 0,
+        EWL_BOT = 1,
+        EWL_MID = 2,
+    }
+}

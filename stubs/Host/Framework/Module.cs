@@ -35,23 +35,3 @@ namespace TGS.ModuleInterface.Module
         protected abstract IGSWindow OnOpenFile(string filePath, params object[] args);
     }
 }
-
-namespace TGS.ModuleInterface.Window
-{
-    public interface IGSWindow
-    {
-    }
-
-    /// <summary>Which data item changed: its kind (TypeID) and its id (InstanceID, e.g. a well code or guid).</summary>
-    public class DataSign
-    {
-        public int TypeID { get; set; }
-        public string InstanceID { get; set; }
-    }
-
-    /// <summary>One change the project hands to an open window.</summary>
-    public class ModifyParam
-    {
-        public DataSign Sign { get; set; } = new DataSign();
-    }
-}

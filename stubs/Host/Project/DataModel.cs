@@ -44,7 +44,7 @@ namespace TGS.DataInterface.DataModel
         int Version { get; }
         double[] getDepths();
         /// <summary>Index 0 is the curve's values (same length as getDepths); other indexes give null.</summary>
-        double[] getData(int index);
+        double[] getData(uint index);
     }
 
     public interface ICurveList
@@ -112,7 +112,7 @@ namespace TGS.DataInterface.DataModel
         public double[] Depths { get; set; } = new double[0];
         public double[] Values { get; set; } = new double[0];
         public double[] getDepths() => Depths;
-        public double[] getData(int index) => index == 0 ? Values : null;
+        public double[] getData(uint index) => index == 0 ? Values : null;
     }
 
     public class WellCurveList : ICurveList

@@ -1,9 +1,10 @@
 // Stand-in for the host platform's object serialisation (TGS.Utility.ObjectSerialize): a tree of
 // typed items that objects fill through SerializeHelper and that is written to and read from a
-// binary file exactly, enums by their type name and value.
+// binary file exactly, enums by their type name and value, other serialisable objects in binary form.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 
 namespace TGS.Utility.ObjectSerialize
 {
@@ -15,7 +16,7 @@ namespace TGS.Utility.ObjectSerialize
 
     public class SerializeItem
     {
-        enum Kind : byte { Group, String, Int, UInt, Float, Double, Bool, Enum }
+        enum Kind : byte { Group, String, Int, UInt, Float, Double, Bool, Enum, Object }
 
         Kind kind;
         object value;
@@ -39,7 +40,16 @@ namespace TGS.Utility.ObjectSerialize
                 item.enumType = value.GetType().AssemblyQualifiedName;
                 item.value = Convert.ToInt64(value);
             }
-            else throw new ArgumentException("not serialisable: " + value?.GetType());
+            else
+            {
+                // Any other [Serializable] object (lists, dictionaries...) is kept as its binary form.
+                item.kind = Kind.Object;
+                using (var stream = new MemoryStream())
+                {
+                    new BinaryFormatter().Serialize(stream, value);
+                    item.value = stream.ToArray();
+                }
+            }
             return item;
         }
 
@@ -57,6 +67,9 @@ namespace TGS.Utility.ObjectSerialize
 
         public object ToObject()
         {
+            if (kind == Kind.Object)
+                using (var stream = new MemoryStream((byte[])value))
+                    return new BinaryFormatter().Deserialize(stream);
             if (kind != Kind.Enum) return value;
             Type type = Type.GetType(enumType);
             return type == null ? value : Enum.ToObject(type, (long)value);
@@ -78,6 +91,7 @@ namespace TGS.Utility.ObjectSerialize
                 case Kind.Double: writer.Write((double)value); break;
                 case Kind.Bool: writer.Write((bool)value); break;
                 case Kind.Enum: writer.Write(enumType); writer.Write((long)value); break;
+                case Kind.Object: writer.Write(((byte[])value).Length); writer.Write((byte[])value); break;
             }
         }
 
@@ -97,6 +111,7 @@ namespace TGS.Utility.ObjectSerialize
                 case Kind.Double: item.value = reader.ReadDouble(); break;
                 case Kind.Bool: item.value = reader.ReadBoolean(); break;
                 case Kind.Enum: item.enumType = reader.ReadString(); item.value = reader.ReadInt64(); break;
+                case Kind.Object: item.value = reader.ReadBytes(reader.ReadInt32()); break;
                 default: throw new InvalidDataException("bad item kind " + item.kind);
             }
             return item;

@@ -1,0 +1,192 @@
+// The start program, standing in for the host application: its data tree. It lists the
+// project's data (wells, surfaces, polygons, polylines, point data, well marks, well-link
+// sections) with check boxes; a tick sends WindowEvents.CheckNodeEvent (all wells:
+// CheckOrUncheckWell) to the active map window. It listens on the event centre for the module's
+// calls: a new surface (id 24), the ticks of the activated window (ModuleEvents.RefreshTags), the
+// data-node picker (CustomEventType.OpenWellDataCheckUI) and the ticked node of given kinds
+// (ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode).
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ModuleInteropData;
+using TGS.Controls.Tree;
+using TGS.ModuleInterface.EventArgs;
+using TGS.ModuleInterface.EventCenter;
+using TGS.ModuleInterface.PropertyManager;
+using TGS.ModuleInterface.PropertyManager.Property;
+using TGS.ModuleInterface.UI;
+using TGS.ModuleInterface.Window;
+using TGSProjectManage;
+
+namespace SurfaceHost
+{
+    public class DataTree : UserControl, IListener
+    {
+        /// <summary>The module's "a surface was added" event (args: its guid).</summary>
+        public const int SurfaceAddedEvent = 24;
+
+        readonly TGSProject project;
+        readonly TreeView view = new TreeView { Dock = DockStyle.Fill, CheckBoxes = true, HideSelection = false };
+        TreeNode surfaces;
+        int quiet;
+
+        public DataTree(TGSProject project)
+        {
+            this.project = project;
+            Controls.Add(view);
+            view.AfterCheck += OnAfterCheck;
+            Build();
+            EventHelper.Instance.AddListener(this);
+        }
+
+        public TreeView View => view;
+
+        PropertyInfo Info => PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+
+        /// <summary>Fills the tree from the project's properties.</summary>
+        public void Build()
+        {
+            var info = Info;
+            view.BeginUpdate();
+            view.Nodes.Clear();
+            var wells = info.GetPropertyList<WellsProperty>(PropertyType.WELLS_PROPERTY).FirstOrDefault();
+            var wellNode = wells != null ? NewNode(wells, "井") : view.Nodes.Add("井");
+            if (wells != null) view.Nodes.Add(wellNode);
+            foreach (var w in info.GetAllWellProperties()) wellNode.Nodes.Add(NewNode(w));
+            surfaces = Group("层面", info.GetPropertyList<SurfaceProperty>(PropertyType.Surface), true);
+            Group("多边形", info.GetPropertyList<PolygonProperty>(PropertyType.Polygon), true);
+            Group("多段线", info.GetPropertyList<PolyLineProperty>(PropertyType.PolyLine), false);
+            Group("点数据", info.GetPropertyList<PointDataProperty>(PropertyType.PointData), true);
+            var marks = Group("井标识", info.GetPropertyList<MarkFolderProperty>(PropertyType.MarkFolder), true);
+            foreach (TreeNode folder in marks.Nodes)
+                foreach (var item in info.GetAllMarkItemProperties(((DataProperty)folder.Tag).Guid))
+                    folder.Nodes.Add(NewNode(item));
+            Group("连井剖面", info.GetPropertyList<ContrastSectionProperty>(PropertyType.ContrastSection), false);
+            view.ExpandAll();
+            view.EndUpdate();
+        }
+
+        TreeNode Group(string text, IEnumerable<DataProperty> props, bool always)
+        {
+            var group = new TreeNode(text);
+            foreach (var p in props) group.Nodes.Add(NewNode(p));
+            if (always || group.Nodes.Count > 0) view.Nodes.Add(group);
+            return group;
+        }
+
+        static TreeNode NewNode(DataProperty p, string text = null) =>
+            new TreeNode(text ?? (string.IsNullOrEmpty(p.ShowName) ? p.Guid : p.ShowName)) { Tag = p, Name = p.Guid };
+
+        /// <summary>Every node of the tree, depth first.</summary>
+        public IEnumerable<TreeNode> AllNodes() => Walk(view.Nodes);
+
+        static IEnumerable<TreeNode> Walk(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (var c in Walk(n.Nodes)) yield return c;
+            }
+        }
+
+        /// <summary>The node of a data guid (null when none).</summary>
+        public TreeNode FindNode(string guid) => AllNodes().FirstOrDefault(n => (n.Tag as DataProperty)?.Guid == guid);
+
+        void OnAfterCheck(object sender, TreeViewEventArgs e)
+        {
+            if (quiet > 0) return;
+            var prop = e.Node.Tag as DataProperty;
+            if (prop == null)
+            {
+                // A group node ticks its data nodes, each sent as if ticked by hand.
+                foreach (TreeNode child in e.Node.Nodes)
+                    if (child.Checked != e.Node.Checked) child.Checked = e.Node.Checked;
+                return;
+            }
+            if (prop is WellsProperty)
+            {
+                // All wells: one event; the well nodes follow without sending their own.
+                quiet++;
+                foreach (TreeNode child in e.Node.Nodes) child.Checked = e.Node.Checked;
+                quiet--;
+                UIFrame.ActiveWindow?.Invoke((int)WindowEvents.CheckOrUncheckWell, e.Node.Checked);
+                return;
+            }
+            SendCheck(prop, e.Node.Checked);
+        }
+
+        /// <summary>Sends a tick or untick of one data node to the active map window.</summary>
+        public static object SendCheck(DataProperty prop, bool check)
+        {
+            var args = new CheckTreeNodeArgs { NodeTypeId = (int)prop.Type, Checked = check };
+            args.DataPropertys.Add(prop);
+            return UIFrame.ActiveWindow?.Invoke((int)WindowEvents.CheckNodeEvent, args);
+        }
+
+        /// <summary>Ticks exactly the data nodes whose guid is listed (none for null), sending nothing.</summary>
+        public void SetTicks(ICollection<string> guids)
+        {
+            quiet++;
+            try
+            {
+                foreach (var n in AllNodes())
+                    n.Checked = n.Tag is DataProperty p && guids != null && guids.Contains(p.Guid);
+            }
+            finally { quiet--; }
+        }
+
+        /// <summary>The first ticked data node of the kinds (its property), or null.</summary>
+        public DataProperty FirstChecked(int[] kinds) =>
+            AllNodes().Where(n => n.Checked).Select(n => n.Tag as DataProperty)
+                      .FirstOrDefault(p => p != null && (kinds == null || kinds.Contains((int)p.Type)));
+
+        public int[] GetEventIDs() => new[]
+        {
+            SurfaceAddedEvent,
+            (int)ModuleEvents.RefreshTags,
+            (int)CustomEventType.OpenWellDataCheckUI,
+            (int)ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode,
+        };
+
+        public object Invoke(int key, object eArgs = null)
+        {
+            if (InvokeRequired) return base.Invoke(new System.Func<object>(() => Invoke(key, eArgs)));
+            switch (key)
+            {
+                case SurfaceAddedEvent:
+                    RefreshSurfaces();
+                    return null;
+                case (int)ModuleEvents.RefreshTags:
+                    if (eArgs is BindTagList tags) SetTicks(new HashSet<string>(tags.CheckTagDataGuidList));
+                    return null;
+                case (int)CustomEventType.OpenWellDataCheckUI:
+                    return NodePicker.ToTreeListNode(NodePicker.Pick(FindForm(), NodePicker.Candidates(Info, eArgs as int[])));
+                case (int)ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode:
+                    return NodePicker.ToTreeListNode(FirstChecked(eArgs as int[]));
+            }
+            return null;
+        }
+
+        /// <summary>Lists the surfaces again (keeping their ticks).</summary>
+        public void RefreshSurfaces()
+        {
+            var ticked = new HashSet<string>(AllNodes().Where(n => n.Checked && n.Tag is DataProperty).Select(n => ((DataProperty)n.Tag).Guid));
+            quiet++;
+            try
+            {
+                surfaces.Nodes.Clear();
+                foreach (var p in Info.GetPropertyList<SurfaceProperty>(PropertyType.Surface))
+                {
+                    var node = NewNode(p);
+                    surfaces.Nodes.Add(node);
+                    node.Checked = ticked.Contains(p.Guid);
+                }
+                surfaces.Expand();
+            }
+            finally { quiet--; }
+        }
+
+        /// <summary>Stops listening on the event centre.</summary>
+        public void Detach() => EventHelper.Instance.RemoveListener(this);
+    }
+}
