@@ -11,6 +11,23 @@ namespace SurfaceForm.Tests
 
         public static void Click(object owner, string name) => Get<Button>(owner, name).PerformClick();
 
+        /// <summary>Runs the action on the next form of type T that is shown (a modal dialog, say).</summary>
+        public static void WhenShown<T>(System.Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!(form is T shown) || !form.Visible) continue;
+                    timer.Stop();
+                    action(shown);
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
         /// <summary>Answers the next file dialog with the given path (Mono's dialog form: its editable name box, then its OK button).</summary>
         public static void AnswerFileDialog(string path)
         {

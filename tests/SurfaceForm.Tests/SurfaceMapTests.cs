@@ -1,0 +1,127 @@
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using ModuleInteropData;
+using SurfaceForm.Dialog;
+using SurfaceForm.ElementPropertyCache;
+using SurfaceForm.Module;
+using TGS;
+using TGS.GeoBaseData;
+using TGS.ModuleInterface.PropertyManager;
+using TGS.ModuleInterface.PropertyManager.Property;
+using TGS.ModuleInterface.Window;
+using TGSProjectManage;
+using Xunit;
+using Google.Protobuf;
+
+namespace SurfaceForm.Tests
+{
+    public class SurfaceMapTests
+    {
+        static SurfaceModule Module()
+        {
+            var module = new SurfaceModule();
+            module.Init(IDDefine.ModuleID.MODULE_NAME, ".sur");
+            return module;
+        }
+
+        /// <summary>A new map of the S1 top from every well, made through the create-from-wells dialog.</summary>
+        static SurfaceForm NewMap(SurfaceModule module, TGSProject project)
+        {
+            Ui.WhenShown<CreateFrom>(form =>
+            {
+                Ui.Get<ComboBoxEdit>(form, "comboBoxEditTable").EditValue = "分层数据";
+                Ui.Get<ComboBoxEdit>(form, "comboBoxEditField").EditValue = "层位";
+                Ui.Get<ListBoxControl>(form, "listBoxControlLayerName").SelectedIndex = 0;
+                Ui.Click(form, "btnOK");
+            });
+            var map = (SurfaceForm)module.NewWindow(new object[] { project });
+            map.Show();
+            return map;
+        }
+
+        static T Ask<T>(SurfaceForm map, int id) where T : Google.Protobuf.IMessage, new()
+        {
+            var args = new InteropEventArgs();
+            Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(id, args));
+            var message = new T();
+            message.MergeFrom(args.ResultData.DataArray);
+            return message;
+        }
+
+        static Dictionary<string, WellLocationData> Wells(SurfaceForm map) =>
+            Ask<WellLocationDataList>(map, 223).Datas.ToDictionary(w => w.WellCode);
+
+        [Fact]
+        public void NewMapPutsTheWellsAtTheirLayerPoints()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var wells = Wells(map);
+                Assert.Equal(new[] { "W001", "W002", "W003", "W004", "W005" }, wells.Keys.OrderBy(k => k).ToArray());
+                // S1 top of the deviated W003 is at MD 1230, between the stations at 1000 and 1650.
+                Assert.Equal(1620 + 280 * 230 / 650.0, wells["W003"].CoordsX[2], 3);
+                Assert.Equal(1350 - 100 * 230 / 650.0, wells["W003"].CoordsY[2], 3);
+                Assert.Equal(1200, wells["W001"].CoordsX[2], 6);
+                Assert.EndsWith(".sur", map.WindowInfo.WindowPath);
+            }
+        }
+
+        [Fact]
+        public void SavedMapOpensAgainWithItsWellsRangeAndStyles()
+        {
+            var project = SampleProject.Open();
+            var module = Module();
+            string path;
+            WorkspaceRange range;
+            string formGuid;
+            using (var map = NewMap(module, project))
+            {
+                range = Ask<WorkspaceRange>(map, 205);
+                formGuid = Ui.Get<FormInfo>(map, "_formInfo").FormGuid;
+                string styleGuid = SurfaceSetGuidCreator.createGuid(formGuid, SurfaceSetTypeDefine.WindowsPropertyFormType);
+                BaseWindowsPropertyCache.updateElementPropertyCache(formGuid,
+                    new BaseElementProperty(styleGuid, "", 1666, false, new WindowsSetStyle { strGuid = styleGuid, uWindowsColor = 0xFF204060 }));
+                Ui.Get<BarButtonItem>(map, "btnSave").PerformClick();
+                path = map.WindowInfo.WindowPath;
+            }
+            BaseWindowsPropertyCache.windowPropMap.Clear();
+
+            using (var reopened = (SurfaceForm)module.OpenFile(path, project))
+            {
+                Assert.NotNull(reopened);
+                Assert.True(reopened.bIsOpenSuccess);
+                Assert.Equal(5, Wells(reopened).Count);
+                Assert.Equal(range, Ask<WorkspaceRange>(reopened, 205));
+                string styleGuid = SurfaceSetGuidCreator.createGuid(formGuid, SurfaceSetTypeDefine.WindowsPropertyFormType);
+                var style = (WindowsSetStyle)BaseWindowsPropertyCache.getBaseElementProp(formGuid, styleGuid, 1666).objProp;
+                Assert.Equal(0xFF204060u, style.uWindowsColor);
+            }
+        }
+
+        [Fact]
+        public void TickingAWellAndAPolygonAddsThemAndUntickingRemovesThem()
+        {
+            var project = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            using (var map = NewMap(Module(), project))
+            {
+                WellProperty w002 = info.GetWellPropertyByWellCode("W002");
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 8, Checked = false, DataPropertys = { w002 } });
+                Assert.False(Wells(map).ContainsKey("W002"));
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 8, Checked = true, DataPropertys = { w002 } });
+                Assert.True(Wells(map).ContainsKey("W002"));
+
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                PolygonProperty polygon = info.GetPropertyList<PolygonProperty>(PropertyType.Type_Polygon_Property).Single();
+                int before = panel.ElementCount;
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = true, DataPropertys = { polygon } });
+                Assert.Equal(before + 1, panel.ElementCount);
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = false, DataPropertys = { polygon } });
+                Assert.Equal(before, panel.ElementCount);
+            }
+        }
+    }
+}
