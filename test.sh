@@ -2,6 +2,7 @@
 # Builds everything and runs all tests on Mono (needs an X display: see README).
 set -e
 cd "$(dirname "$0")"
+dotnet build stubs/SurfaceHost -c Release -nologo -v q
 dotnet build tests/SurfaceForm.Tests -c Release -nologo -v q
 out=tests/SurfaceForm.Tests/bin/Release/net48
 # The runner is run from the test output folder, so the module finds its Config folder there.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Google.Protobuf;
 using TGS;
 using TGS.DataInterface.DataModel;
 using TGS.GeoBaseData;
@@ -62,6 +63,28 @@ namespace SurfaceForm
             DictCustomEvent.Add((int)CppToCSOperatonID.GetControlLineData, (e, form) => form.GetControlLineData(e));
             DictCustomEvent.Add((int)CppToCSOperatonID.WorkRangeChanged, (e, form) => form.UpdateWorkRange(e));
             DictCustomEvent.Add((int)CppToCSOperatonID.EndClipWorkRangeOper, (e, form) => form.endClipWorkRangeOper(e));
+            DictCustomEvent.Add((int)CppToCSOperatonID.CreateNodePoint, (e, form) => form.CreateNodePoint(e));
+        }
+
+        /// <summary>
+        /// 点击加点：在点击位置(x, y)新建一个插值点，由用户填写数值与井名后交回视图
+        /// </summary>
+        private bool CreateNodePoint(TGS.InteropEventArgs e)
+        {
+            if (e == null || e.ParaData == null)
+                return false;
+            TGS.BasePB.DoubleArray at = new TGS.BasePB.DoubleArray();
+            at.MergeFrom(e.ParaData.DataArray);
+            TGS.Surface.PointNodeDatas point = new TGS.Surface.PointNodeDatas();
+            point.Values.Add(at.Values[0]);
+            point.Values.Add(at.Values[1]);
+            point.Values.Add(0);
+            AddNodePointForm form = new AddNodePointForm(point, GetSelectedWellCodeAndNames().Values.ToList());
+            form.StartPosition = FormStartPosition.CenterScreen;
+            if (form.ShowDialog() != DialogResult.OK)
+                return false;
+            e.ResultData = new TGS.DataParameter(form.nodeData.ToByteArray());
+            return true;
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 // The start program, standing in for the host application: its main window (a UIFrame, the MDI
 // parent of the map windows) with the menu that calls the module and the project's data tree.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -51,7 +53,20 @@ namespace SurfaceHost
             Controls.Add(Tree);
             Controls.Add(menu);
 
-            MdiChildActivate += (s, e) => { if (ActiveMdiChild == null) Tree.SetTicks(null); };
+            // A new map window fills the frame's free area; with none open the tree has no ticks.
+            var fitted = new HashSet<Form>();
+            MdiChildActivate += (s, e) =>
+            {
+                if (ActiveMdiChild == null) Tree.SetTicks(null);
+                else if (ActiveMdiChild.WindowState == FormWindowState.Normal && !fitted.Contains(ActiveMdiChild))
+                {
+                    var child = ActiveMdiChild;
+                    fitted.Add(child);
+                    child.FormClosed += (s2, e2) => fitted.Remove(child);
+                    var client = Controls.OfType<MdiClient>().FirstOrDefault();
+                    if (client != null) child.Bounds = new Rectangle(Point.Empty, client.ClientSize);
+                }
+            };
             FormClosed += (s, e) => { Tree.Detach(); UIEvents.Dispose(); };
         }
 
