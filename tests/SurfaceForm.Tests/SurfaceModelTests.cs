@@ -1,0 +1,152 @@
+using System.Collections.Generic;
+using System.Linq;
+using DataManager.NodeTag;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using GeostatisticalServices.Geometry;
+using SurfaceForm.DataManager;
+using SurfaceForm.Dialog;
+using SurfaceForm.UIListener;
+using TGS.DataInterface.DataModel.Entity;
+using TGS.ModuleInterface.EventCenter;
+using TGS.ModuleInterface.PropertyManager;
+using TGS.ModuleInterface.PropertyManager.Property;
+using TGSProjectManage;
+using Xunit;
+
+namespace SurfaceForm.Tests
+{
+    public class SurfaceModelTests
+    {
+        /// <summary>The host's side: answers the data-node picker with the given properties in turn and records new surfaces (event 24).</summary>
+        class Host : IListener
+        {
+            public readonly Queue<DataProperty> Picks = new Queue<DataProperty>();
+            public readonly List<string> NewSurfaces = new List<string>();
+            public readonly List<string> Messages = new List<string>();
+
+            public Host()
+            {
+                XtraMessageBox.Handler = (text, caption, buttons, icon) => { Messages.Add(text); return System.Windows.Forms.DialogResult.OK; };
+            }
+
+            public int[] GetEventIDs() => new[] { (int)CustomEventType.OpenWellDataCheckUI, 24 };
+
+            public object Invoke(int key, object eArgs = null)
+            {
+                if (key == 24) { NewSurfaces.Add((string)eArgs); return null; }
+                DataProperty pick = Picks.Dequeue();
+                return new DevExpress.XtraTreeList.TreeList().AppendNode(new object[] { pick.ShowName }, null, NodeTagFactory.Create(pick));
+            }
+        }
+
+        static Kpoint[,] Grid(TGSProject project, string surfaceGuid)
+        {
+            project.getEntityList<SurfaceEntity>("guid='" + surfaceGuid + "'", out List<SurfaceEntity> entities);
+            Kpoint[,] grid = null;
+            KrigingAlgoPara para = null;
+            LayerDataWriteRead.readGridDatas(project.getProjectPath() + entities.Single().FilePath, ref grid, ref para);
+            return grid;
+        }
+
+        static double At(Kpoint[,] grid, double x, double y)
+        {
+            foreach (Kpoint p in grid)
+                if (System.Math.Abs(p.X - x) < 1e-6 && System.Math.Abs(p.Y - y) < 1e-6) return p.W;
+            return double.NaN;
+        }
+
+        /// <summary>Picks the S1 mark item as the data and as the grid range (from its wells).</summary>
+        static void PickS1(Host host, PropertyInfo info)
+        {
+            KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
+            host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s1"));
+            host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s1"));
+            Ui.Click(form, "inputBtn");
+            var tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "tabControl");
+            tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
+            Ui.Click(form, "obtainDataMaxMin");
+            tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
+        }
+
+        static KrigingPropSettingForm Apply(string sill, string nugget, string range)
+        {
+            KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
+            if (sill != null)
+            {
+                Ui.Get<ComboBoxEdit>(form, "combox_KMType").SelectedIndex = 2;
+                Ui.Get<TextEdit>(form, "totalSill").Text = sill;
+                Ui.Get<TextEdit>(form, "nugget").Text = nugget;
+                Ui.Get<TextEdit>(form, "range").Text = range;
+            }
+            Ui.Click(form, "btnApply");
+            return form;
+        }
+
+        [Fact]
+        public void SurfaceModelFromAMarkItemPassesThroughTheWellTops()
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            var host = new Host();
+            EventHelper.Instance.AddListener(host);
+            try
+            {
+                UIEventFunction.AddModelManagerForm();
+                PickS1(host, info);
+                Apply("400", "0", "3000");
+                KrigingPropSettingForm.CloseForm();
+
+                Assert.Empty(host.Messages);
+                string guid = host.NewSurfaces.Single();
+                var surface = (SurfaceProperty)info.GetProperty(PropertyType.SURFACE, guid);
+                Kpoint[,] grid = Grid(project, guid);
+                // S1 tops as depth below sea level: W001 MD 1120 with KB 30, W005 MD 1135 with KB 29.
+                Assert.Equal(1090, At(grid, 1200, 2600), 3);
+                Assert.Equal(1106, At(grid, 1900, 2000), 3);
+                Assert.True(surface.MinValue <= 1090 && surface.MaxValue >= 1106);
+            }
+            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void AdjustedSurfaceModelHonoursTheOtherWellTops(int area)
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            var host = new Host();
+            EventHelper.Instance.AddListener(host);
+            try
+            {
+                UIEventFunction.AddModelManagerForm();
+                PickS1(host, info);
+                Apply("400", "0", "3000");
+                KrigingPropSettingForm.CloseForm();
+                string reference = host.NewSurfaces.Single();
+
+                host.Picks.Enqueue(info.GetProperty(PropertyType.SURFACE, reference));
+                host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s2"));
+                UIEventFunction.AddModelAdjustForm();
+                KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
+                var tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "tabControl");
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
+                Ui.Click(form, "inputBtn");
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
+                Ui.Click(form, "btn_inputAdjust");
+                Ui.Get<RadioGroup>(form, "radioGroup_adjustArea").SelectedIndex = area;
+                Apply(null, null, null);
+                KrigingPropSettingForm.CloseForm();
+
+                Assert.Empty(host.Messages);
+                Kpoint[,] adjusted = Grid(project, host.NewSurfaces.Last());
+                // S2 tops below sea level: W001 MD 1185 with KB 30, W005 MD 1200 with KB 29.
+                Assert.Equal(2, host.NewSurfaces.Count);
+                Assert.Equal(1155, At(adjusted, 1200, 2600), 3);
+                Assert.Equal(1171, At(adjusted, 1900, 2000), 3);
+            }
+            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+        }
+    }
+}
