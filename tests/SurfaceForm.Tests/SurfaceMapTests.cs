@@ -19,7 +19,7 @@ namespace SurfaceForm.Tests
 {
     public class SurfaceMapTests
     {
-        static SurfaceModule Module()
+        internal static SurfaceModule Module()
         {
             var module = new SurfaceModule();
             module.Init(IDDefine.ModuleID.MODULE_NAME, ".sur");
@@ -27,7 +27,7 @@ namespace SurfaceForm.Tests
         }
 
         /// <summary>A new map of the S1 top from every well, made through the create-from-wells dialog.</summary>
-        static SurfaceForm NewMap(SurfaceModule module, TGSProject project)
+        internal static SurfaceForm NewMap(SurfaceModule module, TGSProject project)
         {
             Ui.WhenShown<CreateFrom>(form =>
             {
@@ -121,6 +121,32 @@ namespace SurfaceForm.Tests
                 Assert.Equal(before + 1, panel.ElementCount);
                 map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = false, DataPropertys = { polygon } });
                 Assert.Equal(before, panel.ElementCount);
+            }
+        }
+    
+
+        [Fact]
+        public void WellValuesFromALogCurveBecomeInterpolationPoints()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.WhenShown<CurveSelectForm>(form =>
+                {
+                    Ui.Get<ComboBoxEdit>(form, "comboBoxEditTables").EditValue = "测井曲线";
+                    Ui.Get<ComboBoxEdit>(form, "comboBoxEditCurve").EditValue = "POR";
+                    Ui.Click(form, "btnBat");
+                    Ui.Get<CheckEdit>(form, "checkEditAverage").Checked = true;
+                    Ui.Click(form, "btnOK");
+                });
+                Ui.Get<BarButtonItem>(map, "btnGetWellPointData").PerformClick();
+
+                var points = Ask<TGS.Surface.PointNodeDatas>(map, 507);
+                int w001 = points.Source.Wellcodes.IndexOf("W001");
+                // S1 of W001 spans MD 1120-1185; the newest POR version has 0.17 and 0.21 there.
+                Assert.Equal(1200, points.Values[3 * w001], 6);
+                Assert.Equal(0.19, points.Values[3 * w001 + 2], 6);
+                Assert.Equal(5, points.Values.Count / 3);
             }
         }
     }

@@ -12,7 +12,9 @@ using TGS.ModuleInterface.EventCenter;
 using TGS.ModuleInterface.PropertyManager;
 using TGS.ModuleInterface.PropertyManager.Property;
 using TGSProjectManage;
+using TGS.ModuleInterface.Window;
 using Xunit;
+using Google.Protobuf;
 
 namespace SurfaceForm.Tests
 {
@@ -30,12 +32,15 @@ namespace SurfaceForm.Tests
                 XtraMessageBox.Handler = (text, caption, buttons, icon) => { Messages.Add(text); return System.Windows.Forms.DialogResult.OK; };
             }
 
-            public int[] GetEventIDs() => new[] { (int)CustomEventType.OpenWellDataCheckUI, 24 };
+            /// <summary>The node the data tree has ticked.</summary>
+            public DataProperty Ticked;
+
+            public int[] GetEventIDs() => new[] { (int)CustomEventType.OpenWellDataCheckUI, 24, (int)ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode };
 
             public object Invoke(int key, object eArgs = null)
             {
                 if (key == 24) { NewSurfaces.Add((string)eArgs); return null; }
-                DataProperty pick = Picks.Dequeue();
+                DataProperty pick = key == (int)ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode ? Ticked : Picks.Dequeue();
                 return new DevExpress.XtraTreeList.TreeList().AppendNode(new object[] { pick.ShowName }, null, NodeTagFactory.Create(pick));
             }
         }
@@ -145,6 +150,51 @@ namespace SurfaceForm.Tests
                 Assert.Equal(2, host.NewSurfaces.Count);
                 Assert.Equal(1155, At(adjusted, 1200, 2600), 3);
                 Assert.Equal(1171, At(adjusted, 1900, 2000), 3);
+            }
+            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+        }
+    
+
+        [Fact]
+        public void SurfaceTickedIntoAMapIsContouredAgainWithTheNewLevels()
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            var host = new Host();
+            EventHelper.Instance.AddListener(host);
+            try
+            {
+                UIEventFunction.AddModelManagerForm();
+                PickS1(host, info);
+                Apply("400", "0", "3000");
+                KrigingPropSettingForm.CloseForm();
+                var surface = (SurfaceProperty)info.GetProperty(PropertyType.SURFACE, host.NewSurfaces.Single());
+
+                using (var map = SurfaceMapTests.NewMap(SurfaceMapTests.Module(), project))
+                {
+                    var panel = Ui.Get<TGS.Panel2D>(map, "skiaPane");
+                    int before = panel.ElementCount;
+                    map.Invoke((int)WindowEvents.CheckNodeEvent, new ModuleInteropData.CheckTreeNodeArgs { NodeTypeId = 52, Checked = true, DataPropertys = { surface } });
+                    Assert.Equal(before + 1, panel.ElementCount);
+
+                    host.Ticked = surface;
+                    Ui.WhenShown<ContourParameterDialog>(dialog =>
+                    {
+                        Ui.Get<TextEdit>(dialog, "textEdit_start").Text = "1090";
+                        Ui.Get<TextEdit>(dialog, "textEdit_end").Text = "1110";
+                        Ui.Get<TextEdit>(dialog, "textEdit_step").Text = "5";
+                        Ui.Click(dialog, "btnOK");
+                    });
+                    Ui.Get<DevExpress.XtraBars.BarButtonItem>(map, "btn_contourLineData").PerformClick();
+
+                    var args = new TGS.InteropEventArgs(surface.Guid);
+                    Assert.True(panel.RaiseEvent(571, args));
+                    var lines = new TGS.Surface.KrigingContourLineDataList();
+                    lines.MergeFrom(args.ResultData.DataArray);
+                    Assert.Equal(1090, lines.MinValue);
+                    Assert.Equal(5, lines.Interval);
+                    Assert.Empty(host.Messages);
+                }
             }
             finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
         }
