@@ -125,12 +125,8 @@ namespace SurfaceForm.Tests
         }
     
 
-        [Fact]
-        public void WellValuesFromALogCurveBecomeInterpolationPoints()
+        static void PorosityPoints(SurfaceForm map)
         {
-            var project = SampleProject.Open();
-            using (var map = NewMap(Module(), project))
-            {
                 Ui.WhenShown<CurveSelectForm>(form =>
                 {
                     Ui.Get<ComboBoxEdit>(form, "comboBoxEditTables").EditValue = "测井曲线";
@@ -140,13 +136,53 @@ namespace SurfaceForm.Tests
                     Ui.Click(form, "btnOK");
                 });
                 Ui.Get<BarButtonItem>(map, "btnGetWellPointData").PerformClick();
+        }
 
+        [Fact]
+        public void WellValuesFromALogCurveBecomeInterpolationPoints()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
                 var points = Ask<TGS.Surface.PointNodeDatas>(map, 507);
                 int w001 = points.Source.Wellcodes.IndexOf("W001");
                 // S1 of W001 spans MD 1120-1185; the newest POR version has 0.17 and 0.21 there.
                 Assert.Equal(1200, points.Values[3 * w001], 6);
                 Assert.Equal(0.19, points.Values[3 * w001 + 2], 6);
                 Assert.Equal(5, points.Values.Count / 3);
+            }
+        }
+    
+
+        [Fact]
+        public void ContoursWithALinearTrendFitThePointsByLeastSquares()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                Ui.WhenShown<ContourTypeForm>(form =>
+                {
+                    Ui.Get<RadioGroup>(form, "radioGroup_type").SelectedIndex = 1;
+                    Ui.Get<SpinEdit>(form, "spinEdit_order").EditValue = 1;
+                    Ui.Click(form, "btnOK");
+                });
+                Ui.Get<BarButtonItem>(map, "barButtonItemConstruct").PerformClick();
+
+                var points = Ask<TGS.Surface.PointNodeDatas>(map, 507);
+                Assert.True(points.Dispose);
+                Assert.Equal(1, points.TrendType);
+                // A least-squares plane leaves residuals that sum to zero and are orthogonal to x.
+                double sum = 0, moment = 0;
+                for (int i = 0; i < points.Values.Count; i += 3)
+                {
+                    double residual = points.Values[i + 2] - points.Data[i + 2];
+                    sum += residual;
+                    moment += residual * (points.Values[i] - 1200);
+                }
+                Assert.Equal(0, sum, 9);
+                Assert.Equal(0, moment, 6);
             }
         }
     }
