@@ -185,5 +185,40 @@ namespace SurfaceForm.Tests
                 Assert.Equal(0, moment, 6);
             }
         }
+    
+
+        [Fact]
+        public void PickingAnotherLayerMovesTheWellsToIt()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.WhenShown<SelectWellUnitForn>(form =>
+                {
+                    Ui.Get<ListBoxControl>(form, "listBoxControl_layer").SelectedItem = "S2";
+                    Ui.Click(form, "btnOK");
+                });
+                Ui.Get<BarButtonItem>(map, "btn_SelectUnit").PerformClick();
+
+                var wells = Wells(map);
+                // S2 top of W003 is at MD 1300, between the stations at 1000 and 1650.
+                Assert.Equal(1620 + 280 * 300 / 650.0, wells["W003"].CoordsX[2], 3);
+                Assert.Equal(1350 - 100 * 300 / 650.0, wells["W003"].CoordsY[2], 3);
+            }
+        }
+
+        [Fact]
+        public void ExportedPictureIsWritten()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".png");
+                Ui.AnswerFileDialog(file);
+                Ui.Get<BarButtonItem>(map, "btnExportPic").PerformClick();
+                using (var picture = System.Drawing.Image.FromFile(file))
+                    Assert.True(picture.Width > 100 && picture.Height > 100);
+            }
+        }
     }
 }
