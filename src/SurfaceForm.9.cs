@@ -438,7 +438,7 @@ namespace SurfaceForm
         private void btn_selectWell_ItemClick(object sender, ItemClickEventArgs e)
         {
             //  如果是显示井分层数据，还需要从当前工程中获取井的信息
-            List<WellLocationBasic> wellsInLayer = PublicDataInterface.getWellsFromCurrentLayer(project, m_markItemProp);
+            List<WellLocationBasic> wellsInLayer = m_markItemProp == null ? null : PublicDataInterface.getWellsFromCurrentLayer(project, m_markItemProp);
             // 变成wellcode-wellName
             Dictionary<string, string> WellCodeAndNames = new Dictionary<string, string>();
             // A null result means there is no layer well list, so every well in the project is

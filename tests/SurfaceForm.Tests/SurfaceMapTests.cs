@@ -220,5 +220,27 @@ namespace SurfaceForm.Tests
                     Assert.True(picture.Width > 100 && picture.Height > 100);
             }
         }
+    
+
+        [Fact]
+        public void ChosenWellsAreTheOnesShown()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.WhenShown<SelectWellForm>(form =>
+                {
+                    var list = Ui.Get<System.Windows.Forms.CheckedListBox>(form, "checkedListBox_well");
+                    for (int i = 0; i < list.Items.Count; i++)
+                        list.SetItemChecked(i, (string)list.Items[i] == "T1" || (string)list.Items[i] == "T4");
+                    Ui.Click(form, "btnOK");
+                });
+                Ui.Get<BarButtonItem>(map, "btn_selectWell").PerformClick();
+
+                var wells = Wells(map);
+                Assert.Equal(new[] { "W001", "W004" }, wells.Keys.OrderBy(k => k).ToArray());
+                Assert.Equal(2300, wells["W004"].CoordsX[1], 6);
+            }
+        }
     }
 }
