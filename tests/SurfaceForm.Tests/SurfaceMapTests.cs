@@ -242,5 +242,25 @@ namespace SurfaceForm.Tests
                 Assert.Equal(2300, wells["W004"].CoordsX[1], 6);
             }
         }
+    
+
+        [Fact]
+        public void WorkspaceRangeSetInItsDialogReachesTheMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.Get<BarButtonItem>(map, "btn_rangeSetting").PerformClick();
+                var form = System.Windows.Forms.Application.OpenForms.OfType<RangeForm>().Single();
+                Ui.Get<TextEdit>(form, "textEdit_minX").Text = "500";
+                Ui.Get<TextEdit>(form, "textEdit_maxX").Text = "3500";
+                Ui.Get<TextEdit>(form, "textEdit_minY").Text = "800";
+                Ui.Get<TextEdit>(form, "textEdit_maxY").Text = "3200";
+                Ui.Click(form, "btnOK");
+
+                var range = Ask<WorkspaceRange>(map, 205);
+                Assert.Equal(new WorkspaceRange { Minx = 500, Maxx = 3500, Miny = 800, Maxy = 3200 }, range);
+            }
+        }
     }
 }
