@@ -262,5 +262,23 @@ namespace SurfaceForm.Tests
                 Assert.Equal(new WorkspaceRange { Minx = 500, Maxx = 3500, Miny = 800, Maxy = 3200 }, range);
             }
         }
+    
+
+        [Fact]
+        public void WheelUpZoomsTheWorkRangeInAndDownOut()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<SurfacePanel2D>(map, "skiaPane");
+                double Width() { var r = Ask<WorkspaceRange>(map, 205); return r.Maxx - r.Minx; }
+                double before = Width();
+                panel.skiaPane_MouseWheel_ScaleWorkRange(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, panel.Width / 2, panel.Height / 2, 120));
+                double zoomedIn = Width();
+                panel.skiaPane_MouseWheel_ScaleWorkRange(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, panel.Width / 2, panel.Height / 2, -120));
+                Assert.True(zoomedIn < before);
+                Assert.True(Width() > zoomedIn);
+            }
+        }
     }
 }
