@@ -280,5 +280,30 @@ namespace SurfaceForm.Tests
                 Assert.True(Width() > zoomedIn);
             }
         }
+    
+
+        [Fact]
+        public void PolygonPanelAppliesItsLineStyleToTheMap()
+        {
+            var project = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            using (var map = NewMap(Module(), project))
+            {
+                PolygonProperty polygon = info.GetPropertyList<PolygonProperty>(PropertyType.Type_Polygon_Property).Single();
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = true, DataPropertys = { polygon } });
+
+                ISettingControl panel = map.GetSettingControls(new InstanceSign { TypeID = 159, InstanceID = polygon.Guid }).Single();
+                Ui.Get<ComboBoxEdit>(panel, "lineTypeComboBoxEdit").EditValue = "虚线";
+                Ui.Get<ComboBoxEdit>(panel, "lineWidthComboBoxEdit").Text = "8";
+                panel.ApplySetting();
+
+                var args = new InteropEventArgs(polygon.Guid);
+                Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(579, args));
+                var prop = new TGS.Surface.PolygonProp();
+                prop.MergeFrom(args.ResultData.DataArray);
+                Assert.Equal(1, prop.LineStyle.LineStyle.Type);
+                Assert.Equal(0.8f, prop.LineStyle.LineStyle.Width, 5);
+            }
+        }
     }
 }
