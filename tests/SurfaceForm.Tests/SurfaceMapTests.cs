@@ -305,5 +305,22 @@ namespace SurfaceForm.Tests
                 Assert.Equal(0.8f, prop.LineStyle.LineStyle.Width, 5);
             }
         }
+    
+
+        [Fact]
+        public void MapSettingsScaleReachesTheMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
+                ((BarButtonItem)ribbon.Pages[2].Groups[1].ItemLinks[1].Item).PerformClick();
+                var form = System.Windows.Forms.Application.OpenForms.OfType<SurfaceLevelSetForm>().Single();
+                Ui.Get<TextEdit>(form, "textBoxScale").Text = "25000";
+                Ui.Click(form, "OKButton");
+
+                Assert.Equal(25000f, Ask<TGS.Surface.SurfaceSetProp>(map, 252).FScale);
+            }
+        }
     }
 }
