@@ -322,5 +322,26 @@ namespace SurfaceForm.Tests
                 Assert.Equal(25000f, Ask<TGS.Surface.SurfaceSetProp>(map, 252).FScale);
             }
         }
+    
+
+        [Fact]
+        public void RenamedMapMovesItsFile()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                string oldPath = map.WindowInfo.WindowPath;
+                var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
+                ((BarButtonItem)ribbon.Pages[2].Groups[1].ItemLinks[2].Item).PerformClick();
+                var form = System.Windows.Forms.Application.OpenForms.OfType<SurfaceWindowsSetForm>().Single();
+                Ui.Get<System.Windows.Forms.TextBox>(form, "windowsNameTextBox").Text = "S1构造图";
+                Ui.Click(form, "buttonOK");
+
+                Assert.Equal("S1构造图", map.Text);
+                Assert.Equal("S1构造图.sur", System.IO.Path.GetFileName(map.WindowInfo.WindowPath));
+                Assert.True(System.IO.File.Exists(map.WindowInfo.WindowPath));
+                Assert.False(System.IO.File.Exists(oldPath));
+            }
+        }
     }
 }
