@@ -343,5 +343,30 @@ namespace SurfaceForm.Tests
                 Assert.False(System.IO.File.Exists(oldPath));
             }
         }
+    
+
+        [Fact]
+        public void ExportedPointFileImportsIntoAnotherMap()
+        {
+            var project = SampleProject.Open();
+            var module = Module();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".pt");
+            TGS.Surface.PointNodeDatas exported;
+            using (var map = NewMap(module, project))
+            {
+                PorosityPoints(map);
+                exported = Ask<TGS.Surface.PointNodeDatas>(map, 507);
+                Ui.AnswerFileDialog(file);
+                Ui.Get<BarButtonItem>(map, "btnExportPointData").PerformClick();
+            }
+            using (var other = NewMap(module, project))
+            {
+                Ui.AnswerFileDialog(file);
+                Ui.Get<BarButtonItem>(other, "btnImportPointData").PerformClick();
+                var imported = Ask<TGS.Surface.PointNodeDatas>(other, 507);
+                Assert.Equal(exported.Values.ToArray(), imported.Values.ToArray());
+                Assert.Equal(exported.Source.Wellcodes.ToArray(), imported.Source.Wellcodes.ToArray());
+            }
+        }
     }
 }
