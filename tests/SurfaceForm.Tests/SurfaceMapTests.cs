@@ -368,5 +368,23 @@ namespace SurfaceForm.Tests
                 Assert.Equal(exported.Source.Wellcodes.ToArray(), imported.Source.Wellcodes.ToArray());
             }
         }
+    
+
+        [Fact]
+        public void CoordinateAxesHideAndShow()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
+                var axes = (BarCheckItem)ribbon.Pages[2].Groups[2].ItemLinks[1].Item;
+                Assert.True(axes.Checked);
+                axes.PerformClick();
+                Assert.False(axes.Checked);
+                Assert.False(Ask<TGS.GeoBaseProp.WorkSpaceProp>(map, 206).Visible);
+                axes.PerformClick();
+                Assert.True(Ask<TGS.GeoBaseProp.WorkSpaceProp>(map, 206).Visible);
+            }
+        }
     }
 }

@@ -2,7 +2,7 @@
 // the message sent (keyed by its id/guid/name), replaces it on a later request, removes it on a
 // remove request, and answers a GET with what was kept (ResultData = the message bytes, or a
 // bool / int / string). Partial display updates (workspace, well and contour properties) only
-// overwrite the fields the message sets to a non-default value. Ids: see EventIds.cs.
+// overwrite the fields the message sets. Ids: see EventIds.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,6 +48,9 @@ namespace TGS
         }
 
         /// <summary>Copies onto target the fields of incoming that differ from a fresh message's.</summary>
+        static bool HasField(object message, string name) =>
+            (bool)message.GetType().GetMethod("HasField").Invoke(message, new object[] { name });
+
         static void Overlay(object target, object incoming)
         {
             object blank = Activator.CreateInstance(incoming.GetType());
@@ -68,7 +71,7 @@ namespace TGS
                     to.Clear();
                     foreach (object item in list) to.Add(item);
                 }
-                else if (p.CanWrite && !Equals(v, p.GetValue(blank)))
+                else if (p.CanWrite && (HasField(incoming, p.Name) || !Equals(v, p.GetValue(blank))))
                     p.SetValue(target, v);
             }
         }

@@ -12,15 +12,20 @@ namespace TGS.GeoBase
     /// <summary>A top-level layer (LayerInfo, created with it since it is read unchecked) and its child layers.</summary>
     public sealed partial class MultyLayer : PbMessage<MultyLayer>
     {
-        public LayerData LayerInfo { get; set; } = new LayerData();
+        public LayerData LayerInfo { get => _layerInfo; set { _layerInfo = value; Present(nameof(LayerInfo)); } }
+        LayerData _layerInfo = new LayerData();
         public RepeatedField<LayerData> Layer { get; } = new RepeatedField<LayerData>();
     }
 
     public sealed partial class LayerData : PbMessage<LayerData>
     {
-        public string LayerName { get; set; } = "";
-        public string StrParentLayerName { get; set; } = "";
-        public int LayertypeId { get; set; }
-        public bool Visible { get; set; }
+        public string LayerName { get => _layerName; set { _layerName = value; Present(nameof(LayerName)); } }
+        string _layerName = "";
+        public string StrParentLayerName { get => _strParentLayerName; set { _strParentLayerName = value; Present(nameof(StrParentLayerName)); } }
+        string _strParentLayerName = "";
+        public int LayertypeId { get => _layertypeId; set { _layertypeId = value; Present(nameof(LayertypeId)); } }
+        int _layertypeId;
+        public bool Visible { get => _visible; set { _visible = value; Present(nameof(Visible)); } }
+        bool _visible;
     }
 }

@@ -18,11 +18,13 @@ namespace TGS.GeoShape.PB.Net
 
     public sealed partial class CompassProp : PbMessage<CompassProp>
     {
-        public LineAreaProp Prop { get; set; }
+        public LineAreaProp Prop { get => _prop; set { _prop = value; Present(nameof(Prop)); } }
+        LineAreaProp _prop;
     }
 
     public sealed partial class ArrowProp : PbMessage<ArrowProp>
     {
-        public LineAreaProp Prop { get; set; }
+        public LineAreaProp Prop { get => _prop; set { _prop = value; Present(nameof(Prop)); } }
+        LineAreaProp _prop;
     }
 }

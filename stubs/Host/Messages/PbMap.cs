@@ -15,8 +15,10 @@ namespace TGS
     /// <summary>One map entry on the wire: field 1 is the key, field 2 the value.</summary>
     public class PbMapEntry<TKey, TValue> : PbMessage<PbMapEntry<TKey, TValue>>
     {
-        public TKey Key { get; set; }
-        public TValue Value { get; set; }
+        public TKey Key { get => _key; set { _key = value; Present(nameof(Key)); } }
+        TKey _key;
+        public TValue Value { get => _value; set { _value = value; Present(nameof(Value)); } }
+        TValue _value;
     }
 
     /// <summary>

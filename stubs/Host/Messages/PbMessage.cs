@@ -1,7 +1,9 @@
 // Stand-in for the host platform's protobuf message classes: one shared base that gives every
 // plain message class a real protobuf binary encoding (through Google.Protobuf's coded streams),
 // so ToByteArray()/MergeFrom(byte[]) round-trip the same values. Field numbers follow the order
-// in which a class declares its public properties.
+// in which a class declares its public properties. As with optional protobuf fields, a scalar is
+// written only once it has been set (or read), so a message holding a few changed fields is a
+// partial update; nested messages are written when set or not empty, lists when not empty.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,6 +39,14 @@ namespace TGS
         static Type ElementType(Type listType) =>
             listType.IsGenericType ? listType.GetGenericArguments()[0] : typeof(object);
 
+        readonly HashSet<string> present = new HashSet<string>();
+
+        /// <summary>Marks a field as set; the message classes call it from their setters.</summary>
+        protected void Present(string name) => present.Add(name);
+
+        /// <summary>Whether the field was set or read from bytes.</summary>
+        public bool HasField(string name) => present.Contains(name);
+
         public MessageDescriptor Descriptor => null;
 
         public void WriteTo(CodedOutputStream output)
@@ -51,7 +61,7 @@ namespace TGS
                     foreach (object item in (IList)value)
                         if (item != null) WriteValue(output, i + 1, ElementType(fields[i].PropertyType), item);
                 }
-                else
+                else if (present.Contains(fields[i].Name) || (value is IMessage nested && nested.CalculateSize() > 0))
                     WriteValue(output, i + 1, fields[i].PropertyType, value);
             }
         }
@@ -90,7 +100,10 @@ namespace TGS
                     list.Add(ReadValue(input, ElementType(field.PropertyType), null));
                 }
                 else
+                {
                     field.SetValue(this, ReadValue(input, field.PropertyType, field.GetValue(this)));
+                    present.Add(field.Name);
+                }
             }
         }
 
