@@ -386,5 +386,23 @@ namespace SurfaceForm.Tests
                 Assert.True(Ask<TGS.GeoBaseProp.WorkSpaceProp>(map, 206).Visible);
             }
         }
+    
+
+        [Fact]
+        public void WellDisplaySettingsReachTheMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var wells = Ui.Get<BarCheckItem>(map, "check_well");
+                wells.Checked = true;
+                wells.PerformClick();
+                Ui.Get<BarEditItem>(map, "btnWellXoffset").EditValue = "12";
+
+                var prop = Ask<TGS.GeoBaseProp.WellLocationProp>(map, 227);
+                Assert.False(prop.Visible);
+                Assert.Equal(12f, prop.Ox);
+            }
+        }
     }
 }
