@@ -404,5 +404,33 @@ namespace SurfaceForm.Tests
                 Assert.Equal(12f, prop.Ox);
             }
         }
+    
+
+        [Fact]
+        public void PointAddedByClickingTakesTheValueEntered()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                Ui.Get<BarButtonItem>(map, "btnAddNodePoint").PerformClick();
+                Ui.WhenShown<AddNodePointForm>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_Value").Text = "0.3";
+                    Ui.Click(form, "btnOK");
+                });
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                var at = new System.Drawing.Point(panel.Width / 2, panel.Height / 2);
+                panel.ClientToWorld(at, out double x, out double y);
+                typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, at.X, at.Y, 0) });
+
+                var points = Ask<TGS.Surface.PointNodeDatas>(map, 507);
+                Assert.Equal(6, points.Values.Count / 3);
+                Assert.Equal(x, points.Values[15], 6);
+                Assert.Equal(y, points.Values[16], 6);
+                Assert.Equal(0.3, points.Values[17], 6);
+            }
+        }
     }
 }
