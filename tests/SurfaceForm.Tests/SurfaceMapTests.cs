@@ -432,5 +432,20 @@ namespace SurfaceForm.Tests
                 Assert.Equal(0.3, points.Values[17], 6);
             }
         }
+    
+
+        [Fact]
+        public void ContourFillSwitchesBetweenRegionAndNet()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                Ui.Get<BarButtonItem>(map, "barItemFillRegion").PerformClick();
+                Assert.Equal(TGS.Surface.ContourProp.Types.FillType.FillRegion, Ask<TGS.Surface.ContourProp>(map, 504).Type);
+                Ui.Get<BarButtonItem>(map, "barItemFillNet").PerformClick();
+                Assert.Equal(TGS.Surface.ContourProp.Types.FillType.FillNet, Ask<TGS.Surface.ContourProp>(map, 504).Type);
+            }
+        }
     }
 }
