@@ -447,5 +447,26 @@ namespace SurfaceForm.Tests
                 Assert.Equal(TGS.Surface.ContourProp.Types.FillType.FillNet, Ask<TGS.Surface.ContourProp>(map, 504).Type);
             }
         }
+    
+
+        [Fact]
+        public void DeletedProjectNodeLeavesTheMap()
+        {
+            var project = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                int before = panel.ElementCount;
+                PolygonProperty polygon = info.GetPropertyList<PolygonProperty>(PropertyType.Type_Polygon_Property).Single();
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = true, DataPropertys = { polygon } });
+                map.Invoke((int)WindowEvents.DeleteNode, new DataPropertyArgs { NodeTypeId = 159, DataProperty = polygon });
+                Assert.Equal(before, panel.ElementCount);
+
+                WellProperty w003 = info.GetWellPropertyByWellCode("W003");
+                map.Invoke((int)WindowEvents.DeleteNode, new DataPropertyArgs { NodeTypeId = 8, DataProperty = w003 });
+                Assert.False(Wells(map).ContainsKey("W003"));
+            }
+        }
     }
 }
