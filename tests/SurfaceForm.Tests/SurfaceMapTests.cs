@@ -468,5 +468,53 @@ namespace SurfaceForm.Tests
                 Assert.False(Wells(map).ContainsKey("W003"));
             }
         }
+    
+
+        /// <summary>A mouse press on the map at a fraction of its size.</summary>
+        static void Press(Panel2D panel, double fx, double fy, int clicks = 1, System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.Left)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { new System.Windows.Forms.MouseEventArgs(button, clicks, (int)(panel.Width * fx), (int)(panel.Height * fy), 0) });
+        }
+
+        [Fact]
+        public void FaciesDrawnByClicksIsAddedToTheMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                int before = panel.ElementCount;
+                Ui.Get<BarButtonItem>(map, "btnAddFacies").PerformClick();
+                Press(panel, 0.4, 0.4);
+                Press(panel, 0.6, 0.4);
+                Press(panel, 0.5, 0.6);
+                Press(panel, 0.5, 0.6, 2);
+                Assert.Equal(before + 1, panel.ElementCount);
+            }
+        }
+
+        [Fact]
+        public void ControlLineTakesTheValueAskedFor()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                int before = panel.ElementCount;
+                Ui.Get<BarButtonItem>(map, "btnAddControlLine").PerformClick();
+                Ui.WhenShown<LineValueSettingForm>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_value").Text = "0.2";
+                    Ui.Click(form, "btnOK");
+                });
+                Press(panel, 0.3, 0.5);
+                Press(panel, 0.7, 0.5);
+                Press(panel, 0.7, 0.5, 1, System.Windows.Forms.MouseButtons.Right);
+                Assert.Equal(before + 1, panel.ElementCount);
+            }
+        }
     }
 }
