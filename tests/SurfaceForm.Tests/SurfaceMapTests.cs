@@ -516,5 +516,28 @@ namespace SurfaceForm.Tests
                 Assert.Equal(before + 1, panel.ElementCount);
             }
         }
+    
+
+        [Fact]
+        public void ColourBarRangeSetInItsDialogReachesTheMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                Ui.WhenShown<ShadeguideDialog>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_MinVal").Text = "0.1";
+                    Ui.Get<TextEdit>(form, "textEdit_MaxVal").Text = "0.3";
+                    Ui.Get<TextEdit>(form, "textEdit_StepVal").Text = "0.05";
+                    Ui.Click(form, "btnOK");
+                });
+                Ui.Get<BarButtonItem>(map, "btnClrBarPropertt").PerformClick();
+
+                var bar = Ask<TGS.GeoBaseData.ShadeguidData>(map, 549);
+                Assert.Equal(0.1f, bar.ValueBegin, 5);
+                Assert.Equal(0.3f, bar.ValueEnd, 5);
+            }
+        }
     }
 }
