@@ -539,5 +539,31 @@ namespace SurfaceForm.Tests
                 Assert.Equal(0.3f, bar.ValueEnd, 5);
             }
         }
+    
+
+        [Fact]
+        public void WellMovedFromItsContextMenuMovesOnTheMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                System.Drawing.PointF at = panel.WorldToClient(1900, 2000);
+                Press(panel, at.X / panel.Width, at.Y / panel.Height, 1, System.Windows.Forms.MouseButtons.Right);
+                var menu = Ui.Get<Menu.WellNameMenu>(map, "wellMenu");
+                Ui.WhenShown<ModifyWellDataForm>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_X").Text = "1950";
+                    Ui.Get<TextEdit>(form, "textEdit_Y").Text = "2050";
+                    Ui.Click(form, "btnOK");
+                });
+                menu.ChangeWellData.PerformClick();
+                menu.Close();
+
+                var w005 = Wells(map)["W005"];
+                Assert.Equal(1950, w005.CoordsX[2], 6);
+                Assert.Equal(2050, w005.CoordsY[2], 6);
+            }
+        }
     }
 }
