@@ -565,5 +565,30 @@ namespace SurfaceForm.Tests
                 Assert.Equal(2050, w005.CoordsY[2], 6);
             }
         }
+    
+
+        [Fact]
+        public void RegionalEquationResultsBecomeInterpolationPoints()
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.WhenShown<SelCrvByEquForm>(form =>
+                {
+                    var versions = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewVersion");
+                    versions.FocusedRowHandle = 1;
+                    versions.FocusedRowHandle = 0;
+                    Ui.Get<ToggleSwitch>(form, "swROrW").IsOn = true;
+                    Ui.Click(form, "btnSure");
+                });
+                Ui.Get<BarButtonItem>(map, "btnDataTrend").PerformClick();
+
+                var points = Ask<TGS.Surface.PointNodeDatas>(map, 507);
+                Assert.Equal(5, points.Values.Count / 3);
+                int w002 = points.Source.Wellcodes.IndexOf("W002");
+                Assert.Equal(2300, points.Values[3 * w002], 6);
+                Assert.Equal(0.18, points.Values[3 * w002 + 2], 6);
+            }
+        }
     }
 }
