@@ -590,5 +590,28 @@ namespace SurfaceForm.Tests
                 Assert.Equal(0.18, points.Values[3 * w002 + 2], 6);
             }
         }
+    
+
+        [Fact]
+        public void TickingMarkItemsAndPointDataAddsThem()
+        {
+            var project = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                DataProperty s2 = info.GetProperty(PropertyType.MarkItem, "mi-s2");
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 34, Checked = false, DataPropertys = { s2 } });
+                int before = panel.ElementCount;
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 34, Checked = true, DataPropertys = { s2 } });
+                Assert.Equal(before + 1, panel.ElementCount);
+
+                DataProperty cloud = info.GetProperty(PropertyType.PointData, "pd-seis");
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 161, Checked = true, DataPropertys = { cloud } });
+                Assert.Equal(before + 2, panel.ElementCount);
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 161, Checked = false, DataPropertys = { cloud } });
+                Assert.Equal(before + 1, panel.ElementCount);
+            }
+        }
     }
 }
