@@ -613,5 +613,26 @@ namespace SurfaceForm.Tests
                 Assert.Equal(before + 1, panel.ElementCount);
             }
         }
+    
+
+        [Fact]
+        public void WellPanelHidesTheWellNames()
+        {
+            var project = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            using (var map = NewMap(Module(), project))
+            {
+                WellProperty w002 = info.GetWellPropertyByWellCode("W002");
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 8, Checked = true, DataPropertys = { w002 } });
+                DataProperty wells = info.GetProperty(PropertyType.WELLS_PROPERTY, "wells");
+                ISettingControl panel = map.GetSettingControls(new InstanceSign { TypeID = 2, InstanceID = wells.Guid }).Single();
+                Ui.Get<CheckEdit>(panel, "check_WellName").Checked = false;
+                panel.ApplySetting();
+
+                var pane = Ui.Get<Panel2D>(map, "skiaPane");
+                Assert.True(pane.RaiseEvent(228, new InteropEventArgs("W002")));
+                Assert.False(Ask<TGS.GeoBaseProp.WellLocationProp>(map, 230).Visible);
+            }
+        }
     }
 }
