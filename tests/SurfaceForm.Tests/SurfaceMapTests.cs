@@ -634,5 +634,34 @@ namespace SurfaceForm.Tests
                 Assert.False(Ask<TGS.GeoBaseProp.WellLocationProp>(map, 230).Visible);
             }
         }
+    
+
+        [Fact]
+        public void FilteredWellValuesKeepOnlyTheSamplesPassingTheCondition()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.WhenShown<CurveSelectForm>(form =>
+                {
+                    Ui.Get<ComboBoxEdit>(form, "comboBoxEditTables").EditValue = "测井曲线";
+                    Ui.Get<ComboBoxEdit>(form, "comboBoxEditCurve").EditValue = "POR";
+                    Ui.Click(form, "btnBat");
+                    Ui.Get<CheckEdit>(form, "checkEditAverage").Checked = true;
+                    Ui.Get<ToggleSwitch>(form, "twOpenFiltrate").IsOn = true;
+                    Ui.Get<ComboBoxEdit>(form, "cbxFirstCurveTable").EditValue = "测井曲线";
+                    Ui.Get<ComboBoxEdit>(form, "cbxFirstCurve").EditValue = "POR";
+                    Ui.Get<ComboBoxEdit>(form, "cbxFirstSign").SelectedIndex = (int)CompareSignType.moreAndEqual;
+                    Ui.Get<SpinEdit>(form, "spinEditFirstValue").Value = 0.2m;
+                    Ui.Click(form, "btnOK");
+                });
+                Ui.Get<BarButtonItem>(map, "btnGetWellPointData").PerformClick();
+
+                var points = Ask<TGS.Surface.PointNodeDatas>(map, 507);
+                int w001 = points.Source.Wellcodes.IndexOf("W001");
+                // Of W001's S1 samples (0.17 at 1140, 0.21 at 1170) only 0.21 passes POR >= 0.2.
+                Assert.Equal(0.21, points.Values[3 * w001 + 2], 6);
+            }
+        }
     }
 }
