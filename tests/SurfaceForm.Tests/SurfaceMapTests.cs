@@ -663,5 +663,21 @@ namespace SurfaceForm.Tests
                 Assert.Equal(0.21, points.Values[3 * w001 + 2], 6);
             }
         }
+    
+
+        [Fact]
+        public void DeleteKeyRemovesTheSelectedWell()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                Assert.True(panel.RaiseEvent(228, new InteropEventArgs("W002")));
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete) });
+                Assert.False(Wells(map).ContainsKey("W002"));
+                Assert.Equal(4, Wells(map).Count);
+            }
+        }
     }
 }
