@@ -679,5 +679,41 @@ namespace SurfaceForm.Tests
                 Assert.Equal(4, Wells(map).Count);
             }
         }
+    
+
+        static System.Windows.Forms.TreeView FindTree(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control c in parent.Controls)
+            {
+                if (c is System.Windows.Forms.TreeView tree) return tree;
+                var inner = FindTree(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void LayerUntickedInLayerControlIsHidden()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Ui.WhenShown<LayerControlForm>(form =>
+                {
+                    var tree = FindTree(form);
+                    var wells = tree.Nodes[0];
+                    wells.Checked = false;
+                    // A tick made by the user, as the tree reports it.
+                    typeof(System.Windows.Forms.TreeView).GetMethod("OnAfterCheck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new System.Windows.Forms.TreeViewEventArgs(wells, System.Windows.Forms.TreeViewAction.ByMouse) });
+                    form.Close();
+                });
+                Ui.Get<BarButtonItem>(map, "btnLayerControl").PerformClick();
+
+                var layers = Ask<TGS.GeoBase.LayerDataLst>(map, 539);
+                Assert.False(layers.Layerdata[0].LayerInfo.Visible);
+                Assert.True(layers.Layerdata.Skip(1).All(l => l.LayerInfo.Visible));
+            }
+        }
     }
 }
