@@ -715,5 +715,25 @@ namespace SurfaceForm.Tests
                 Assert.True(layers.Layerdata.Skip(1).All(l => l.LayerInfo.Visible));
             }
         }
+    
+
+        [Fact]
+        public void ClosedPolygonIsDrawnWithThePolygonTool()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                int before = panel.ElementCount;
+                var tool = Ui.Get<BarCheckItem>(map, "butItemCreatePolyClose");
+                tool.PerformClick();
+                Assert.True(tool.Checked);
+                Press(panel, 0.3, 0.3);
+                Press(panel, 0.7, 0.3);
+                Press(panel, 0.5, 0.7);
+                Press(panel, 0.5, 0.7, 2);
+                Assert.Equal(before + 1, panel.ElementCount);
+            }
+        }
     }
 }
