@@ -48,9 +48,6 @@ namespace TGS
         }
 
         /// <summary>Copies onto target the fields of incoming that differ from a fresh message's.</summary>
-        static bool HasField(object message, string name) =>
-            (bool)message.GetType().GetMethod("HasField").Invoke(message, new object[] { name });
-
         static void Overlay(object target, object incoming)
         {
             object blank = Activator.CreateInstance(incoming.GetType());
@@ -71,7 +68,7 @@ namespace TGS
                     to.Clear();
                     foreach (object item in list) to.Add(item);
                 }
-                else if (p.CanWrite && (HasField(incoming, p.Name) || !Equals(v, p.GetValue(blank))))
+                else if (p.CanWrite && ((incoming as IFieldPresence)?.HasField(p.Name) == true || !Equals(v, p.GetValue(blank))))
                     p.SetValue(target, v);
             }
         }

@@ -15,7 +15,13 @@ using Google.Protobuf.Reflection;
 
 namespace TGS
 {
-    public abstract class PbMessage<T> : IMessage<T> where T : PbMessage<T>, new()
+    /// <summary>Which fields of a message were set or read from bytes.</summary>
+    public interface IFieldPresence
+    {
+        bool HasField(string name);
+    }
+
+    public abstract class PbMessage<T> : IMessage<T>, IFieldPresence where T : PbMessage<T>, new()
     {
         static readonly Dictionary<Type, PropertyInfo[]> fieldCache = new Dictionary<Type, PropertyInfo[]>();
 
