@@ -66,9 +66,15 @@ namespace SurfaceForm
                 return terms;
             }
 
-            // Gaussian elimination with partial pivoting on the augmented matrix.
+            // Gaussian elimination with partial pivoting on the augmented matrix. A pivot that is
+            // only rounding left of its column's size (relative test) means the system is singular.
             private static double[] Solve(double[,] m, int n)
             {
+                double[] scale = new double[n];
+                for (int r = 0; r < n; r++)
+                {
+                    for (int c = 0; c < n; c++) scale[c] = Math.Max(scale[c], Math.Abs(m[r, c]));
+                }
                 for (int col = 0; col < n; col++)
                 {
                     int pivot = col;
@@ -76,7 +82,7 @@ namespace SurfaceForm
                     {
                         if (Math.Abs(m[r, col]) > Math.Abs(m[pivot, col])) pivot = r;
                     }
-                    if (Math.Abs(m[pivot, col]) < 1e-12)
+                    if (Math.Abs(m[pivot, col]) <= 1e-12 * scale[col])
                     {
                         throw new InvalidOperationException("trend surface system is singular");
                     }

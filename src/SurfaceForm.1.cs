@@ -141,12 +141,14 @@ namespace SurfaceForm
                 }
             }
 
+            //过滤异常值：与4参数的取值一样去掉可疑深度段
+            List<double[]> ifRanges = _filter ? GetIffRanges(wellCode, tableName, curveName, version, oneDepth[0], oneDepth[1]) : new List<double[]>();
             List<double> waveDatas = new List<double>();
             double[] depths = curveData.getDepths();
             double[] datas = curveData.getData(0);
             for (int i = 0; i < depths.Length; i++)
             {
-                if (depths[i] < oneDepth[0] || depths[i] > oneDepth[1] || isNullVale(datas[i]))
+                if (depths[i] < oneDepth[0] || depths[i] > oneDepth[1] || isNullVale(datas[i]) || IsInRanges(ifRanges, depths[i]))
                 {
                     continue;
                 }

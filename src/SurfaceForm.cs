@@ -362,6 +362,7 @@ namespace SurfaceForm
                     RefreshSurfacePropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, prop.Guid, 52));
                 }
             }
+            UpdateRibbonButtonState();
             return bRes;
         }
         /// <summary>

@@ -156,12 +156,29 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
-        public void ContoursWithALinearTrendFitThePointsByLeastSquares()
+        public void ContoursWithALinearTrendFitThePointsByLeastSquaresAndASingularFitIsRefused()
         {
             var project = SampleProject.Open();
             using (var map = NewMap(Module(), project))
             {
                 PorosityPoints(map);
+                // A quadratic (6 terms) on 5 points cannot be fitted: refused, the raw points stay.
+                var messages = new List<string>();
+                XtraMessageBox.Handler = (text, caption, buttons, icon) => { messages.Add(text); return System.Windows.Forms.DialogResult.OK; };
+                try
+                {
+                    Ui.WhenShown<ContourTypeForm>(form =>
+                    {
+                        Ui.Get<RadioGroup>(form, "radioGroup_type").SelectedIndex = 1;
+                        Ui.Get<SpinEdit>(form, "spinEdit_order").EditValue = 2;
+                        Ui.Click(form, "btnOK");
+                    });
+                    Ui.Get<BarButtonItem>(map, "barButtonItemConstruct").PerformClick();
+                }
+                finally { XtraMessageBox.Handler = null; }
+                Assert.Single(messages);
+                Assert.False(Ask<TGS.Surface.PointNodeDatas>(map, 507).Dispose);
+
                 Ui.WhenShown<ContourTypeForm>(form =>
                 {
                     Ui.Get<RadioGroup>(form, "radioGroup_type").SelectedIndex = 1;
@@ -637,9 +654,10 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
-        public void FilteredWellValuesKeepOnlyTheSamplesPassingTheCondition()
+        public void FilteredWellValuesKeepOnlyTheSamplesPassingTheConditionOutsideSuspectRanges()
         {
             var project = SampleProject.Open();
+            project.addEntity(new TGS.DataInterface.DataModel.IffyRange { WellName = "W005", CurveTable = "", CurveName = "", CurveVersion = -1, TopDepth = 1170, BottomDepth = 1190 }, out _);
             using (var map = NewMap(Module(), project))
             {
                 Ui.WhenShown<CurveSelectForm>(form =>
@@ -661,6 +679,9 @@ namespace SurfaceForm.Tests
                 int w001 = points.Source.Wellcodes.IndexOf("W001");
                 // Of W001's S1 samples (0.17 at 1140, 0.21 at 1170) only 0.21 passes POR >= 0.2.
                 Assert.Equal(0.21, points.Values[3 * w001 + 2], 6);
+                // W005's 0.20 at 1150 and 0.24 at 1180 both pass, but 1180 lies in a suspect range (过滤异常值 is ticked).
+                int w005 = points.Source.Wellcodes.IndexOf("W005");
+                Assert.Equal(0.20, points.Values[3 * w005 + 2], 6);
             }
         }
     

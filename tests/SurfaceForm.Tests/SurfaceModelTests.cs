@@ -178,21 +178,29 @@ namespace SurfaceForm.Tests
                     Assert.Equal(before + 1, panel.ElementCount);
 
                     host.Ticked = surface;
+                    bool shown = false;
                     Ui.WhenShown<ContourParameterDialog>(dialog =>
                     {
-                        Ui.Get<TextEdit>(dialog, "textEdit_start").Text = "1090";
-                        Ui.Get<TextEdit>(dialog, "textEdit_end").Text = "1110";
-                        Ui.Get<TextEdit>(dialog, "textEdit_step").Text = "5";
+                        shown = true;
+                        Ui.Get<TextEdit>(dialog, "textEdit_start").Text = "1105";
+                        Ui.Get<TextEdit>(dialog, "textEdit_end").Text = "1195";
+                        Ui.Get<TextEdit>(dialog, "textEdit_step").Text = "15";
                         Ui.Click(dialog, "btnOK");
                     });
-                    Ui.Get<DevExpress.XtraBars.BarButtonItem>(map, "btn_contourLineData").PerformClick();
+                    // 等值线范围设置 as the ribbon shows it: enabled once the surface is in the map.
+                    var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
+                    var button = ribbon.Pages.SelectMany(p => p.Groups).SelectMany(g => g.ItemLinks).Select(l => l.Item)
+                        .OfType<DevExpress.XtraBars.BarButtonItem>().Single(b => b.Caption == "等值线范围设置");
+                    Assert.True(button.Enabled);
+                    button.PerformClick();
+                    Assert.True(shown);
 
                     var args = new TGS.InteropEventArgs(surface.Guid);
                     Assert.True(panel.RaiseEvent(571, args));
                     var lines = new TGS.Surface.KrigingContourLineDataList();
                     lines.MergeFrom(args.ResultData.DataArray);
-                    Assert.Equal(1090, lines.MinValue);
-                    Assert.Equal(5, lines.Interval);
+                    Assert.Equal(1105, lines.MinValue);
+                    Assert.Equal(15, lines.Interval);
                     Assert.Empty(host.Messages);
                 }
             }
