@@ -32,7 +32,7 @@ namespace SurfaceForm
         #region 公共页
 
         /// <summary>
-        /// 公共页：视图、设置、绘图辅助、输出、工具。
+        /// 公共页：视图、设置、绘图辅助、输出、工具，及设计器的成果图组（插入图片、三点定位、古水流）。
         /// It becomes ribbon.Pages[2], the page SurfaceForm_Activated selects. Other parts read it
         /// by position: Groups[2].ItemLinks[0] is the colour-bar check item (RefreshColorBarBut,
         /// ButItemClearViewClickEventHandler) and Groups[2].ItemLinks[3] the north-arrow check item
@@ -122,7 +122,8 @@ namespace SurfaceForm
             groupSet,
             groupShape,
             groupOutput,
-            groupTool});
+            groupTool,
+            this.ribbonPageGroupResult});
             this.ribbon.Pages.Add(pageCommon);
         }
 
@@ -803,7 +804,7 @@ namespace SurfaceForm
             {
                 scaleData.MergeFrom(dataArgs.ResultData.DataArray);
             }
-            ShowGeoShapePropDialog("比例尺设置", () => SetScaleHandler(scaleProp, scaleData), scaleProp, scaleData);
+            ShowGeoShapePropDialog("比例尺设置", () => SetScaleHandler(scaleProp, scaleData), new[] { "样式", "数据" }, scaleProp, scaleData);
         }
 
         /// <summary>
@@ -866,7 +867,7 @@ namespace SurfaceForm
                 compass.MergeFrom(args.ResultData.DataArray);
             }
             LineAreaProp prop = compass.Prop ?? new LineAreaProp();
-            ShowGeoShapePropDialog("指北针设置", () => SetCompassHandler(prop), prop);
+            ShowGeoShapePropDialog("指北针设置", () => SetCompassHandler(prop), new[] { "样式" }, prop);
         }
 
         /// <summary>
@@ -889,7 +890,7 @@ namespace SurfaceForm
                 arrow.MergeFrom(args.ResultData.DataArray);
             }
             LineAreaProp prop = arrow.Prop ?? new LineAreaProp();
-            ShowGeoShapePropDialog("古水流设置", () => SetArrowHandler(prop), prop);
+            ShowGeoShapePropDialog("古水流设置", () => SetArrowHandler(prop), new[] { "样式" }, prop);
         }
 
         /// <summary>
@@ -1029,10 +1030,10 @@ namespace SurfaceForm
 
         /// <summary>
         /// Property box of a map decoration (scale bar, compass, arrow): one page of fields for each
-        /// message, edited in place. Apply and OK hand the edited messages to applyHandler; OK
-        /// closes only when it accepts them.
+        /// message, captioned by pageCaptions in the same order, edited in place. Apply and OK hand
+        /// the edited messages to applyHandler; OK closes only when it accepts them.
         /// </summary>
-        private static void ShowGeoShapePropDialog(string caption, Func<bool> applyHandler, params object[] props)
+        private static void ShowGeoShapePropDialog(string caption, Func<bool> applyHandler, string[] pageCaptions, params object[] props)
         {
             using (XtraForm form = new XtraForm())
             {
@@ -1044,13 +1045,14 @@ namespace SurfaceForm
 
                 TabControl tabs = new TabControl();
                 tabs.Dock = DockStyle.Fill;
-                foreach (object prop in props)
+                for (int i = 0; i < props.Length; i++)
                 {
-                    TabPage page = new TabPage(prop.GetType().Name);
+                    TabPage page = new TabPage(pageCaptions[i]);
                     PropertyGrid grid = new PropertyGrid();
                     grid.Dock = DockStyle.Fill;
                     grid.ToolbarVisible = false;
-                    grid.SelectedObject = prop;
+                    grid.PropertySort = PropertySort.NoSort;
+                    grid.SelectedObject = props[i];
                     page.Controls.Add(grid);
                     tabs.TabPages.Add(page);
                 }

@@ -1023,6 +1023,8 @@ namespace SurfaceForm
             // 
             this.ribbonPageGroupResult.ItemLinks.Add(this.btnInsertImage);
             this.ribbonPageGroupResult.ItemLinks.Add(this.btnThreePoint);
+            this.ribbonPageGroupResult.ItemLinks.Add(this.btnArrow, true);
+            this.ribbonPageGroupResult.ItemLinks.Add(this.btnArrowProp);
             this.ribbonPageGroupResult.Name = "ribbonPageGroupResult";
             this.ribbonPageGroupResult.Text = "成果图";
             // 

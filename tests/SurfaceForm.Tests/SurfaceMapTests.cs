@@ -403,6 +403,105 @@ namespace SurfaceForm.Tests
                 Assert.True(Ask<TGS.GeoBaseProp.WorkSpaceProp>(map, 206).Visible);
             }
         }
+
+
+        /// <summary>An item of a ribbon page by its caption, in the page's groups or their drop-down menus.</summary>
+        internal static BarItem OnPage(SurfaceForm map, string page, string caption)
+        {
+            var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
+            var items = ribbon.Pages.Single(p => p.Text == page).Groups.SelectMany(g => g.ItemLinks).Select(l => l.Item).ToList();
+            items.AddRange(items.OfType<BarSubItem>().SelectMany(s => s.ItemLinks).Select(l => l.Item).ToList());
+            return items.Single(i => i.Caption == caption);
+        }
+
+        /// <summary>The captions a property grid shows for a message.</summary>
+        static string[] Fields(object message) =>
+            System.ComponentModel.TypeDescriptor.GetProperties(message).Cast<System.ComponentModel.PropertyDescriptor>().Where(p => p.IsBrowsable).Select(p => p.DisplayName).ToArray();
+
+        /// <summary>A field changed as the property grid changes it.</summary>
+        static void Set(object message, string field, object value) =>
+            System.ComponentModel.TypeDescriptor.GetProperties(message)[field].SetValue(message, value);
+
+        /// <summary>Answers the next decoration property box: records "page/field" for what it shows, lets edit change its messages (one a page), then presses 确定.</summary>
+        static void AnswerBox(string caption, List<string> shown, System.Action<object[]> edit)
+        {
+            Ui.WhenShown<XtraForm>(form =>
+            {
+                var pages = form.Controls.OfType<System.Windows.Forms.TabControl>().Single().TabPages.Cast<System.Windows.Forms.TabPage>().ToList();
+                var messages = pages.Select(p => p.Controls.OfType<System.Windows.Forms.PropertyGrid>().Single().SelectedObject).ToArray();
+                for (int i = 0; i < pages.Count; i++) shown.AddRange(Fields(messages[i]).Select(f => pages[i].Text + "/" + f));
+                edit(messages);
+                form.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<SimpleButton>().Single(b => b.Text == "确定").PerformClick();
+            }, caption);
+        }
+
+        /// <summary>How many pixels of the map's picture have exactly this colour.</summary>
+        static int Pixels(Panel2D panel, uint argb)
+        {
+            using (var bmp = panel.RenderBitmap())
+            {
+                var data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                var px = new int[bmp.Width * bmp.Height];
+                System.Runtime.InteropServices.Marshal.Copy(data.Scan0, px, 0, px.Length);
+                bmp.UnlockBits(data);
+                return px.Count(p => p == unchecked((int)argb));
+            }
+        }
+
+        [Fact]
+        public void LineAndDecorationBoxesShowStyleFieldsTheMapKeepsAndDraws()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+
+                Ui.Get<BarButtonItem>(map, "btn_contourLineProp").PerformClick();
+                var lineForm = System.Windows.Forms.Application.OpenForms.OfType<ContourLinePropForm>().Single();
+                object line = Ui.Get<System.Windows.Forms.PropertyGrid>(lineForm, "propertyGrid_line").SelectedObject;
+                Assert.Equal(new[] { "线颜色", "线宽(mm)", "线型" }, Fields(line));
+                Set(line, "LineType", 1);
+                Ui.Click(lineForm, "btnOK");
+                Assert.Equal(1, Ask<TGS.LineBaseProp>(map, 569).LineType);
+
+                var shown = new List<string>();
+                AnswerBox("比例尺设置", shown, m => { Set(m[0], "FillColor", 0xFF20A040u); Set(m[1], "Unit", "km"); Set(m[1], "Length", 0.5); });
+                OnPage(map, "公共", "比例尺设置").PerformClick();
+                Assert.Equal(new[] { "样式/线颜色", "样式/线宽(mm)", "样式/填充颜色", "数据/单位", "数据/长度" }, shown.ToArray());
+                Assert.Equal(0.5, Ask<TGS.GeoShape.PB.Net.ScaleData>(map, 238).Length);
+                OnPage(map, "公共", "比例尺").PerformClick();
+                Assert.True(Pixels(panel, 0xFF20A040) > 100);
+
+                OnPage(map, "公共", "指北针").PerformClick();
+                shown.Clear();
+                AnswerBox("指北针设置", shown, m => Set(m[0], "FillColor", 0xFFC03090u));
+                OnPage(map, "公共", "指北针设置").PerformClick();
+                Assert.Equal(new[] { "样式/线颜色", "样式/线宽(mm)", "样式/线型", "样式/填充颜色" }, shown.ToArray());
+                Assert.True(Pixels(panel, 0xFFC03090) > 20);
+            }
+        }
+
+        [Fact]
+        public void ResultToolsOnTheCommonPagePlaceAnArrowInTheStyleOfItsBox()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                Assert.True(OnPage(map, "公共", "插入图片").Enabled);
+                Assert.True(OnPage(map, "公共", "三点定位").Enabled);
+                var shown = new List<string>();
+                AnswerBox("古水流设置", shown, m => Set(m[0], "FillColor", 0xFF3060D0u));
+                OnPage(map, "公共", "古水流设置").PerformClick();
+                Assert.NotEmpty(shown);
+                int before = Pixels(panel, 0xFF3060D0);
+                OnPage(map, "公共", "古水流").PerformClick();
+                System.Drawing.PointF at = panel.WorldToClient(1500, 2300);
+                Press(panel, at.X / panel.Width, at.Y / panel.Height);
+                Assert.True(Pixels(panel, 0xFF3060D0) > before + 20);
+            }
+        }
     
 
         [Fact]
@@ -464,6 +563,22 @@ namespace SurfaceForm.Tests
                 Assert.Equal(TGS.Surface.ContourProp.Types.FillType.FillNet, Ask<TGS.Surface.ContourProp>(map, 504).Type);
             }
         }
+
+
+        [Fact]
+        public void SmoothingAskedIsTakenForTheCurrentMap()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                Ui.Get<BarButtonItem>(map, "btnAutoSmooth").PerformClick();
+                Ui.Get<BarButtonItem>(map, "btnPartSmooth").PerformClick();
+                var args = new InteropEventArgs();
+                Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(556, args));
+                Assert.Equal(new[] { 0, 1 }, Ui.Get<Panel2D>(map, "skiaPane").SmoothingOf(args.ResultData.ToString()));
+            }
+        }
     
 
         [Fact]
@@ -509,6 +624,34 @@ namespace SurfaceForm.Tests
                 Press(panel, 0.5, 0.6);
                 Press(panel, 0.5, 0.6, 2);
                 Assert.Equal(before + 1, panel.ElementCount);
+            }
+        }
+
+
+        [Fact]
+        public void RightClickOnAFaciesEdgeOpensTheEdgeMenuAndInsideTheFaciesMenu()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                Ui.Get<BarButtonItem>(map, "btnAddFacies").PerformClick();
+                Press(panel, 0.4, 0.4);
+                Press(panel, 0.6, 0.4);
+                Press(panel, 0.5, 0.6);
+                Press(panel, 0.5, 0.6, 2);
+
+                Press(panel, 0.5, 0.45, 1, System.Windows.Forms.MouseButtons.Right);
+                var faciesMenu = Ui.Get<System.Windows.Forms.ContextMenuStrip>(map, "faciesMenu");
+                Assert.NotNull(faciesMenu);
+                faciesMenu.Close();
+                Assert.Null(Ui.Get<System.Windows.Forms.ContextMenuStrip>(map, "faciesEdgeMenu"));
+
+                Press(panel, 0.5, 0.4, 1, System.Windows.Forms.MouseButtons.Right);
+                var edgeMenu = Ui.Get<System.Windows.Forms.ContextMenuStrip>(map, "faciesEdgeMenu");
+                Assert.NotNull(edgeMenu);
+                Assert.Equal("添加控制点", edgeMenu.Items[0].Text);
+                edgeMenu.Close();
             }
         }
 

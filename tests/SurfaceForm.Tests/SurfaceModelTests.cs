@@ -188,9 +188,7 @@ namespace SurfaceForm.Tests
                         Ui.Click(dialog, "btnOK");
                     });
                     // 等值线范围设置 as the ribbon shows it: enabled once the surface is in the map.
-                    var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
-                    var button = ribbon.Pages.SelectMany(p => p.Groups).SelectMany(g => g.ItemLinks).Select(l => l.Item)
-                        .OfType<DevExpress.XtraBars.BarButtonItem>().Single(b => b.Caption == "等值线范围设置");
+                    var button = SurfaceMapTests.OnPage(map, "平面分析", "等值线范围设置");
                     Assert.True(button.Enabled);
                     button.PerformClick();
                     Assert.True(shown);

@@ -11,15 +11,15 @@ namespace SurfaceForm.Tests
 
         public static void Click(object owner, string name) => Get<Button>(owner, name).PerformClick();
 
-        /// <summary>Runs the action on the next form of type T that is shown (a modal dialog, say).</summary>
-        public static void WhenShown<T>(System.Action<T> action) where T : Form
+        /// <summary>Runs the action on the next form of type T that is shown (a modal dialog, say), the one with the given caption when one is given.</summary>
+        public static void WhenShown<T>(System.Action<T> action, string caption = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (!(form is T shown) || !form.Visible) continue;
+                    if (!(form is T shown) || !form.Visible || caption != null && form.Text != caption) continue;
                     timer.Stop();
                     action(shown);
                     return;

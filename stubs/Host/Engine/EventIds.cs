@@ -33,7 +33,7 @@ namespace TGS
             MouseMoveInPanel = 527, AddFacies = 529, SetSurfaceData = 530, GetSurfaceData = 531,
             UpdateSurfaceLayer = 532, GetNodePointProperty = 533, SetNodePointProperty = 534, StartAddNodePoint = 535,
             ModifySelectNodePoint = 536, DeleteSelectNodePoint = 537, GetSelectedNodePtData = 538,
-            GetSufaceLayerLst = 539, SetDisplayerLayerObj = 540, MoveOperLayerObj = 541, AddBorderLine = 544,
+            GetSufaceLayerLst = 539, SetDisplayerLayerObj = 540, MoveOperLayerObj = 541, SmoothContour = 543, AddBorderLine = 544,
             AddControlLine = 545, ShowShadeguideBar = 546, UpdateShadeGuide = 547, GetShadeguideProp = 548,
             GetShadeguideData = 549, SetShadeguideData = 550, SetShadeguideProp = 551, CellShadeguidData = 552,
             RemoveShadeData = 553, SwithShadeguidBar = 554, HasColorBarElement = 555, GetCurContourMapName = 556,

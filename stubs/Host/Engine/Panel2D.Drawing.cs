@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using TGS.GeoBaseData;
 using TGS.GeoBaseProp;
+using TGS.GeoShape.PB.Net;
 using TGS.Rendering;
 using TGS.Surface;
 
@@ -180,7 +181,8 @@ namespace TGS
             GraphicsState state = g.Save();
             g.SetClip(RectangleF.Inflate(frame, 2, 2));
             foreach (int kind in DrawOrder()) if (!IsHidden(kind, "")) DrawKind(g, t, kind);
-            foreach (var kv in scene.Arrows.Items) if (kv.Value.Values.Count >= 2) DrawArrow(g, t.W(kv.Value.Values[0], kv.Value.Values[1]));
+            LineAreaProp arrowStyle = scene.Get<ArrowProp>("arrowProp")?.Prop;
+            foreach (var kv in scene.Arrows.Items) if (kv.Value.Values.Count >= 2) DrawArrow(g, t.W(kv.Value.Values[0], kv.Value.Values[1]), arrowStyle);
             foreach (var kv in scene.ThreePoints.Items) DrawThreePoints(g, t, kv.Value.Values);
             DrawImage(g, frame);
             if (live) { DrawSelection(g, t); DrawTool(g, t); }
@@ -189,7 +191,7 @@ namespace TGS
             shadeRect = RectangleF.Empty;
             if (ShadeVisible) DrawShade(g, b, frame);
             if (scene.Flag("scaleShown", false)) DrawScaleBar(g, t, r, frame, ws);
-            if (scene.Flag("compassShown", false)) DrawCompass(g, frame);
+            if (scene.Flag("compassShown", false)) DrawCompass(g, frame, scene.Get<CompassProp>("compassProp")?.Prop);
         }
 
         void DrawWorkspace(Graphics g, Xf t, WorkspaceRange r, RectangleF frame, WorkSpaceProp ws)
@@ -272,11 +274,14 @@ namespace TGS
                         LevelSetProp lp = scene.LevelProps.Get(kv.Key);
                         RectMeshData grid = scene.Levels.Get(kv.Key)?.GridData;
                         ValueMarkProp mark = lp?.ContourLineProp?.MarkProp ?? lp?.ContourMapProp?.MarkProp;
+                        // The contour line style (等值线设置), when one is kept, is drawn over the level's own.
+                        LineBaseProp lbp = scene.Get<LineBaseProp>("lineProp");
+                        StyleLine style = lbp != null ? new StyleLine { Color = lbp.LineColor, Width = lbp.LineWidth, Type = lbp.LineType } : lp?.ContourLineProp?.LineStyle;
                         foreach (var line in kv.Value.Datas)
                         {
                             PointF[] pts = Pts(t, line.Points.Select(p => p.X).ToList(), line.Points.Select(p => p.Y).ToList());
                             Color c = grid?.ColorBarData != null ? ColorAt(grid.ColorBarData, line.ContourValue, kv.Value.MinValue, kv.Value.MaxValue) : Color.DimGray;
-                            using (var pen = PenOf(lp?.ContourLineProp?.LineStyle, c)) Lines(g, pen, pts, false);
+                            using (var pen = PenOf(style, c)) Lines(g, pen, pts, false);
                             if (pts.Length > 1 && (mark == null || mark.Visiable))
                                 Label(g, Num(line.ContourValue, mark?.Precision ?? 1), mark?.Ft, pts[pts.Length / 2], Color.DimGray);
                         }
@@ -478,30 +483,43 @@ namespace TGS
                     Label(g, Num(v, (uint)Math.Max(0, 1 - Math.Floor(Math.Log10(step)))), prop?.Font, new PointF(shadeRect.Right + 4, (float)(top + height * (hi - v) / (hi - lo)) - 6), Color.Black);
         }
 
+        /// <summary>The scale bar: its data gives the length in m or km (0 picks one), its display the line and fill colours.</summary>
         void DrawScaleBar(Graphics g, Xf t, WorkspaceRange r, RectangleF frame, WorkSpaceProp ws)
         {
-            double len = NiceStep(r.Maxx - r.Minx, 5);
+            ScaleProp prop = scene.Get<ScaleProp>("scaleProp") ?? new ScaleProp();
+            ScaleData data = scene.Get<ScaleData>("scaleData") ?? new ScaleData();
+            double unit = data.Unit == "km" ? 1000 : 1;
+            double len = data.Length > 0 ? data.Length * unit : NiceStep(r.Maxx - r.Minx, 5);
             float px = (float)(len * t.K), x0 = frame.Left + 10, y0 = frame.Bottom - 16;
-            g.FillRectangle(Brushes.White, x0 - 4, y0 - 18, px + 60, 28);
-            g.DrawLine(Pens.Black, x0, y0, x0 + px, y0);
-            g.DrawLine(Pens.Black, x0, y0 - 5, x0, y0);
-            g.DrawLine(Pens.Black, x0 + px, y0 - 5, x0 + px, y0);
+            using (var fill = new SolidBrush(ColorOf(prop.FillColor, Color.White))) g.FillRectangle(fill, x0 - 4, y0 - 18, px + 60, 28);
+            using (var pen = PenOf(new StyleLine { Color = prop.LineColor, Width = prop.LineWidth }, Color.Black, 0.26f))
+            {
+                g.DrawLine(pen, x0, y0, x0 + px, y0);
+                g.DrawLine(pen, x0, y0 - 5, x0, y0);
+                g.DrawLine(pen, x0 + px, y0 - 5, x0 + px, y0);
+            }
             float scale = ws.AxisX?.Scale ?? 0;
             Label(g, "0", null, new PointF(x0 - 3, y0 - 18), Color.Black);
-            Label(g, len.ToString("0.###") + (scale > 0 ? "   1:" + scale.ToString("0") : ""), null, new PointF(x0 + px - 6, y0 - 18), Color.Black);
+            Label(g, (len / unit).ToString("0.###") + (data.Unit == "km" ? "km" : "m") + (scale > 0 ? "   1:" + scale.ToString("0") : ""), null, new PointF(x0 + px - 6, y0 - 18), Color.Black);
         }
 
-        static void DrawCompass(Graphics g, RectangleF frame)
+        static StyleLine LineOf(LineAreaProp p) => p == null ? null : new StyleLine { Color = p.LineColor, Width = p.LineWidth, Type = p.LineType };
+
+        static void DrawCompass(Graphics g, RectangleF frame, LineAreaProp style)
         {
             float cx = frame.Right - 30, cy = frame.Top + 40;
-            g.FillPolygon(Brushes.Black, new[] { new PointF(cx, cy - 25), new PointF(cx - 8, cy + 10), new PointF(cx, cy + 3), new PointF(cx + 8, cy + 10) });
+            var shape = new[] { new PointF(cx, cy - 25), new PointF(cx - 8, cy + 10), new PointF(cx, cy + 3), new PointF(cx + 8, cy + 10) };
+            using (var fill = new SolidBrush(ColorOf(style?.FillColor ?? 0, Color.Black))) g.FillPolygon(fill, shape);
+            using (var pen = PenOf(LineOf(style), Color.Black, 0.26f)) g.DrawPolygon(pen, shape);
             using (var font = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Bold, GraphicsUnit.Pixel)) g.DrawString("N", font, Brushes.Black, cx - 5, cy - 40);
         }
 
-        static void DrawArrow(Graphics g, PointF p)
+        static void DrawArrow(Graphics g, PointF p, LineAreaProp style)
         {
             if (!Ok(p)) return;
-            using (var pen = new Pen(Color.DarkBlue, 2f) { EndCap = LineCap.ArrowAnchor }) g.DrawLine(pen, p.X - 20, p.Y, p.X + 20, p.Y);
+            using (var pen = PenOf(LineOf(style), Color.DarkBlue, 0.5f)) g.DrawLine(pen, p.X - 20, p.Y, p.X + 12, p.Y);
+            using (var fill = new SolidBrush(ColorOf(style?.FillColor ?? 0, Color.DarkBlue)))
+                g.FillPolygon(fill, new[] { new PointF(p.X + 22, p.Y), new PointF(p.X + 10, p.Y - 6), new PointF(p.X + 10, p.Y + 6) });
         }
 
         static void DrawThreePoints(Graphics g, Xf t, IList<double> v)

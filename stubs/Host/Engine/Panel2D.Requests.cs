@@ -237,7 +237,7 @@ namespace TGS
         bool RemoveMap(string name)
         {
             if (!scene.Maps.Remove(name)) return false;
-            scene.MapColors.Remove(name); scene.MapProps.Remove(name); scene.NodeProps.Remove(name); scene.IsoLineProps.Remove(name);
+            scene.MapColors.Remove(name); scene.MapProps.Remove(name); scene.NodeProps.Remove(name); scene.IsoLineProps.Remove(name); scene.Smoothing.Remove(name);
             if (selected != null && selected.Kind == EngineOp.KindNode && selected.Key == name) selected = null;
             DropShadeOf(name);
             if (CurMap == "") { CurMap = scene.Maps.Keys.LastOrDefault() ?? ""; ShadeFromMap(CurMap); }
@@ -456,6 +456,12 @@ namespace TGS
             });
             On(EngineOp.ChangeFaciesProp, e => { if (selected?.Kind != EngineOp.KindFacies) return false; scene.FaciesProps.Set(selected.Key, In<FaciesProp>(e)); return true; });
             On(EngineOp.MoveFaciesPos, e => selected?.Kind == EngineOp.KindFacies && scene.Facies.Move(selected.Key, e.ParaData?.ToInt() ?? 0));
+            // A right-click on the selected facies' outline is on an edge: the edge menu is answered (no field is read).
+            On(EngineOp.GetFaciesEdgeLine, e =>
+            {
+                PolygonPointData f = selected?.Kind == EngineOp.KindFacies ? scene.Facies.Get(selected.Key) : null;
+                return f != null && DistToLine(Pts(Transform(ClientRectangle), f.FX, f.FY), mouse, true) <= Tolerance && Answer(e, new BezierEditMenu());
+            });
             On(EngineOp.GetFaciesHitState, e =>
             {
                 if (selected?.Kind != EngineOp.KindFacies) return false;
@@ -492,6 +498,14 @@ namespace TGS
                 var order = new IntArray();
                 foreach (MultyLayer m in In<LayerDataLst>(e).Layerdata) { int k = KindOfName(m.LayerInfo.LayerName); if (k != 0) order.Values.Add(k); }
                 scene.Put("order", order);
+                return true;
+            });
+            On(EngineOp.SmoothContour, e =>
+            {
+                if (CurMap == "") return false;
+                IntArray asked = scene.Smoothing.Get(CurMap) ?? new IntArray();
+                asked.Values.Add(e.ParaData?.ToInt() ?? 0);
+                scene.Smoothing.Set(CurMap, asked);
                 return true;
             });
             On(EngineOp.AddBorderLine, e => StartMode(Mode.Border));

@@ -129,6 +129,8 @@ namespace TGS
         /// <summary>Palaeocurrent arrows (x, y) and three-point locations (x1, y1 .. x3, y3).</summary>
         public readonly Store<DoubleArray> Arrows = new Store<DoubleArray>(30);
         public readonly Store<DoubleArray> ThreePoints = new Store<DoubleArray>(31);
+        /// <summary>The smoothing asked for each contour map (0 自动, 1 局部), in order; nothing is smoothed.</summary>
+        public readonly Store<IntArray> Smoothing = new Store<IntArray>(32);
 
         /// <summary>Single settings by name, as bytes (store id 0 in the file).</summary>
         readonly Dictionary<string, byte[]> blobs = new Dictionary<string, byte[]>();

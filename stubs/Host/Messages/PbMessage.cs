@@ -53,6 +53,7 @@ namespace TGS
         /// <summary>Whether the field was set or read from bytes.</summary>
         public bool HasField(string name) => present.Contains(name);
 
+        [System.ComponentModel.Browsable(false)]
         public MessageDescriptor Descriptor => null;
 
         public void WriteTo(CodedOutputStream output)
