@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
@@ -900,7 +900,9 @@ namespace SurfaceForm
             this.ribbonPageGroupFacies,
             this.ribbonPageGroupView,
             this.ribbonPageGroupLayer,
-            this.ribbonPageGroupBaseShape});
+            this.ribbonPageGroupBaseShape,
+            this.ribbonPageGroupControlLine,
+            this.ribbonPageGroupBorder});
             this.ribbonPageSurface.Name = "ribbonPageSurface";
             this.ribbonPageSurface.Text = "平面分析";
             this.ribbonPageSurface.Visible = false;

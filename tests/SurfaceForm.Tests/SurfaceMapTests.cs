@@ -664,7 +664,7 @@ namespace SurfaceForm.Tests
                 PorosityPoints(map);
                 var panel = Ui.Get<Panel2D>(map, "skiaPane");
                 int before = panel.ElementCount;
-                Ui.Get<BarButtonItem>(map, "btnAddControlLine").PerformClick();
+                OnPage(map, "平面分析", "添加控制线").PerformClick();
                 Ui.WhenShown<LineValueSettingForm>(form =>
                 {
                     Ui.Get<TextEdit>(form, "textEdit_value").Text = "0.2";
