@@ -142,7 +142,6 @@ namespace SurfaceForm.Dialog
             // 
             this.checkedListBox_well.CheckOnClick = true;
             this.checkedListBox_well.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.checkedListBox_well.IntegralHeight = false;
             this.checkedListBox_well.Name = "checkedListBox_well";
             this.checkedListBox_well.TabIndex = 0;
             this.checkedListBox_well.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBox_well_ItemCheck);

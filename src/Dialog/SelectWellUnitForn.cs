@@ -92,7 +92,6 @@ namespace SurfaceForm.Dialog
             // listBoxControl_layer
             // 
             this.listBoxControl_layer.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listBoxControl_layer.IntegralHeight = false;
             this.listBoxControl_layer.Name = "listBoxControl_layer";
             this.listBoxControl_layer.TabIndex = 0;
             this.listBoxControl_layer.DoubleClick += new System.EventHandler(this.listBoxControl_layer_DoubleClick);

@@ -195,7 +195,14 @@ namespace SurfaceForm.Tests
             {
                 Ui.WhenShown<SelectWellUnitForn>(form =>
                 {
-                    Ui.Get<ListBoxControl>(form, "listBoxControl_layer").SelectedItem = "S2";
+                    // Every layer can be picked by a click at its place in the list.
+                    var list = Ui.Get<ListBoxControl>(form, "listBoxControl_layer");
+                    for (int i = 0; i < list.Items.Count; i++)
+                    {
+                        Ui.ClickItem(list, i);
+                        Assert.Equal(i, list.SelectedIndex);
+                    }
+                    Ui.ClickItem(list, list.Items.IndexOf("S2"));
                     Ui.Click(form, "btnOK");
                 });
                 Ui.Get<BarButtonItem>(map, "btn_SelectUnit").PerformClick();
@@ -230,9 +237,14 @@ namespace SurfaceForm.Tests
             {
                 Ui.WhenShown<SelectWellForm>(form =>
                 {
+                    // Every well can be unticked by a click at its place in the list, and ticked again.
                     var list = Ui.Get<System.Windows.Forms.CheckedListBox>(form, "checkedListBox_well");
+                    Assert.Equal(5, list.CheckedIndices.Count);
                     for (int i = 0; i < list.Items.Count; i++)
-                        list.SetItemChecked(i, (string)list.Items[i] == "T1" || (string)list.Items[i] == "T4");
+                        Ui.ClickItem(list, i);
+                    Assert.Empty(list.CheckedIndices);
+                    Ui.ClickItem(list, list.Items.IndexOf("T1"));
+                    Ui.ClickItem(list, list.Items.IndexOf("T4"));
                     Ui.Click(form, "btnOK");
                 });
                 Ui.Get<BarButtonItem>(map, "btn_selectWell").PerformClick();

@@ -47,6 +47,16 @@ namespace SurfaceForm.Tests
             timer.Start();
         }
 
+        /// <summary>A left click at the place of a list item: the press and release messages a window gets from the mouse there.</summary>
+        public static void ClickItem(ListBox list, int index)
+        {
+            System.Drawing.Rectangle r = list.GetItemRectangle(index);
+            var at = (System.IntPtr)(((r.Y + r.Height / 2) << 16) | (r.X + r.Width / 2));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (int message in new[] { 0x201, 0x202 })
+                wndProc.Invoke(list, new object[] { Message.Create(list.Handle, message, (System.IntPtr)(message == 0x201 ? 1 : 0), at) });
+        }
+
         static ComboBox FindNameBox(Control parent)
         {
             foreach (Control c in parent.Controls)
