@@ -64,6 +64,41 @@ namespace SurfaceForm
             DictCustomEvent.Add((int)CppToCSOperatonID.WorkRangeChanged, (e, form) => form.UpdateWorkRange(e));
             DictCustomEvent.Add((int)CppToCSOperatonID.EndClipWorkRangeOper, (e, form) => form.endClipWorkRangeOper(e));
             DictCustomEvent.Add((int)CppToCSOperatonID.CreateNodePoint, (e, form) => form.CreateNodePoint(e));
+            DictCustomEvent.Add((int)WorkspaceInteropID.CppToCSOperatonID.CreateWellLocation, (e, form) => form.CreateWellLocation(e));
+        }
+
+        /// <summary>
+        /// 图面加井：在点击位置(x, y)新建一口井，由用户填写井名与坐标后交回视图；新井以井名为井编码
+        /// </summary>
+        private bool CreateWellLocation(TGS.InteropEventArgs e)
+        {
+            if (e == null || e.ParaData == null)
+                return false;
+            TGS.BasePB.DoubleArray at = new TGS.BasePB.DoubleArray();
+            at.MergeFrom(e.ParaData.DataArray);
+            TGS.BaseData.WellDataBasic wellData = new TGS.BaseData.WellDataBasic();
+            wellData.Coords.Add(at.Values[0]);
+            wellData.Coords.Add(at.Values[1]);
+            ModifyWellDataForm form = new ModifyWellDataForm(wellData, true);
+            form.StartPosition = FormStartPosition.CenterScreen;
+            if (form.ShowDialog() != DialogResult.OK)
+                return false;
+            wellData = form.wellLocData;
+            wellData.WellCode = wellData.WellName;
+            surfaceDataOperator.addNewWellInfoData(wellData);
+            WellLocationData well = new WellLocationData();
+            well.WellCode = wellData.WellCode;
+            well.WellName = wellData.WellName;
+            well.DisplayName = wellData.AliasName;
+            // 井口、井底与当前层(顶2/底3)都在点击的位置
+            uint layerSlot = surfaceDataOperator.GeneralData.IsTopLayer ? 2u : 3u;
+            foreach (uint slot in new uint[] { 0, 1, layerSlot })
+            {
+                well.CoordsX.Add(slot, wellData.Coords[0]);
+                well.CoordsY.Add(slot, wellData.Coords[1]);
+            }
+            e.ResultData = new TGS.DataParameter(well.ToByteArray());
+            return true;
         }
 
         /// <summary>

@@ -447,6 +447,35 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
+        public void WellAddedByClickingTakesTheNameAndPlaceEntered()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                panel.ClientToWorld(new System.Drawing.Point((int)(panel.Width * 0.5), (int)(panel.Height * 0.5)), out double x, out _);
+                Ui.Get<BarButtonItem>(map, "btn_addNewWell").PerformClick();
+                Ui.WhenShown<ModifyWellDataForm>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_name").Text = "N1";
+                    Ui.Get<TextEdit>(form, "textEdit_Y").Text = "2100";
+                    Ui.Click(form, "btnOK");
+                });
+                Press(panel, 0.5, 0.5);
+                var n1 = Wells(map)["N1"];
+                Assert.Equal(x, n1.CoordsX[2], 3);
+                Assert.Equal(2100, n1.CoordsY[2], 6);
+
+                // Cancel adds nothing.
+                Ui.Get<BarButtonItem>(map, "btn_addNewWell").PerformClick();
+                Ui.WhenShown<ModifyWellDataForm>(form => Ui.Click(form, "btnCancel"));
+                Press(panel, 0.3, 0.3);
+                Assert.Equal(6, Wells(map).Count);
+            }
+        }
+    
+
+        [Fact]
         public void ContourFillSwitchesBetweenRegionAndNet()
         {
             var project = SampleProject.Open();
