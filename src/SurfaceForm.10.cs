@@ -45,11 +45,9 @@ namespace SurfaceForm
             WellTrackSetProp wellTrackSetProp = new WellTrackSetProp();
             wellTrackSetProp.WellTrackProp = new WellTrackProp();
             wellTrackSetProp.WellTrackProp.Visible = check_tra.Checked;
-            // _wellTrackProp is only created in txt_TrackType_EditValueChanged, so toggling this
-            // check before any type change dereferences null.
             _wellTrackProp.Visible = check_tra.Checked;
             // IndexOf gives -1 when the edited text is not in the list, which is still cast to a
-            // TrackType without a check; a null EditValue throws here.
+            // TrackType without a check.
             int index = TrackTypeList.IndexOf(txt_TrackType.EditValue.ToString());
             var type = (WellTrackProp.Types.TrackType)index;
             // Unchecking sends no per-well message; only checking loads tracks, so hiding relies

@@ -55,6 +55,11 @@ namespace SurfaceForm
             // The tick enum value is used directly as an index, so TickGridStyleList must list
             // styles in enum order.
             txt_TickGridStyle.EditValue = TickGridStyleList[(int)_workSpaceProp.Tick];
+            // The symbol position, name rewriting and track segment lists show the engine's well
+            // and track properties, also indexes of their enums.
+            txt_SymbolShowType.EditValue = SymbolShowTypeList[(int)_wellLocationProp.SymbolType];
+            txt_AdjustType.EditValue = AdjustTypeList[(int)_wellLocationProp.Type];
+            txt_TrackType.EditValue = TrackTypeList[(int)_wellTrackProp.Type];
             mainFont.Checked = true;
 
             txt_scale.EditValueChanged += txt_scale_EditValueChanged;

@@ -419,6 +419,21 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
+        public void TracksTickedOnANewMapAreDrawn()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Assert.Equal("井口-当前层", Ui.Get<BarEditItem>(map, "txt_TrackType").EditValue);
+                Ui.Get<BarCheckItem>(map, "check_tra").PerformClick();
+                var track = new InteropEventArgs("W003");
+                Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(221, track));
+                Assert.True(track.ResultData.ToBool());
+            }
+        }
+    
+
+        [Fact]
         public void PointAddedByClickingTakesTheValueEntered()
         {
             var project = SampleProject.Open();
