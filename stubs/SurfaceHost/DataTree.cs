@@ -1,10 +1,12 @@
 // The start program, standing in for the host application: its data tree. It lists the
 // project's data (wells, surfaces, polygons, polylines, point data, well marks, well-link
-// sections) with check boxes; a tick sends WindowEvents.CheckNodeEvent (all wells:
-// CheckOrUncheckWell) to the active map window. It listens on the event centre for the module's
-// calls: a new surface (id 24), the ticks of the activated window (ModuleEvents.RefreshTags), the
-// data-node picker (CustomEventType.OpenWellDataCheckUI) and the ticked node of given kinds
-// (ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode).
+// sections; under each mark folder its wells' filters) with check boxes; a tick sends
+// WindowEvents.CheckNodeEvent (all wells: CheckOrUncheckWell, a well filter: WellFilter) to the
+// active map window and keeps that window's tag list (BindTagList) in step. 删除 on a node
+// deletes its data from the project, whose store tells the windows. It listens on the event
+// centre for the module's calls: a new surface (id 24), the ticks of the activated window
+// (ModuleEvents.RefreshTags), the data-node picker (CustomEventType.OpenWellDataCheckUI) and the
+// ticked node of given kinds (ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode).
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,6 +30,7 @@ namespace SurfaceHost
         readonly TGSProject project;
         readonly TreeView view = new TreeView { Dock = DockStyle.Fill, CheckBoxes = true, HideSelection = false };
         TreeNode surfaces;
+        BindTagList tags;
         int quiet;
 
         public DataTree(TGSProject project)
@@ -35,6 +38,9 @@ namespace SurfaceHost
             this.project = project;
             Controls.Add(view);
             view.AfterCheck += OnAfterCheck;
+            view.ContextMenuStrip = new ContextMenuStrip();
+            view.ContextMenuStrip.Items.Add("删除", null, (s, e) => Delete(view.SelectedNode));
+            view.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) view.SelectedNode = e.Node; };
             Build();
             EventHelper.Instance.AddListener(this);
         }
@@ -59,8 +65,19 @@ namespace SurfaceHost
             Group("点数据", info.GetPropertyList<PointDataProperty>(PropertyType.PointData), true);
             var marks = Group("井标识", info.GetPropertyList<MarkFolderProperty>(PropertyType.MarkFolder), true);
             foreach (TreeNode folder in marks.Nodes)
-                foreach (var item in info.GetAllMarkItemProperties(((DataProperty)folder.Tag).Guid))
+            {
+                var markFolder = (MarkFolderProperty)folder.Tag;
+                foreach (var item in info.GetAllMarkItemProperties(markFolder.Guid))
                     folder.Nodes.Add(NewNode(item));
+                // The wells' filters under 井过滤: a node's tag is the filter its tick sends.
+                var filters = folder.Nodes.Add("井过滤");
+                foreach (string code in markFolder.WellCodeList)
+                    filters.Nodes.Add(new TreeNode(info.GetWellPropertyByWellCode(code)?.ShowName ?? code)
+                    {
+                        Name = markFolder.GetWellFilterGuid(code),
+                        Tag = new WellFilterArgs { DataGuid = markFolder.Guid, WellCodeAndGuid = { [code] = markFolder.GetWellFilterGuid(code) } },
+                    });
+            }
             Group("连井剖面", info.GetPropertyList<ContrastSectionProperty>(PropertyType.ContrastSection), false);
             view.ExpandAll();
             view.EndUpdate();
@@ -95,6 +112,13 @@ namespace SurfaceHost
         void OnAfterCheck(object sender, TreeViewEventArgs e)
         {
             if (quiet > 0) return;
+            KeepTag(e.Node);
+            if (e.Node.Tag is WellFilterArgs filter)
+            {
+                filter.Check = e.Node.Checked;
+                UIFrame.ActiveWindow?.Invoke((int)WindowEvents.WellFilter, filter);
+                return;
+            }
             var prop = e.Node.Tag as DataProperty;
             if (prop == null)
             {
@@ -107,7 +131,7 @@ namespace SurfaceHost
             {
                 // All wells: one event; the well nodes follow without sending their own.
                 quiet++;
-                foreach (TreeNode child in e.Node.Nodes) child.Checked = e.Node.Checked;
+                foreach (TreeNode child in e.Node.Nodes) { child.Checked = e.Node.Checked; KeepTag(child); }
                 quiet--;
                 UIFrame.ActiveWindow?.Invoke((int)WindowEvents.CheckOrUncheckWell, e.Node.Checked);
                 return;
@@ -123,16 +147,33 @@ namespace SurfaceHost
             return UIFrame.ActiveWindow?.Invoke((int)WindowEvents.CheckNodeEvent, args);
         }
 
-        /// <summary>Ticks exactly the data nodes whose guid is listed (none for null), sending nothing.</summary>
-        public void SetTicks(ICollection<string> guids)
+        /// <summary>Keeps the active window's tag list in step with a user's tick of a data or filter node.</summary>
+        void KeepTag(TreeNode node)
         {
+            if (tags == null || node.Name.Length == 0) return;
+            tags.CheckTagDataGuidList.RemoveAll(g => g == node.Name);
+            if (node.Checked) tags.CheckTagDataGuidList.Add(node.Name);
+        }
+
+        /// <summary>Takes the active window's tag list (null: no window) and ticks exactly the nodes it lists, sending nothing.</summary>
+        public void SetTags(BindTagList list)
+        {
+            tags = list;
             quiet++;
             try
             {
                 foreach (var n in AllNodes())
-                    n.Checked = n.Tag is DataProperty p && guids != null && guids.Contains(p.Guid);
+                    n.Checked = list != null && n.Name.Length > 0 && list.CheckTagDataGuidList.Contains(n.Name);
             }
             finally { quiet--; }
+        }
+
+        /// <summary>Deletes a data node's data from the project (its store tells the windows) and the node; false for other nodes.</summary>
+        public bool Delete(TreeNode node)
+        {
+            if (!(node?.Tag is DataProperty prop) || !Info.RemoveProperty(prop.Guid)) return false;
+            node.Remove();
+            return true;
         }
 
         /// <summary>The first ticked data node of the kinds (its property), or null.</summary>
@@ -157,7 +198,7 @@ namespace SurfaceHost
                     RefreshSurfaces();
                     return null;
                 case (int)ModuleEvents.RefreshTags:
-                    if (eArgs is BindTagList tags) SetTicks(new HashSet<string>(tags.CheckTagDataGuidList));
+                    SetTags(eArgs as BindTagList);
                     return null;
                 case (int)CustomEventType.OpenWellDataCheckUI:
                     return NodePicker.ToTreeListNode(NodePicker.Pick(FindForm(), NodePicker.Candidates(Info, eArgs as int[])));

@@ -1,5 +1,6 @@
 // The start program, standing in for the host application: its main window (a UIFrame, the MDI
-// parent of the map windows) with the menu that calls the module and the project's data tree.
+// parent of the map windows) with the menu that calls the module, the project's data tree and the
+// property pane of the selected data node.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +19,7 @@ namespace SurfaceHost
         public SurfaceModule Module { get; }
         public UIEventFunction UIEvents { get; }
         public DataTree Tree { get; }
+        public PropertyPane Pane { get; }
 
         public MainForm(TGSProject project)
         {
@@ -48,16 +50,20 @@ namespace SurfaceHost
 
             Tree = new DataTree(project) { Dock = DockStyle.Left, Width = 240 };
             var splitter = new Splitter { Dock = DockStyle.Left };
-            // Added last-docked-first: the menu on top, then the tree at the left.
+            Pane = new PropertyPane { Dock = DockStyle.Right, Width = 330 };
+            Tree.View.AfterSelect += (s, e) => Pane.ShowFor(e.Node.Tag as TGS.ModuleInterface.PropertyManager.DataProperty);
+            // Added last-docked-first: the menu on top, then the tree at the left, the pane at the right.
             Controls.Add(splitter);
             Controls.Add(Tree);
+            Controls.Add(Pane);
             Controls.Add(menu);
 
             // A new map window fills the frame's free area; with none open the tree has no ticks.
             var fitted = new HashSet<Form>();
             MdiChildActivate += (s, e) =>
             {
-                if (ActiveMdiChild == null) Tree.SetTicks(null);
+                Pane.ShowFor(Tree.View.SelectedNode?.Tag as TGS.ModuleInterface.PropertyManager.DataProperty);
+                if (ActiveMdiChild == null) Tree.SetTags(null);
                 else if (ActiveMdiChild.WindowState == FormWindowState.Normal && !fitted.Contains(ActiveMdiChild))
                 {
                     var child = ActiveMdiChild;

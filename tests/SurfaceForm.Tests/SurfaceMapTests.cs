@@ -29,6 +29,15 @@ namespace SurfaceForm.Tests
         /// <summary>A new map of the S1 top from every well, made through the create-from-wells dialog.</summary>
         internal static SurfaceForm NewMap(SurfaceModule module, TGSProject project)
         {
+            AnswerCreateFrom();
+            var map = (SurfaceForm)module.NewWindow(new object[] { project });
+            map.Show();
+            return map;
+        }
+
+        /// <summary>Answers the next create-from-wells dialog: the S1 top from every well.</summary>
+        internal static void AnswerCreateFrom()
+        {
             Ui.WhenShown<CreateFrom>(form =>
             {
                 Ui.Get<ComboBoxEdit>(form, "comboBoxEditTable").EditValue = "分层数据";
@@ -36,12 +45,9 @@ namespace SurfaceForm.Tests
                 Ui.Get<ListBoxControl>(form, "listBoxControlLayerName").SelectedIndex = 0;
                 Ui.Click(form, "btnOK");
             });
-            var map = (SurfaceForm)module.NewWindow(new object[] { project });
-            map.Show();
-            return map;
         }
 
-        static T Ask<T>(SurfaceForm map, int id) where T : Google.Protobuf.IMessage, new()
+        internal static T Ask<T>(SurfaceForm map, int id) where T : Google.Protobuf.IMessage, new()
         {
             var args = new InteropEventArgs();
             Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(id, args));
@@ -527,7 +533,7 @@ namespace SurfaceForm.Tests
     
 
         /// <summary>A mouse press on the map at a fraction of its size.</summary>
-        static void Press(Panel2D panel, double fx, double fy, int clicks = 1, System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.Left)
+        internal static void Press(Panel2D panel, double fx, double fy, int clicks = 1, System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.Left)
         {
             typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(panel, new object[] { new System.Windows.Forms.MouseEventArgs(button, clicks, (int)(panel.Width * fx), (int)(panel.Height * fy), 0) });

@@ -3,7 +3,8 @@
 // folders and items...). PropertyHelper.Instance.GetPropertyInfo(projectPath) gives one
 // PropertyInfo per project folder; it reads properties.txt (wells come from wells.txt) and
 // writes it back whenever its content changed, so properties the module adds or edits
-// (AddSurfaceProperty + the fields it then sets) survive reopening the project.
+// (AddSurfaceProperty + the fields it then sets) survive reopening the project. A deleted
+// property is announced to the windows through the event centre, as the host's store does.
 namespace TGS.ModuleInterface.PropertyManager
 {
     using System;
@@ -362,11 +363,16 @@ namespace TGS.ModuleInterface.PropertyManager
             Save();
         }
 
+        /// <summary>Deletes a property and saves; the open windows hear of it (WindowEvents.DeleteNode).</summary>
         public bool RemoveProperty(string guid)
         {
-            bool removed = items.RemoveAll(p => p.Guid == guid) > 0;
-            if (removed) Save();
-            return removed;
+            DataProperty prop = items.FirstOrDefault(p => p.Guid == guid);
+            if (prop == null) return false;
+            items.Remove(prop);
+            Save();
+            EventCenter.EventHelper.Instance.Invoke((int)Window.WindowEvents.DeleteNode,
+                new ModuleInteropData.DataPropertyArgs { NodeTypeId = (int)prop.Type, DataProperty = prop });
+            return true;
         }
     }
 }

@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using SurfaceForm.Dialog.UserDefinePanelControl;
+using SurfaceHost;
+using TGS;
+using TGS.ModuleInterface.PropertyManager;
+using TGS.ModuleInterface.UI;
+using TGSProjectManage;
+using Google.Protobuf;
+using Xunit;
+
+namespace SurfaceForm.Tests
+{
+    /// <summary>The start program's host parts: the data tree and the property pane with a map made from its menu.</summary>
+    public class HostTests
+    {
+        /// <summary>Runs a test on the main window of a fresh sample project with a new map (文件 → 新建平面图), then closes it.</summary>
+        static void WithMap(Action<MainForm, SurfaceForm> test)
+        {
+            var main = new MainForm(SampleProject.Open());
+            try
+            {
+                main.Show();
+                SurfaceMapTests.AnswerCreateFrom();
+                ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "新建平面图").PerformClick();
+                test(main, (SurfaceForm)main.ActiveMdiChild);
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                FrameEnvironment.UIFrame = null;
+            }
+        }
+
+        [Fact]
+        public void SelectedDataNodeShowsItsPanelsAndApplyReachesTheMap()
+        {
+            WithMap((main, map) =>
+            {
+                var kinds = new[] { ("wells", typeof(WellsSettingUserControl)), ("mf-tops", typeof(WellMarkFloderUserControl)), ("pd-seis", typeof(PointCloudUserControl)), ("pg-boundary", typeof(PolygonSettingUserControl)) };
+                foreach (var (guid, panelType) in kinds)
+                {
+                    main.Tree.View.SelectedNode = main.Tree.FindNode(guid);
+                    Assert.IsType(panelType, main.Pane.Panels.Single());
+                    Assert.True(main.Pane.Contains(main.Pane.Panels.Single().Control));
+                }
+
+                main.Tree.FindNode("pg-boundary").Checked = true;
+                Ui.Get<ComboBoxEdit>(main.Pane.Panels.Single(), "lineTypeComboBoxEdit").EditValue = "虚线";
+                main.Pane.ApplyButton.PerformClick();
+                var args = new InteropEventArgs("pg-boundary");
+                Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(579, args));
+                var prop = new TGS.Surface.PolygonProp();
+                prop.MergeFrom(args.ResultData.DataArray);
+                Assert.Equal(1, prop.LineStyle.LineStyle.Type);
+            });
+        }
+
+        [Fact]
+        public void UntickingAWellsFilterRemovesItsMarks()
+        {
+            WithMap((main, map) =>
+            {
+                // The S2 marks ticked in; with the wells off the map, a click on W003's S2 mark (MD
+                // 1300 on its track) selects them.
+                TreeNode s2Node = main.Tree.FindNode("mi-s2"), wells = main.Tree.FindNode("wells");
+                s2Node.Checked = false;
+                s2Node.Checked = true;
+                wells.Checked = true;
+                wells.Checked = false;
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                System.Drawing.PointF at = panel.WorldToClient(1620 + 280 * 300 / 650.0, 1350 - 100 * 300 / 650.0);
+                SurfaceMapTests.Press(panel, at.X / panel.Width, at.Y / panel.Height);
+                Assert.Equal(5, SurfaceMapTests.Ask<TGS.Surface.WellMarkItemData>(map, 511).Points.Count);
+
+                TreeNode t3 = main.Tree.FindNode("mf-tops").Nodes.Cast<TreeNode>().Single(n => n.Text == "井过滤").Nodes.Cast<TreeNode>().Single(n => n.Text == "T3");
+                Assert.True(t3.Checked);
+                t3.Checked = false;
+                var s2 = SurfaceMapTests.Ask<TGS.Surface.WellMarkItemData>(map, 511);
+                Assert.Equal(new[] { "W001", "W002", "W004", "W005" }, s2.Points.Select(p => p.StrKey).OrderBy(k => k).ToArray());
+            });
+        }
+
+        [Fact]
+        public void PolygonDeletedFromTheTreeLeavesProjectAndMap()
+        {
+            WithMap((main, map) =>
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                int before = panel.ElementCount;
+                TreeNode polygon = main.Tree.FindNode("pg-boundary");
+                polygon.Checked = true;
+                Assert.Equal(before + 1, panel.ElementCount);
+
+                main.Tree.View.SelectedNode = polygon;
+                main.Tree.View.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除").PerformClick();
+                Assert.Equal(before, panel.ElementCount);
+                Assert.Null(main.Tree.FindNode("pg-boundary"));
+                Assert.Null(PropertyHelper.Instance.GetPropertyInfo(ProjectManager.ActiveProject.getProjectPath()).GetProperty(PropertyType.Polygon, "pg-boundary"));
+            });
+        }
+    }
+}
