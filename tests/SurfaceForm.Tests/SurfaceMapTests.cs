@@ -29,6 +29,15 @@ namespace SurfaceForm.Tests
         /// <summary>A new map of the S1 top from every well, made through the create-from-wells dialog.</summary>
         internal static SurfaceForm NewMap(SurfaceModule module, TGSProject project)
         {
+            AnswerCreateFrom();
+            var map = (SurfaceForm)module.NewWindow(new object[] { project });
+            map.Show();
+            return map;
+        }
+
+        /// <summary>Answers the next create-from-wells dialog: the S1 top from every well.</summary>
+        internal static void AnswerCreateFrom()
+        {
             Ui.WhenShown<CreateFrom>(form =>
             {
                 Ui.Get<ComboBoxEdit>(form, "comboBoxEditTable").EditValue = "分层数据";
@@ -36,12 +45,9 @@ namespace SurfaceForm.Tests
                 Ui.Get<ListBoxControl>(form, "listBoxControlLayerName").SelectedIndex = 0;
                 Ui.Click(form, "btnOK");
             });
-            var map = (SurfaceForm)module.NewWindow(new object[] { project });
-            map.Show();
-            return map;
         }
 
-        static T Ask<T>(SurfaceForm map, int id) where T : Google.Protobuf.IMessage, new()
+        internal static T Ask<T>(SurfaceForm map, int id) where T : Google.Protobuf.IMessage, new()
         {
             var args = new InteropEventArgs();
             Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(id, args));
@@ -212,7 +218,14 @@ namespace SurfaceForm.Tests
             {
                 Ui.WhenShown<SelectWellUnitForn>(form =>
                 {
-                    Ui.Get<ListBoxControl>(form, "listBoxControl_layer").SelectedItem = "S2";
+                    // Every layer can be picked by a click at its place in the list.
+                    var list = Ui.Get<ListBoxControl>(form, "listBoxControl_layer");
+                    for (int i = 0; i < list.Items.Count; i++)
+                    {
+                        Ui.ClickItem(list, i);
+                        Assert.Equal(i, list.SelectedIndex);
+                    }
+                    Ui.ClickItem(list, list.Items.IndexOf("S2"));
                     Ui.Click(form, "btnOK");
                 });
                 Ui.Get<BarButtonItem>(map, "btn_SelectUnit").PerformClick();
@@ -247,9 +260,14 @@ namespace SurfaceForm.Tests
             {
                 Ui.WhenShown<SelectWellForm>(form =>
                 {
+                    // Every well can be unticked by a click at its place in the list, and ticked again.
                     var list = Ui.Get<System.Windows.Forms.CheckedListBox>(form, "checkedListBox_well");
+                    Assert.Equal(5, list.CheckedIndices.Count);
                     for (int i = 0; i < list.Items.Count; i++)
-                        list.SetItemChecked(i, (string)list.Items[i] == "T1" || (string)list.Items[i] == "T4");
+                        Ui.ClickItem(list, i);
+                    Assert.Empty(list.CheckedIndices);
+                    Ui.ClickItem(list, list.Items.IndexOf("T1"));
+                    Ui.ClickItem(list, list.Items.IndexOf("T4"));
                     Ui.Click(form, "btnOK");
                 });
                 Ui.Get<BarButtonItem>(map, "btn_selectWell").PerformClick();
@@ -523,6 +541,21 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
+        public void TracksTickedOnANewMapAreDrawn()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                Assert.Equal("井口-当前层", Ui.Get<BarEditItem>(map, "txt_TrackType").EditValue);
+                Ui.Get<BarCheckItem>(map, "check_tra").PerformClick();
+                var track = new InteropEventArgs("W003");
+                Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(221, track));
+                Assert.True(track.ResultData.ToBool());
+            }
+        }
+    
+
+        [Fact]
         public void PointAddedByClickingTakesTheValueEntered()
         {
             var project = SampleProject.Open();
@@ -546,6 +579,35 @@ namespace SurfaceForm.Tests
                 Assert.Equal(x, points.Values[15], 6);
                 Assert.Equal(y, points.Values[16], 6);
                 Assert.Equal(0.3, points.Values[17], 6);
+            }
+        }
+    
+
+        [Fact]
+        public void WellAddedByClickingTakesTheNameAndPlaceEntered()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                panel.ClientToWorld(new System.Drawing.Point((int)(panel.Width * 0.5), (int)(panel.Height * 0.5)), out double x, out _);
+                Ui.Get<BarButtonItem>(map, "btn_addNewWell").PerformClick();
+                Ui.WhenShown<ModifyWellDataForm>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_name").Text = "N1";
+                    Ui.Get<TextEdit>(form, "textEdit_Y").Text = "2100";
+                    Ui.Click(form, "btnOK");
+                });
+                Press(panel, 0.5, 0.5);
+                var n1 = Wells(map)["N1"];
+                Assert.Equal(x, n1.CoordsX[2], 3);
+                Assert.Equal(2100, n1.CoordsY[2], 6);
+
+                // Cancel adds nothing.
+                Ui.Get<BarButtonItem>(map, "btn_addNewWell").PerformClick();
+                Ui.WhenShown<ModifyWellDataForm>(form => Ui.Click(form, "btnCancel"));
+                Press(panel, 0.3, 0.3);
+                Assert.Equal(6, Wells(map).Count);
             }
         }
     
@@ -603,7 +665,7 @@ namespace SurfaceForm.Tests
     
 
         /// <summary>A mouse press on the map at a fraction of its size.</summary>
-        static void Press(Panel2D panel, double fx, double fy, int clicks = 1, System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.Left)
+        internal static void Press(Panel2D panel, double fx, double fy, int clicks = 1, System.Windows.Forms.MouseButtons button = System.Windows.Forms.MouseButtons.Left)
         {
             typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(panel, new object[] { new System.Windows.Forms.MouseEventArgs(button, clicks, (int)(panel.Width * fx), (int)(panel.Height * fy), 0) });
