@@ -68,7 +68,8 @@ namespace SurfaceForm
             // The four toggles answer ItemClick, not CheckedChanged: other parts set Checked
             // directly (RefreshColorBarBut, the clear-view handler) and that must not reach the
             // engine. A click has already toggled Checked when ItemClick arrives, and each handler
-            // reads the new state from its sender. Their first state is the default window style.
+            // reads the new state from its sender. Their first state is the default window style;
+            // InitData sets the scale-bar and north-arrow ones from a reopened map's style.
             WindowsSetStyle defaultStyle = new WindowsSetStyle();
             RibbonPageGroup groupShape = NewCommonGroup("ribbonPageGroupCommonShape", "绘图辅助");
             BarCheckItem checkColorBar = NewCommonCheckItem("butItemColorBar", "色标", global::SurfaceForm.Properties.Resources._00_公共_绘图辅助_色标, defaultStyle.bColorBarVisible);

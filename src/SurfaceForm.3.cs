@@ -114,11 +114,7 @@ namespace SurfaceForm
             this.WindowInfo.WindowName = fileName;
             _formInfo.FormName = this.Text;
 
-            SaveFormInfo();
-
             InitDefaultNode();//加载井道默认节点到资源管理器上
-
-            project.refreshResults(true);
         }
         protected void InitDefaultNode()
         {
@@ -303,6 +299,10 @@ namespace SurfaceForm
             }
             BaseElementPropertyCacheFileOper.InitFileOper(Path.GetDirectoryName(formSavePath), this._formInfo.FormGuid, this.globSetPropsOper);
             this.InitElementGuidList();
+            // The common page's scale-bar and north-arrow toggles follow the loaded window style.
+            WindowsSetStyle winStyle = (WindowsSetStyle)BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, SurfaceSetGuidCreator.createGuid(_formInfo.FormGuid, SurfaceSetTypeDefine.WindowsPropertyFormType), (int)Property_Module_Type.DISPLAY_WINDOW).objProp;
+            ((DevExpress.XtraBars.BarCheckItem)ribbon.Pages[2].Groups[2].ItemLinks[2].Item).Checked = winStyle.bScaleVisible;
+            ((DevExpress.XtraBars.BarCheckItem)ribbon.Pages[2].Groups[2].ItemLinks[3].Item).Checked = winStyle.bCompassVisible;
         }
         #endregion
         /// <summary>
@@ -770,6 +770,9 @@ namespace SurfaceForm
             }
             WindowInfo.WindowName = _formInfo.FormName;
             Text = this.WindowInfo.WindowName;
+            // The .sur file is written only once the new map is accepted.
+            SaveFormInfo();
+            project.refreshResults(true);
             UpdateRibbonButtonState();
             return true;
         }

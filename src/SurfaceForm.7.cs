@@ -168,6 +168,9 @@ namespace SurfaceForm
                 surfaceStyle.fRangeMinY = surSetRange.FRangeMinY;
                 surfaceStyle.fRangeMaxY = surSetRange.FRangeMaxY;
             }
+            // The 比例 box shows the scale the engine now has.
+            GetWorkspaceProp();
+            LoadWorkSpaceData();
             return true;
         }
 

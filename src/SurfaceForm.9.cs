@@ -405,6 +405,9 @@ namespace SurfaceForm
 
         private void btn_rangeSetting_ItemClick(object sender, ItemClickEventArgs e)
         {
+            // The engine's current range and properties, not the copies kept since the map loaded.
+            GetWorkspaceRange();
+            GetWorkspaceProp();
             Dialog.RangeForm form = new Dialog.RangeForm(_workspaceRange, _workSpaceProp);
             form.UpdateRange += UpdateRange;
             form.Show(this);

@@ -70,6 +70,15 @@ namespace SurfaceForm.Tests
         }
 
         [Fact]
+        public void CancelledNewMapLeavesNoFile()
+        {
+            var project = SampleProject.Open();
+            Ui.WhenShown<CreateFrom>(form => Ui.Click(form, "btnCancel"));
+            Assert.Null(Module().NewWindow(new object[] { project }));
+            Assert.Empty(System.IO.Directory.GetFiles(project.getProjectPath(), "*.sur", System.IO.SearchOption.AllDirectories));
+        }
+
+        [Fact]
         public void SavedMapOpensAgainWithItsWellsRangeAndStyles()
         {
             var project = SampleProject.Open();
@@ -98,6 +107,30 @@ namespace SurfaceForm.Tests
                 string styleGuid = SurfaceSetGuidCreator.createGuid(formGuid, SurfaceSetTypeDefine.WindowsPropertyFormType);
                 var style = (WindowsSetStyle)BaseWindowsPropertyCache.getBaseElementProp(formGuid, styleGuid, 1666).objProp;
                 Assert.Equal(0xFF204060u, style.uWindowsColor);
+            }
+        }
+
+        [Fact]
+        public void ReopenedMapTicksItsScaleBarAndNorthArrow()
+        {
+            var project = SampleProject.Open();
+            var module = Module();
+            string path;
+            using (var map = NewMap(module, project))
+            {
+                var shapes = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon").Pages[2].Groups[2];
+                shapes.ItemLinks[2].Item.PerformClick();
+                shapes.ItemLinks[3].Item.PerformClick();
+                Ui.Get<BarButtonItem>(map, "btnSave").PerformClick();
+                path = map.WindowInfo.WindowPath;
+            }
+            BaseWindowsPropertyCache.windowPropMap.Clear();
+
+            using (var reopened = (SurfaceForm)module.OpenFile(path, project))
+            {
+                var shapes = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(reopened, "ribbon").Pages[2].Groups[2];
+                Assert.True(((BarCheckItem)shapes.ItemLinks[2].Item).Checked);
+                Assert.True(((BarCheckItem)shapes.ItemLinks[3].Item).Checked);
             }
         }
 
@@ -320,6 +353,33 @@ namespace SurfaceForm.Tests
                 Ui.Click(form, "OKButton");
 
                 Assert.Equal(25000f, Ask<TGS.Surface.SurfaceSetProp>(map, 252).FScale);
+            }
+        }
+    
+
+        [Fact]
+        public void PartialRangeFromMapSettingsKeepsTheUnsetBoundAndTheRangeDialogKeepsTheScale()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                double maxY = Ask<WorkspaceRange>(map, 205).Maxy;
+                var ribbon = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon");
+                ((BarButtonItem)ribbon.Pages[2].Groups[1].ItemLinks[1].Item).PerformClick();
+                var form = System.Windows.Forms.Application.OpenForms.OfType<SurfaceLevelSetForm>().Single();
+                foreach (var (box, value) in new[] { ("xMinCoord", "500"), ("xMaxCoord", "3500"), ("yMinCoord", "800") })
+                {
+                    Ui.Get<System.Windows.Forms.CheckBox>(form, box + "CheckBox").Checked = true;
+                    Ui.Get<TextEdit>(form, box + "TextBox").Text = value;
+                }
+                Ui.Get<TextEdit>(form, "textBoxScale").Text = "10000";
+                Ui.Click(form, "OKButton");
+
+                Assert.Equal(10000f, System.Convert.ToSingle(Ui.Get<BarEditItem>(map, "txt_scale").EditValue));
+                Ui.Get<BarButtonItem>(map, "btn_rangeSetting").PerformClick();
+                Ui.Click(System.Windows.Forms.Application.OpenForms.OfType<RangeForm>().Single(), "btnOK");
+                Assert.Equal(new WorkspaceRange { Minx = 500, Maxx = 3500, Miny = 800, Maxy = maxY }, Ask<WorkspaceRange>(map, 205));
+                Assert.Equal(10000f, Ask<TGS.GeoBaseProp.WorkSpaceProp>(map, 206).AxisX.Scale);
             }
         }
     

@@ -391,7 +391,11 @@ namespace TGS
             {
                 SurfaceSetProp sp = In<SurfaceSetProp>(e);
                 scene.Put("setProp", sp);
-                if (sp.FRangeMaxX > sp.FRangeMinX && sp.FRangeMaxY > sp.FRangeMinY) SetRange(sp.FRangeMinX, sp.FRangeMinY, sp.FRangeMaxX, sp.FRangeMaxY);
+                // A bound not sent keeps its current value.
+                WorkspaceRange r = Range;
+                double x0 = sp.HasField("FRangeMinX") ? sp.FRangeMinX : r.Minx, x1 = sp.HasField("FRangeMaxX") ? sp.FRangeMaxX : r.Maxx;
+                double y0 = sp.HasField("FRangeMinY") ? sp.FRangeMinY : r.Miny, y1 = sp.HasField("FRangeMaxY") ? sp.FRangeMaxY : r.Maxy;
+                if (x1 > x0 && y1 > y0) SetRange(x0, y0, x1, y1);
                 if (sp.FScale > 0)
                 {
                     WorkSpaceProp ws = WorkProp;
