@@ -665,8 +665,7 @@ namespace SurfaceForm.Dialog
         }
         private void btnSure_Click(object sender, EventArgs e)
         {
-            // Apply runs here only if it has not run yet. The flag is set at the start of Apply
-            // whatever its result, so after any Apply the dialog closes without applying again.
+            // Apply runs here only if no Apply has succeeded yet.
             if (!bAppOperSeted)
             {
                 btnApply_Click(sender, e);
@@ -677,7 +676,6 @@ namespace SurfaceForm.Dialog
         private void btnApply_Click(object sender, EventArgs e)
         {
             bool bRet = true;
-            bAppOperSeted = true;
             if (operType == KrigingSettingOperType.ModelCreateOper)
             {
                 bRet=setContourGridPara();
@@ -688,6 +686,7 @@ namespace SurfaceForm.Dialog
             }
             if (!bRet)
             { return; }
+            bAppOperSeted = true;
             // DialogResult is set only on success. If the form is shown with ShowDialog, this
             // assignment also ends the modal loop.
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

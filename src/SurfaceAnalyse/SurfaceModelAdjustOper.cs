@@ -85,6 +85,7 @@ namespace SurfaceForm.SurfaceAnalyse
         private void getSetKrigingParameter()
         {
             //参数界面显示
+            KrigingPropSettingForm.CloseForm();
             if (ParameterForm == null)
                 ParameterForm = KrigingPropSettingForm.GetForm();
 
@@ -94,8 +95,7 @@ namespace SurfaceForm.SurfaceAnalyse
             //禁止克里金反算操作
             ParameterForm.SetClcControlsEnabled(false);
 
-            // Handlers are added every time the form is set up. Calling CreateForm again on a form
-            // that was already shown attaches them a second time.
+            // A dialog still open from an earlier click was closed above, so these are attached once.
             ParameterForm.eventUpdateAdjustModel += AdjustModelAppHandler; //校正
             ParameterForm.selectDataNodeEvent += SelectDataNodeHandler; //数据被动选择
             ParameterForm.selectAdjustNodeEvent += SelectAdjustNodeHandler;

@@ -141,11 +141,12 @@ namespace SurfaceForm.SurfaceAnalyse
         }
 
         /// <summary>
-        /// The form is created once and reused; each call adds the event handlers again, so calling
-        /// this more than once on the same instance would attach duplicate subscriptions.
+        /// A dialog still open from an earlier click is closed first, so the handlers below are
+        /// attached to a fresh dialog only once.
         /// </summary>
         private void getSetKrigingParameter()
         {
+            KrigingPropSettingForm.CloseForm();
             if(ParameterForm == null)
                 ParameterForm = KrigingPropSettingForm.GetForm();
 

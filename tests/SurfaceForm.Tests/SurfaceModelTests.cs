@@ -114,6 +114,62 @@ namespace SurfaceForm.Tests
             finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
         }
 
+        [Fact]
+        public void OkAfterARefusedApplyWritesTheSurface()
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            var host = new Host();
+            EventHelper.Instance.AddListener(host);
+            try
+            {
+                UIEventFunction.AddModelManagerForm();
+                PickS1(host, info);
+                KrigingPropSettingForm form = Apply("", "0", "3000");
+                Assert.Equal("基台值数据非法", host.Messages.Single());
+                Ui.Get<TextEdit>(form, "totalSill").Text = "400";
+                Ui.Click(form, "btnSure");
+                KrigingPropSettingForm.CloseForm();
+
+                Assert.Single(host.NewSurfaces);
+            }
+            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+        }
+
+        [Fact]
+        public void MenuClickedTwiceStillWritesOneSurfacePerApply()
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            var host = new Host();
+            EventHelper.Instance.AddListener(host);
+            try
+            {
+                UIEventFunction.AddModelManagerForm();
+                UIEventFunction.AddModelManagerForm();
+                PickS1(host, info);
+                Apply("400", "0", "3000");
+                Assert.Single(host.NewSurfaces);
+
+                host.Picks.Enqueue(info.GetProperty(PropertyType.SURFACE, host.NewSurfaces[0]));
+                host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s2"));
+                UIEventFunction.AddModelAdjustForm();
+                UIEventFunction.AddModelAdjustForm();
+                KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
+                var tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "tabControl");
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
+                Ui.Click(form, "inputBtn");
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
+                Ui.Click(form, "btn_inputAdjust");
+                Apply(null, null, null);
+                KrigingPropSettingForm.CloseForm();
+
+                Assert.Empty(host.Messages);
+                Assert.Equal(2, host.NewSurfaces.Count);
+            }
+            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+        }
+
         [Theory]
         [InlineData(0)]
         [InlineData(1)]
