@@ -212,7 +212,7 @@ namespace SurfaceForm.Dialog
             this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeList1.Location = new System.Drawing.Point(0, 0);
             this.treeList1.Name = "treeList1";
-            this.treeList1.OptionsView.ShowCheckBoxes = false;
+            this.treeList1.OptionsView.ShowCheckBoxes = true;
             this.treeList1.OptionsView.ShowColumns = false;
             this.treeList1.OptionsView.ShowIndicator = false;
             this.treeList1.Size = new System.Drawing.Size(278, 580);

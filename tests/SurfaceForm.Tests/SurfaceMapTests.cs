@@ -702,10 +702,9 @@ namespace SurfaceForm.Tests
                 {
                     var tree = FindTree(form);
                     var wells = tree.Nodes[0];
-                    wells.Checked = false;
-                    // A tick made by the user, as the tree reports it.
-                    typeof(System.Windows.Forms.TreeView).GetMethod("OnAfterCheck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(tree, new object[] { new System.Windows.Forms.TreeViewEventArgs(wells, System.Windows.Forms.TreeViewAction.ByMouse) });
+                    // A click on the node's tick box, just left of its text.
+                    typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, wells.Bounds.Left - 8, wells.Bounds.Top + wells.Bounds.Height / 2, 0) });
                     form.Close();
                 });
                 Ui.Get<BarButtonItem>(map, "btnLayerControl").PerformClick();
