@@ -115,11 +115,51 @@ namespace SurfaceForm.Tests
                 Assert.True(Wells(map).ContainsKey("W002"));
 
                 var panel = Ui.Get<Panel2D>(map, "skiaPane");
-                PolygonProperty polygon = info.GetPropertyList<PolygonProperty>(PropertyType.Type_Polygon_Property).Single();
+                PolygonProperty polygon = (PolygonProperty)info.GetProperty(PropertyType.Polygon, "pg-boundary");
                 int before = panel.ElementCount;
                 map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = true, DataPropertys = { polygon } });
                 Assert.Equal(before + 1, panel.ElementCount);
                 map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = false, DataPropertys = { polygon } });
+                Assert.Equal(before, panel.ElementCount);
+            }
+        }
+    
+
+        [Fact]
+        public void TickingAPolylineAndAWellLinkSectionDrawsThemAndTheSectionPanelAppliesItsStyle()
+        {
+            var project = SampleProject.Open();
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
+            using (var map = NewMap(Module(), project))
+            {
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                int before = panel.ElementCount;
+                DataProperty polyline = info.GetProperty(PropertyType.PolyLine, "pl-fault");
+                DataProperty section = info.GetProperty(PropertyType.ContrastSection, "cs-t1t5t4");
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 160, Checked = true, DataPropertys = { polyline } });
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 16, Checked = true, DataPropertys = { section } });
+                Assert.Equal(before + 2, panel.ElementCount);
+
+                // A click half way between T1 and T5 selects the section, drawn through W001, W005 and W004.
+                System.Drawing.PointF at = panel.WorldToClient((1200 + 1900) / 2.0, (2600 + 2000) / 2.0);
+                Press(panel, at.X / panel.Width, at.Y / panel.Height);
+                var drawn = Ask<TGS.Surface.WellsLinkSectionData>(map, 511);
+                Assert.Equal("cs-t1t5t4", drawn.StrWellsLinkSectionGuid);
+                Assert.Equal(new[] { "W001", "W005", "W004" }, drawn.Points.Select(p => p.StrWellCode).ToArray());
+
+                ISettingControl sectionPanel = map.GetSettingControls(new InstanceSign { TypeID = 16, InstanceID = section.Guid }).Single();
+                Ui.Get<ComboBoxEdit>(sectionPanel, "comboBoxEdit_2DLineStyle").EditValue = "虚线";
+                Ui.Get<ComboBoxEdit>(sectionPanel, "comboBoxEdit_2DLineWidth").Text = "8";
+                sectionPanel.ApplySetting();
+                var args = new InteropEventArgs(section.Guid);
+                Assert.True(panel.RaiseEvent(593, args));
+                var prop = new TGS.Surface.WellsLinkSectionProp();
+                prop.MergeFrom(args.ResultData.DataArray);
+                Assert.Equal(1, prop.LineStyle.LineStyle.Type);
+                Assert.Equal(0.8f, prop.LineStyle.LineStyle.Width, 5);
+
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 160, Checked = false, DataPropertys = { polyline } });
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 16, Checked = false, DataPropertys = { section } });
                 Assert.Equal(before, panel.ElementCount);
             }
         }
@@ -289,7 +329,7 @@ namespace SurfaceForm.Tests
             var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
             using (var map = NewMap(Module(), project))
             {
-                PolygonProperty polygon = info.GetPropertyList<PolygonProperty>(PropertyType.Type_Polygon_Property).Single();
+                PolygonProperty polygon = (PolygonProperty)info.GetProperty(PropertyType.Polygon, "pg-boundary");
                 map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = true, DataPropertys = { polygon } });
 
                 ISettingControl panel = map.GetSettingControls(new InstanceSign { TypeID = 159, InstanceID = polygon.Guid }).Single();
@@ -458,7 +498,7 @@ namespace SurfaceForm.Tests
             {
                 var panel = Ui.Get<Panel2D>(map, "skiaPane");
                 int before = panel.ElementCount;
-                PolygonProperty polygon = info.GetPropertyList<PolygonProperty>(PropertyType.Type_Polygon_Property).Single();
+                PolygonProperty polygon = (PolygonProperty)info.GetProperty(PropertyType.Polygon, "pg-boundary");
                 map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 159, Checked = true, DataPropertys = { polygon } });
                 map.Invoke((int)WindowEvents.DeleteNode, new DataPropertyArgs { NodeTypeId = 159, DataProperty = polygon });
                 Assert.Equal(before, panel.ElementCount);

@@ -206,11 +206,11 @@ namespace TGS.Surface.Common
 
 namespace TGS.Surface.Common
 {
-    /// <summary>Keys of a well's coordinate maps (CoordsX/CoordsY): well head, layer point, bottom.</summary>
+    /// <summary>Keys of a well's coordinate maps (CoordsX/CoordsY): well head, bottom, middle (2 and 3 are layer points).</summary>
     public enum EnumWellLocation
     {
         EWL_TOP = 0,
         EWL_BOT = 1,
-        EWL_MID = 2,
+        EWL_MID = 4,
     }
 }
