@@ -74,6 +74,21 @@ namespace SurfaceForm.Tests
             tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
         }
 
+        /// <summary>Opens 调整层面模型 (clicked the given times) on the reference surface and the S2 tops.</summary>
+        static KrigingPropSettingForm PickAdjust(Host host, PropertyInfo info, string reference, int clicks)
+        {
+            host.Picks.Enqueue(info.GetProperty(PropertyType.SURFACE, reference));
+            host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s2"));
+            for (int i = 0; i < clicks; i++) UIEventFunction.AddModelAdjustForm();
+            KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
+            var tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "tabControl");
+            tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
+            Ui.Click(form, "inputBtn");
+            tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
+            Ui.Click(form, "btn_inputAdjust");
+            return form;
+        }
+
         static KrigingPropSettingForm Apply(string sill, string nugget, string range)
         {
             KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
@@ -151,16 +166,7 @@ namespace SurfaceForm.Tests
                 Apply("400", "0", "3000");
                 Assert.Single(host.NewSurfaces);
 
-                host.Picks.Enqueue(info.GetProperty(PropertyType.SURFACE, host.NewSurfaces[0]));
-                host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s2"));
-                UIEventFunction.AddModelAdjustForm();
-                UIEventFunction.AddModelAdjustForm();
-                KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
-                var tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "tabControl");
-                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
-                Ui.Click(form, "inputBtn");
-                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
-                Ui.Click(form, "btn_inputAdjust");
+                PickAdjust(host, info, host.NewSurfaces[0], 2);
                 Apply(null, null, null);
                 KrigingPropSettingForm.CloseForm();
 
@@ -187,15 +193,7 @@ namespace SurfaceForm.Tests
                 KrigingPropSettingForm.CloseForm();
                 string reference = host.NewSurfaces.Single();
 
-                host.Picks.Enqueue(info.GetProperty(PropertyType.SURFACE, reference));
-                host.Picks.Enqueue(info.GetProperty(PropertyType.MarkItem, "mi-s2"));
-                UIEventFunction.AddModelAdjustForm();
-                KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
-                var tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "tabControl");
-                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage1");
-                Ui.Click(form, "inputBtn");
-                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
-                Ui.Click(form, "btn_inputAdjust");
+                KrigingPropSettingForm form = PickAdjust(host, info, reference, 1);
                 Ui.Get<RadioGroup>(form, "radioGroup_adjustArea").SelectedIndex = area;
                 Apply(null, null, null);
                 KrigingPropSettingForm.CloseForm();
