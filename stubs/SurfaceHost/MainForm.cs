@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using SurfaceForm.Module;
 using SurfaceForm.UIListener;
 using TGS.ModuleInterface.UI;
+using TGS.ModuleInterface.Window;
 using TGSProjectManage;
 
 namespace SurfaceHost
@@ -60,6 +61,7 @@ namespace SurfaceHost
 
             // A new map window fills the frame's free area; with none open the tree has no ticks.
             var fitted = new HashSet<Form>();
+            bool activating = false;
             MdiChildActivate += (s, e) =>
             {
                 Pane.ShowFor(Tree.View.SelectedNode?.Tag as TGS.ModuleInterface.PropertyManager.DataProperty);
@@ -71,6 +73,13 @@ namespace SurfaceHost
                     child.FormClosed += (s2, e2) => fitted.Remove(child);
                     var client = Controls.OfType<MdiClient>().FirstOrDefault();
                     if (client != null) child.Bounds = new Rectangle(Point.Empty, client.ClientSize);
+                }
+                else if (!activating && ActiveMdiChild is RibbonListenerWindow switchedTo)
+                {
+                    // A map the user switches to is activated as the host does: it hands the tree its ticks.
+                    activating = true;
+                    try { switchedTo.ActivateWindow(); }
+                    finally { activating = false; }
                 }
             };
             FormClosed += (s, e) => { Tree.Detach(); UIEvents.Dispose(); };

@@ -102,5 +102,23 @@ namespace SurfaceForm.Tests
                 Assert.Null(PropertyHelper.Instance.GetPropertyInfo(ProjectManager.ActiveProject.getProjectPath()).GetProperty(PropertyType.Polygon, "pg-boundary"));
             });
         }
+
+        [Fact]
+        public void SwitchingMapsShowsEachMapsTicks()
+        {
+            WithMap((main, first) =>
+            {
+                TreeNode polygon = main.Tree.FindNode("pg-boundary");
+                polygon.Checked = true;
+                SurfaceMapTests.AnswerCreateFrom();
+                ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "新建平面图").PerformClick();
+                Assert.NotSame(first, main.ActiveMdiChild);
+                Assert.False(polygon.Checked);
+
+                first.Activate();
+                Assert.Same(first, main.ActiveMdiChild);
+                Assert.True(polygon.Checked);
+            });
+        }
     }
 }

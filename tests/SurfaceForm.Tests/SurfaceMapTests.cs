@@ -641,7 +641,7 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
-        public void TracksTickedOnANewMapAreDrawn()
+        public void TracksTickedOnANewMapAreDrawnToTheLayer()
         {
             var project = SampleProject.Open();
             using (var map = NewMap(Module(), project))
@@ -651,6 +651,10 @@ namespace SurfaceForm.Tests
                 var track = new InteropEventArgs("W003");
                 Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(221, track));
                 Assert.True(track.ResultData.ToBool());
+                // The well-head-to-layer track of the deviated W003 ends at its S1 top (MD 1230).
+                Ui.Get<DataManager.SurfaceDataOperator>(map, "surfaceDataOperator").getWellStyleTrackData(
+                    new[] { "W003", "T3" }, TGS.GeoBaseProp.WellTrackProp.Types.TrackType.GjxWellTrack, out WellTrackData cut);
+                Assert.Equal(1620 + 280 * 230 / 650.0, cut.NormalSegs[0].Xs.Last(), 3);
             }
         }
     

@@ -8,17 +8,28 @@ namespace WellDataAssist
 {
     public partial class WellDataLoader
     {
-        /// <summary>The whole track as one normal segment (Ds = measured depth); null for an unknown well.</summary>
+        /// <summary>Measured-depth step of the track points, as the host samples a track.</summary>
+        const double TrackStep = 10;
+
+        /// <summary>The whole track as one normal segment (Ds = measured depth) sampled every TrackStep
+        /// metres between the stations; null for an unknown well.</summary>
         public WellTrackData GetWellTrackData(string[] wellCodeName)
         {
             var stations = GetTrackPoints(wellCodeName);
             if (stations == null) return null;
             var segment = new TrackData();
-            foreach (var s in stations)
+            for (int i = 0; i < stations.Count; i++)
             {
-                segment.Xs.Add(s.X);
-                segment.Ys.Add(s.Y);
-                segment.Ds.Add(s.Md);
+                var a = stations[i];
+                var b = i + 1 < stations.Count ? stations[i + 1] : a;
+                // The station, then a point each TrackStep metres up to the next station.
+                for (double md = a.Md; md == a.Md || md < b.Md; md += TrackStep)
+                {
+                    double t = b.Md > a.Md ? (md - a.Md) / (b.Md - a.Md) : 0;
+                    segment.Xs.Add(a.X + t * (b.X - a.X));
+                    segment.Ys.Add(a.Y + t * (b.Y - a.Y));
+                    segment.Ds.Add(md);
+                }
             }
             var track = new WellTrackData { WellCode = wellCodeName[0], Wellname = wellCodeName.Length > 1 ? wellCodeName[1] : "" };
             track.NormalSegs.Add(segment);
