@@ -123,6 +123,8 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(_tabs);
             Dock = DockStyle.Top;
             Height = FullHeight;
+            // The ribbon paints in its skin's colours; a form's ForeColor does not reach it.
+            ForeColor = SystemColors.ControlText;
         }
 
         public RibbonPageCollection Pages { get; private set; }

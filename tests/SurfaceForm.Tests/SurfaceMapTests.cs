@@ -460,7 +460,7 @@ namespace SurfaceForm.Tests
     
 
         [Fact]
-        public void RenamedMapMovesItsFile()
+        public void RenamedMapMovesItsFileAndItsRibbonStaysReadable()
         {
             var project = SampleProject.Open();
             using (var map = NewMap(Module(), project))
@@ -476,8 +476,13 @@ namespace SurfaceForm.Tests
                 Assert.Equal("S1构造图.sur", System.IO.Path.GetFileName(map.WindowInfo.WindowPath));
                 Assert.True(System.IO.File.Exists(map.WindowInfo.WindowPath));
                 Assert.False(System.IO.File.Exists(oldPath));
+                // The window colour (white) reaches the form, not the skinned ribbon: its captions stay readable.
+                Assert.All(Descendants(ribbon).OfType<System.Windows.Forms.ButtonBase>(), b => Assert.Equal(System.Drawing.SystemColors.ControlText, b.ForeColor));
             }
         }
+
+        static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control c) =>
+            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
     
 
         [Fact]
