@@ -3,7 +3,7 @@
 // sections; under each mark folder its wells' filters) with check boxes; a tick sends
 // WindowEvents.CheckNodeEvent (all wells: CheckOrUncheckWell, a well filter: WellFilter) to the
 // active map window and keeps that window's tag list (BindTagList) in step. 删除 on a node
-// deletes its data from the project, whose store tells the windows. It listens on the event
+// deletes its data from the project, 颜色... sets its colour there; its store tells the windows. It listens on the event
 // centre for the module's calls: a new surface (id 24), the ticks of the activated window
 // (ModuleEvents.RefreshTags), the data-node picker (CustomEventType.OpenWellDataCheckUI) and the
 // ticked node of given kinds (ContrastWindowsConst.ContrastTreeFormHandlerGetCheckedNode).
@@ -40,6 +40,7 @@ namespace SurfaceHost
             view.AfterCheck += OnAfterCheck;
             view.ContextMenuStrip = new ContextMenuStrip();
             view.ContextMenuStrip.Items.Add("删除", null, (s, e) => Delete(view.SelectedNode));
+            view.ContextMenuStrip.Items.Add("颜色...", null, (s, e) => AskColor(view.SelectedNode));
             view.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) view.SelectedNode = e.Node; };
             Build();
             EventHelper.Instance.AddListener(this);
@@ -174,6 +175,18 @@ namespace SurfaceHost
             if (!(node?.Tag is DataProperty prop) || !Info.RemoveProperty(prop.Guid)) return false;
             node.Remove();
             return true;
+        }
+
+        /// <summary>Asks a data node's new colour and sets it in the project (its store tells the windows); false for other nodes or a cancel.</summary>
+        public bool AskColor(TreeNode node)
+        {
+            if (!(node?.Tag is DataProperty prop)) return false;
+            using (var dlg = new ColorDialog { Color = System.Drawing.Color.FromArgb(prop.ColorArgb) })
+            {
+                if (dlg.ShowDialog(FindForm()) != DialogResult.OK) return false;
+                prop.ColorArgb = dlg.Color.ToArgb();
+            }
+            return Info.ModifyProperty(prop);
         }
 
         /// <summary>The first ticked data node of the kinds (its property), or null.</summary>

@@ -104,6 +104,39 @@ namespace SurfaceForm.Tests
         }
 
         [Fact]
+        public void ColourSetOnATreeNodeRedrawsItsPolygon()
+        {
+            WithMap((main, map) =>
+            {
+                TreeNode polygon = main.Tree.FindNode("pg-boundary");
+                polygon.Checked = true;
+                main.Tree.View.SelectedNode = polygon;
+                Ui.Get<ComboBoxEdit>(main.Pane.Panels.Single(), "lineColorComboBoxEdit").EditValue = "随节点";
+                main.Pane.ApplyButton.PerformClick();
+
+                // The colour dialog: a click on a base colour, then OK.
+                Ui.WhenShown<Form>(form =>
+                {
+                    Control swatch = form.Controls.Cast<Control>().Single(c => c.GetType().Name == "BaseColorControl").Controls[9];
+                    var at = (IntPtr)((swatch.Height / 2 << 16) | swatch.Width / 2);
+                    var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    foreach (int message in new[] { 0x201, 0x202 })
+                        wndProc.Invoke(swatch, new object[] { Message.Create(swatch.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+                    form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }, "Color");
+                main.Tree.View.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "颜色...").PerformClick();
+
+                int colour = PropertyHelper.Instance.GetPropertyInfo(ProjectManager.ActiveProject.getProjectPath()).GetProperty(PropertyType.Polygon, "pg-boundary").ColorArgb;
+                Assert.NotEqual(unchecked((int)0xFF008000), colour);
+                var args = new InteropEventArgs("pg-boundary");
+                Assert.True(Ui.Get<Panel2D>(map, "skiaPane").RaiseEvent(579, args));
+                var prop = new TGS.Surface.PolygonProp();
+                prop.MergeFrom(args.ResultData.DataArray);
+                Assert.Equal(unchecked((uint)colour), prop.LineStyle.LineStyle.Color);
+            });
+        }
+
+        [Fact]
         public void SwitchingMapsShowsEachMapsTicks()
         {
             WithMap((main, first) =>

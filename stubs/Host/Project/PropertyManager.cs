@@ -363,6 +363,16 @@ namespace TGS.ModuleInterface.PropertyManager
             Save();
         }
 
+        /// <summary>Saves a property changed in place; the open windows hear of it (WindowEvents.ModifyProperty). False for an unknown one.</summary>
+        public bool ModifyProperty(DataProperty prop)
+        {
+            if (prop == null || !wellItems.Concat(items).Contains(prop)) return false;
+            Save();
+            EventCenter.EventHelper.Instance.Invoke((int)Window.WindowEvents.ModifyProperty,
+                new ModuleInteropData.DataPropertyArgs { NodeTypeId = (int)prop.Type, DataProperty = prop });
+            return true;
+        }
+
         /// <summary>Deletes a property and saves; the open windows hear of it (WindowEvents.DeleteNode).</summary>
         public bool RemoveProperty(string guid)
         {
