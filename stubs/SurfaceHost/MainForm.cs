@@ -70,7 +70,12 @@ namespace SurfaceHost
                 {
                     var child = ActiveMdiChild;
                     fitted.Add(child);
-                    child.FormClosed += (s2, e2) => fitted.Remove(child);
+                    child.FormClosed += (s2, e2) =>
+                    {
+                        fitted.Remove(child);
+                        // Mono raises no MdiChildActivate when the last map closes: the tree and pane are cleared here.
+                        if (!MdiChildren.Any(c => c != child && !c.IsDisposed)) { Tree.SetTags(null); Pane.ShowFor(null); }
+                    };
                     var client = Controls.OfType<MdiClient>().FirstOrDefault();
                     if (client != null) child.Bounds = new Rectangle(Point.Empty, client.ClientSize);
                 }

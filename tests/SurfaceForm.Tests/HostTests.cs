@@ -137,7 +137,7 @@ namespace SurfaceForm.Tests
         }
 
         [Fact]
-        public void SwitchingMapsShowsEachMapsTicks()
+        public void SwitchingAndClosingMapsShowsTheActiveMapsTicks()
         {
             WithMap((main, first) =>
             {
@@ -151,6 +151,13 @@ namespace SurfaceForm.Tests
                 first.Activate();
                 Assert.Same(first, main.ActiveMdiChild);
                 Assert.True(polygon.Checked);
+
+                main.Tree.View.SelectedNode = polygon;
+                Assert.NotEmpty(main.Pane.Panels);
+                main.MdiChildren.Where(c => c != first).Single().Close();
+                first.Close();
+                Assert.False(polygon.Checked);
+                Assert.Empty(main.Pane.Panels);
             });
         }
     }
