@@ -811,6 +811,13 @@ namespace SurfaceForm.Tests
                 Press(panel, 0.6, 0.4);
                 Press(panel, 0.5, 0.6);
                 Press(panel, 0.5, 0.6, 2);
+                // A second facies, drawn after (above) the first, overlapping its right side.
+                Ui.Get<BarButtonItem>(map, "btnAddFacies").PerformClick();
+                Press(panel, 0.52, 0.42);
+                Press(panel, 0.8, 0.42);
+                Press(panel, 0.8, 0.7);
+                Press(panel, 0.52, 0.7);
+                Press(panel, 0.52, 0.7, 2);
 
                 Press(panel, 0.5, 0.45, 1, System.Windows.Forms.MouseButtons.Right);
                 var faciesMenu = Ui.Get<System.Windows.Forms.ContextMenuStrip>(map, "faciesMenu");
@@ -822,7 +829,11 @@ namespace SurfaceForm.Tests
                 var edgeMenu = Ui.Get<System.Windows.Forms.ContextMenuStrip>(map, "faciesEdgeMenu");
                 Assert.NotNull(edgeMenu);
                 Assert.Equal("添加控制点", edgeMenu.Items[0].Text);
+                edgeMenu.Items[0].PerformClick();
                 edgeMenu.Close();
+                // An edge operation leaves the drawing order: a click where both lie still picks the second.
+                Press(panel, 0.545, 0.46);
+                Assert.Equal("相2", Ask<TGS.Surface.PolygonPointData>(map, 511).StrLineGuid);
             }
         }
 
@@ -845,6 +856,41 @@ namespace SurfaceForm.Tests
                 Press(panel, 0.7, 0.5);
                 Press(panel, 0.7, 0.5, 1, System.Windows.Forms.MouseButtons.Right);
                 Assert.Equal(before + 1, panel.ElementCount);
+            }
+        }
+
+        [Fact]
+        public void BorderAndControlLinesAreDrawnInTheStyleSetInTheirBoxes()
+        {
+            var project = SampleProject.Open();
+            using (var map = NewMap(Module(), project))
+            {
+                PorosityPoints(map);
+                var panel = Ui.Get<Panel2D>(map, "skiaPane");
+                OnPage(map, "平面分析", "添加边界线").PerformClick();
+                Press(panel, 0.3, 0.4);
+                Press(panel, 0.7, 0.4);
+                Press(panel, 0.7, 0.4, 1, System.Windows.Forms.MouseButtons.Right);
+                Ui.WhenShown<LineValueSettingForm>(form =>
+                {
+                    Ui.Get<TextEdit>(form, "textEdit_value").Text = "0.2";
+                    Ui.Click(form, "btnOK");
+                });
+                OnPage(map, "平面分析", "添加控制线").PerformClick();
+                Press(panel, 0.3, 0.6);
+                Press(panel, 0.7, 0.6);
+                Press(panel, 0.7, 0.6, 1, System.Windows.Forms.MouseButtons.Right);
+
+                foreach (var (caption, argb) in new[] { ("边界线设置", 0xFF10C060u), ("控制线设置", 0xFFC01060u) })
+                {
+                    Ui.WhenShown<LineDialog>(form =>
+                    {
+                        Ui.Get<ColorPickEdit>(form, "colorPickEditLineColor").EditValue = System.Drawing.Color.FromArgb(unchecked((int)argb));
+                        Ui.Click(form, "btnOK");
+                    });
+                    OnPage(map, "平面分析", caption).PerformClick();
+                    Assert.True(Pixels(panel, argb) > 50);
+                }
             }
         }
     

@@ -338,11 +338,13 @@ namespace TGS
                     }
                     break;
                 case EngineOp.KindBorderLine:
-                    using (var pen = new Pen(Color.Sienna, 2.5f))
+                    // The style set in 边界线设置 / 控制线设置 (a StyleLine), when one is kept, draws every such line.
+                    using (var pen = PenOf(scene.Get<StyleLine>("borderProp"), Color.Sienna, 2.5f / PxPerMm))
                         foreach (var kv in scene.BorderLines.Items) if (!IsHidden(kind, kv.Key)) Lines(g, pen, Pts(t, kv.Value.FX, kv.Value.FY), false);
                     break;
                 case EngineOp.KindControlLine:
-                    using (var pen = new Pen(Color.RoyalBlue, 1.5f) { DashStyle = DashStyle.Dash })
+                    StyleLine controlStyle = scene.Get<StyleLine>("controlProp");
+                    using (var pen = controlStyle != null ? PenOf(controlStyle, Color.RoyalBlue) : new Pen(Color.RoyalBlue, 1.5f) { DashStyle = DashStyle.Dash })
                         foreach (var kv in scene.ControlLines.Items)
                         {
                             if (IsHidden(kind, kv.Key)) continue;

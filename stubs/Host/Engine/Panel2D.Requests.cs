@@ -26,6 +26,9 @@ namespace TGS
 
         void On(int id, Func<InteropEventArgs, bool> handler) => requests[id] = handler;
 
+        /// <summary>Whether the last right-click on the selected facies was on its edge (the edge menu).</summary>
+        bool faciesEdgeHit;
+
         static T In<T>(InteropEventArgs e) where T : class, IMessage, new()
         {
             var m = new T();
@@ -459,12 +462,14 @@ namespace TGS
                 return true;
             });
             On(EngineOp.ChangeFaciesProp, e => { if (selected?.Kind != EngineOp.KindFacies) return false; scene.FaciesProps.Set(selected.Key, In<FaciesProp>(e)); return true; });
-            On(EngineOp.MoveFaciesPos, e => selected?.Kind == EngineOp.KindFacies && scene.Facies.Move(selected.Key, e.ParaData?.ToInt() ?? 0));
+            // The facies menu and the edge menu send their operation under one id: after an edge hit it is an
+            // edge edit (not done here), otherwise a move of the facies in the drawing order.
+            On(EngineOp.MoveFaciesPos, e => !faciesEdgeHit && selected?.Kind == EngineOp.KindFacies && scene.Facies.Move(selected.Key, e.ParaData?.ToInt() ?? 0));
             // A right-click on the selected facies' outline is on an edge: the edge menu is answered (no field is read).
             On(EngineOp.GetFaciesEdgeLine, e =>
             {
                 PolygonPointData f = selected?.Kind == EngineOp.KindFacies ? scene.Facies.Get(selected.Key) : null;
-                return f != null && DistToLine(Pts(Transform(ClientRectangle), f.FX, f.FY), mouse, true) <= Tolerance && Answer(e, new BezierEditMenu());
+                return faciesEdgeHit = f != null && DistToLine(Pts(Transform(ClientRectangle), f.FX, f.FY), mouse, true) <= Tolerance && Answer(e, new BezierEditMenu());
             });
             On(EngineOp.GetFaciesHitState, e =>
             {
