@@ -16,6 +16,13 @@ namespace SurfaceForm.Tests
     /// <summary>The start program's host parts: the data tree and the property pane with a map made from its menu.</summary>
     public class HostTests
     {
+        /// <summary>A new map through 文件 → 新建平面图 and the create-from-wells dialog.</summary>
+        static void NewMapFromMenu(MainForm main)
+        {
+            SurfaceMapTests.AnswerCreateFrom();
+            ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "新建平面图").PerformClick();
+        }
+
         /// <summary>Runs a test on the main window of a fresh sample project with a new map (文件 → 新建平面图), then closes it.</summary>
         static void WithMap(Action<MainForm, SurfaceForm> test)
         {
@@ -23,8 +30,7 @@ namespace SurfaceForm.Tests
             try
             {
                 main.Show();
-                SurfaceMapTests.AnswerCreateFrom();
-                ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "新建平面图").PerformClick();
+                NewMapFromMenu(main);
                 test(main, (SurfaceForm)main.ActiveMdiChild);
             }
             finally
@@ -143,8 +149,7 @@ namespace SurfaceForm.Tests
             {
                 TreeNode polygon = main.Tree.FindNode("pg-boundary");
                 polygon.Checked = true;
-                SurfaceMapTests.AnswerCreateFrom();
-                ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "新建平面图").PerformClick();
+                NewMapFromMenu(main);
                 Assert.NotSame(first, main.ActiveMdiChild);
                 Assert.False(polygon.Checked);
 

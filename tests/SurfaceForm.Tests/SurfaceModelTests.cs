@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataManager.NodeTag;
@@ -62,6 +63,16 @@ namespace SurfaceForm.Tests
         }
 
         /// <summary>Picks the S1 mark item as the data and as the grid range (from its wells).</summary>
+        /// <summary>Runs a test on a fresh sample project with the host listening on the event centre, then stops it listening.</summary>
+        static void WithHost(Action<TGSProject, PropertyInfo, Host> test)
+        {
+            var project = ProjectManager.ActiveProject = SampleProject.Open();
+            var host = new Host();
+            EventHelper.Instance.AddListener(host);
+            try { test(project, PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath()), host); }
+            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+        }
+
         static void PickS1(Host host, PropertyInfo info)
         {
             KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
@@ -106,11 +117,7 @@ namespace SurfaceForm.Tests
         [Fact]
         public void SurfaceModelFromAMarkItemPassesThroughTheWellTops()
         {
-            var project = ProjectManager.ActiveProject = SampleProject.Open();
-            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
-            var host = new Host();
-            EventHelper.Instance.AddListener(host);
-            try
+            WithHost((project, info, host) =>
             {
                 UIEventFunction.AddModelManagerForm();
                 PickS1(host, info);
@@ -125,18 +132,13 @@ namespace SurfaceForm.Tests
                 Assert.Equal(1090, At(grid, 1200, 2600), 3);
                 Assert.Equal(1106, At(grid, 1900, 2000), 3);
                 Assert.True(surface.MinValue <= 1090 && surface.MaxValue >= 1106);
-            }
-            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+            });
         }
 
         [Fact]
         public void OkAfterARefusedApplyWritesTheSurface()
         {
-            var project = ProjectManager.ActiveProject = SampleProject.Open();
-            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
-            var host = new Host();
-            EventHelper.Instance.AddListener(host);
-            try
+            WithHost((project, info, host) =>
             {
                 UIEventFunction.AddModelManagerForm();
                 PickS1(host, info);
@@ -147,18 +149,13 @@ namespace SurfaceForm.Tests
                 KrigingPropSettingForm.CloseForm();
 
                 Assert.Single(host.NewSurfaces);
-            }
-            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+            });
         }
 
         [Fact]
         public void MenuClickedTwiceStillWritesOneSurfacePerApply()
         {
-            var project = ProjectManager.ActiveProject = SampleProject.Open();
-            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
-            var host = new Host();
-            EventHelper.Instance.AddListener(host);
-            try
+            WithHost((project, info, host) =>
             {
                 UIEventFunction.AddModelManagerForm();
                 UIEventFunction.AddModelManagerForm();
@@ -172,8 +169,7 @@ namespace SurfaceForm.Tests
 
                 Assert.Empty(host.Messages);
                 Assert.Equal(2, host.NewSurfaces.Count);
-            }
-            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+            });
         }
 
         [Theory]
@@ -181,11 +177,7 @@ namespace SurfaceForm.Tests
         [InlineData(1)]
         public void AdjustedSurfaceModelHonoursTheOtherWellTops(int area)
         {
-            var project = ProjectManager.ActiveProject = SampleProject.Open();
-            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
-            var host = new Host();
-            EventHelper.Instance.AddListener(host);
-            try
+            WithHost((project, info, host) =>
             {
                 UIEventFunction.AddModelManagerForm();
                 PickS1(host, info);
@@ -204,19 +196,14 @@ namespace SurfaceForm.Tests
                 Assert.Equal(2, host.NewSurfaces.Count);
                 Assert.Equal(1155, At(adjusted, 1200, 2600), 3);
                 Assert.Equal(1171, At(adjusted, 1900, 2000), 3);
-            }
-            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+            });
         }
     
 
         [Fact]
         public void SurfaceTickedIntoAMapIsContouredAgainWithTheNewLevels()
         {
-            var project = ProjectManager.ActiveProject = SampleProject.Open();
-            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
-            var host = new Host();
-            EventHelper.Instance.AddListener(host);
-            try
+            WithHost((project, info, host) =>
             {
                 UIEventFunction.AddModelManagerForm();
                 PickS1(host, info);
@@ -255,8 +242,7 @@ namespace SurfaceForm.Tests
                     Assert.Equal(15, lines.Interval);
                     Assert.Empty(host.Messages);
                 }
-            }
-            finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
+            });
         }
     }
 }

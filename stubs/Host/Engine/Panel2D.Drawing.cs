@@ -276,7 +276,7 @@ namespace TGS
                         ValueMarkProp mark = lp?.ContourLineProp?.MarkProp ?? lp?.ContourMapProp?.MarkProp;
                         // The contour line style (等值线设置), when one is kept, is drawn over the level's own.
                         LineBaseProp lbp = scene.Get<LineBaseProp>("lineProp");
-                        StyleLine style = lbp != null ? new StyleLine { Color = lbp.LineColor, Width = lbp.LineWidth, Type = lbp.LineType } : lp?.ContourLineProp?.LineStyle;
+                        StyleLine style = LineOf(lbp) ?? lp?.ContourLineProp?.LineStyle;
                         foreach (var line in kv.Value.Datas)
                         {
                             PointF[] pts = Pts(t, line.Points.Select(p => p.X).ToList(), line.Points.Select(p => p.Y).ToList());
@@ -506,6 +506,7 @@ namespace TGS
         }
 
         static StyleLine LineOf(LineAreaProp p) => p == null ? null : new StyleLine { Color = p.LineColor, Width = p.LineWidth, Type = p.LineType };
+        static StyleLine LineOf(LineBaseProp p) => p == null ? null : new StyleLine { Color = p.LineColor, Width = p.LineWidth, Type = p.LineType };
 
         static void DrawCompass(Graphics g, RectangleF frame, LineAreaProp style)
         {

@@ -363,13 +363,16 @@ namespace TGS.ModuleInterface.PropertyManager
             Save();
         }
 
+        /// <summary>Tells the open windows of a changed or deleted property, as the host's store does.</summary>
+        static void Announce(Window.WindowEvents id, DataProperty prop) =>
+            EventCenter.EventHelper.Instance.Invoke((int)id, new ModuleInteropData.DataPropertyArgs { NodeTypeId = (int)prop.Type, DataProperty = prop });
+
         /// <summary>Saves a property changed in place; the open windows hear of it (WindowEvents.ModifyProperty). False for an unknown one.</summary>
         public bool ModifyProperty(DataProperty prop)
         {
             if (prop == null || !wellItems.Concat(items).Contains(prop)) return false;
             Save();
-            EventCenter.EventHelper.Instance.Invoke((int)Window.WindowEvents.ModifyProperty,
-                new ModuleInteropData.DataPropertyArgs { NodeTypeId = (int)prop.Type, DataProperty = prop });
+            Announce(Window.WindowEvents.ModifyProperty, prop);
             return true;
         }
 
@@ -380,8 +383,7 @@ namespace TGS.ModuleInterface.PropertyManager
             if (prop == null) return false;
             items.Remove(prop);
             Save();
-            EventCenter.EventHelper.Instance.Invoke((int)Window.WindowEvents.DeleteNode,
-                new ModuleInteropData.DataPropertyArgs { NodeTypeId = (int)prop.Type, DataProperty = prop });
+            Announce(Window.WindowEvents.DeleteNode, prop);
             return true;
         }
     }
