@@ -91,21 +91,32 @@ namespace SurfaceForm.Tests
         }
 
         [Fact]
-        public void PolygonDeletedFromTheTreeLeavesProjectAndMap()
+        public void PolygonAndWellDeletedFromTheTreeLeaveProjectAndMap()
         {
             WithMap((main, map) =>
             {
+                void Delete(string guid)
+                {
+                    main.Tree.View.SelectedNode = main.Tree.FindNode(guid);
+                    main.Tree.View.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除").PerformClick();
+                    Assert.Null(main.Tree.FindNode(guid));
+                }
                 var panel = Ui.Get<Panel2D>(map, "skiaPane");
                 int before = panel.ElementCount;
-                TreeNode polygon = main.Tree.FindNode("pg-boundary");
-                polygon.Checked = true;
+                main.Tree.FindNode("pg-boundary").Checked = true;
                 Assert.Equal(before + 1, panel.ElementCount);
 
-                main.Tree.View.SelectedNode = polygon;
-                main.Tree.View.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除").PerformClick();
+                Delete("pg-boundary");
                 Assert.Equal(before, panel.ElementCount);
-                Assert.Null(main.Tree.FindNode("pg-boundary"));
                 Assert.Null(PropertyHelper.Instance.GetPropertyInfo(ProjectManager.ActiveProject.getProjectPath()).GetProperty(PropertyType.Polygon, "pg-boundary"));
+
+                Assert.True(SurfaceMapTests.Wells(map).ContainsKey("W004"));
+                Delete("well-W004");
+                Assert.False(SurfaceMapTests.Wells(map).ContainsKey("W004"));
+                // Opened again, the project has no W004.
+                var reopened = new TGSProject(ProjectManager.ActiveProject.getProjectPath());
+                Assert.Null(reopened.GetWell("W004"));
+                Assert.Null(PropertyHelper.Instance.GetPropertyInfo(reopened.getProjectPath()).GetWellPropertyByWellCode("W004"));
             });
         }
 

@@ -56,7 +56,7 @@ namespace SurfaceForm.Tests
             return message;
         }
 
-        static Dictionary<string, WellLocationData> Wells(SurfaceForm map) =>
+        internal static Dictionary<string, WellLocationData> Wells(SurfaceForm map) =>
             Ask<WellLocationDataList>(map, 223).Datas.ToDictionary(w => w.WellCode);
 
         [Fact]

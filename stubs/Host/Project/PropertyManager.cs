@@ -4,7 +4,7 @@
 // PropertyInfo per project folder; it reads properties.txt (wells come from wells.txt) and
 // writes it back whenever its content changed, so properties the module adds or edits
 // (AddSurfaceProperty + the fields it then sets) survive reopening the project. A deleted
-// property is announced to the windows through the event centre, as the host's store does.
+// property (a well: its row of wells.txt) is announced to the windows through the event centre, as the host's store does.
 namespace TGS.ModuleInterface.PropertyManager
 {
     using System;
@@ -376,15 +376,29 @@ namespace TGS.ModuleInterface.PropertyManager
             return true;
         }
 
-        /// <summary>Deletes a property and saves; the open windows hear of it (WindowEvents.DeleteNode).</summary>
+        /// <summary>Deletes a property (a well: its row of wells.txt) and saves; the open windows hear of it (WindowEvents.DeleteNode).</summary>
         public bool RemoveProperty(string guid)
         {
-            DataProperty prop = items.FirstOrDefault(p => p.Guid == guid);
+            DataProperty prop = items.FirstOrDefault(p => p.Guid == guid) ?? wellItems.OfType<WellProperty>().FirstOrDefault(w => w.Guid == guid);
             if (prop == null) return false;
             items.Remove(prop);
+            wellItems.Remove(prop);
             Save();
             Announce(Window.WindowEvents.DeleteNode, prop);
+            // The windows read a well's data while they drop it, so it leaves the project after.
+            if (prop is WellProperty well) RemoveWellRow(well);
             return true;
+        }
+
+        /// <summary>Takes a well out of wells.txt (comments and the other rows stay) and out of the open project's wells.</summary>
+        void RemoveWellRow(WellProperty well)
+        {
+            string file = Path.Combine(root, "wells.txt");
+            int code = ProjectText.ReadTable(file)?.Index("CODE") ?? -1;
+            if (code < 0) return;
+            ProjectText.WriteLines(file, File.ReadAllLines(file, System.Text.Encoding.UTF8)
+                .Where(l => l.TrimStart().StartsWith("#") || l.Split('\t').ElementAtOrDefault(code)?.Trim() != well.WellCode));
+            if (ProjectManager.ActiveProject?.getProjectPath() == ProjectPath) ProjectManager.ActiveProject.Reload();
         }
     }
 }
