@@ -26,8 +26,7 @@ namespace SurfaceForm.DataManager
             double yMax = krigingPara.m_range.YMax;
             double zMin = krigingPara.m_contourParameter.StarValue;
             double zMax = krigingPara.m_contourParameter.EndValue;
-            // This dump treats dimension 0 as X and dimension 1 as Y, the opposite of
-            // generateRectMeshData.
+            // This dump treats dimension 0 as X and dimension 1 as Y, as generateRectMeshData does.
             int widthCount = data.GetLength(0);
             int heightCount = data.GetLength(1);
             int xCellCount = widthCount - 1;

@@ -154,14 +154,14 @@ namespace SurfaceForm.DataManager
             meshData.GridRange = range;
             meshData.MinValue = para.m_contourParameter.StarValue;
             meshData.MaxValue = para.m_contourParameter.EndValue;
-            // Grid arrays are indexed [row, column], so dimension 1 counts X nodes and dimension 0
+            // Grid arrays are indexed [column, row], so dimension 0 counts X nodes and dimension 1
             // counts Y nodes; cell counts are nodes minus one.
-            meshData.XMeshSize = (uint)( gridDatas.GetLength(1)-1 );
-            meshData.YMeshSize = (uint)(gridDatas.GetLength(0)-1);
-            // Each step divides the X extent by YMeshSize and the Y extent by XMeshSize; for a
-            // 101-column by 51-row grid over X 0..1000, XCellStep is 1000/50 = 20.
-            meshData.XCellStep = ( para.m_range.XMax - para.m_range.XMin)/ meshData.YMeshSize; 
-            meshData.YCellStep = (para.m_range.YMax - para.m_range.YMin) /meshData.XMeshSize;
+            meshData.XMeshSize = (uint)( gridDatas.GetLength(0)-1 );
+            meshData.YMeshSize = (uint)(gridDatas.GetLength(1)-1);
+            // Each step divides the X extent by XMeshSize and the Y extent by YMeshSize; for a
+            // 101-column by 51-row grid over X 0..1000, XCellStep is 1000/100 = 10.
+            meshData.XCellStep = ( para.m_range.XMax - para.m_range.XMin)/ meshData.XMeshSize; 
+            meshData.YCellStep = (para.m_range.YMax - para.m_range.YMin) /meshData.YMeshSize;
             // Mesh values are cleared after the header is set, so only range, extremes, sizes and
             // steps describe the grid afterwards.
             meshData.ClearMeshDatas();
@@ -333,8 +333,9 @@ namespace SurfaceForm.DataManager
 
                 IVarCollectionList varCollectionList = project.getVarCollection(wellCode, prop.TableName);
                 IVarCollection varCollection;
-                if (varCollectionList.TryGet(xyzGuid, out varCollection))
-                    dataList = varCollection as IDataList;
+                if (!varCollectionList.TryGet(xyzGuid, out varCollection))
+                    continue;
+                dataList = varCollection as IDataList;
                 DataTable dataTable = dataList.getTable();
                 int colIndex = dataTable.Columns.IndexOf(prop.ShowName);
                 foreach (DataRow row in dataTable.Rows)
