@@ -20,16 +20,17 @@ namespace SurfaceForm.Dialog
             {
                 if (instance == null)
                 {
-                    instance = new ContourDataConfig();
+                    ContourDataConfig created = new ContourDataConfig();
 
                     //读取配置文件
-                    instance.contourConfig = loadConfigData();
+                    created.contourConfig = loadConfigData();
                     // A missing or unreadable file gives an empty configuration, so
                     // ContourLineInfoList is never null after this point.
-                    if (instance.contourConfig == null)
+                    if (created.contourConfig == null)
                     {
-                        instance.contourConfig = new ContourLineConfig();
+                        created.contourConfig = new ContourLineConfig();
                     }
+                    instance = created;
                 }
                 return instance;
             }
