@@ -51,7 +51,7 @@ namespace SurfaceForm.Dialog
                 }
                 catch (Exception)
                 {
-                    instance = null;
+                    return null;
                 }
                 finally
                 {
