@@ -86,6 +86,7 @@ namespace SurfaceForm.Dialog
             Dictionary<string, List<string>> wellNameGroups = project.getWellNameGroup();
             if (wellNameGroups == null)
             {
+                wellNameCodes = new Dictionary<string, string>();
                 return;
             }
             string groupName = "";
