@@ -451,23 +451,24 @@ namespace SurfaceForm.Dialog
         {
             int row = e.FocusedRowHandle;
             if (row < 0) return;
-            // The row handle is used directly as a DataTable index. This holds only while the grid
-            // is not sorted or filtered.
-            DataRow dr = table.Rows[row];
+            // The row handle is resolved to its DataRow through the view, so sorting or filtering
+            // the grid does not change which row is read.
+            DataRow dr = gridView1.GetDataRow(row);
             string wellCode = dr[gridColumnWellCode.FieldName].ToString();
             string tableName = dr[gridColumnTable.FieldName].ToString();
+            string tableAlias = _dictTableAliasAndNames.FirstOrDefault(p => p.Value == tableName).Key;
        
-            // _dictWellCurvesInfo is keyed by table alias, but the table cell holds the table name
-            // after Select. So the curve list is filled only when the two are equal.
+            // _dictWellCurvesInfo is keyed by table alias, but the table cell holds the table name.
+            // So the name is mapped back to its alias before the lookup.
             Dictionary<string, List<string>> dictTable = _dictWellCurvesInfo[wellCode];
             ComboBox_tableName.Items.Clear();
             ComboBox_tableName.Items.AddRange(dictTable.Keys);
 
             ComboBox_curve.Items.Clear();
 
-            if (!string.IsNullOrWhiteSpace(tableName) && dictTable.Keys.Contains(tableName))
+            if (!string.IsNullOrWhiteSpace(tableAlias) && dictTable.Keys.Contains(tableAlias))
             {
-                List<string> curves = dictTable[tableName];
+                List<string> curves = dictTable[tableAlias];
                 ComboBox_curve.Items.AddRange(curves);
             }
         }
@@ -475,7 +476,7 @@ namespace SurfaceForm.Dialog
         private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             int row = e.RowHandle;
-            DataRow dr = table.Rows[row];
+            DataRow dr = gridView1.GetDataRow(row);
             string wellCode = dr[gridColumnWellCode.FieldName].ToString();
             string tabName = dr[gridColumnTable.FieldName].ToString();
             string curveName = dr[gridColumnCurve.FieldName].ToString();
@@ -496,6 +497,7 @@ namespace SurfaceForm.Dialog
                 // stops a curve/table pair that does not exist from reaching btnOK_Click.
                 Dictionary<string, List<string>> dictTable = _dictWellCurvesInfo[wellCode];
                 List<string> curves = dictTable[tabName];
+                dr[gridColumnTable.FieldName] = _dictTableAliasAndNames[tabName];
                 ComboBox_curve.Items.Clear();
                 ComboBox_curve.Items.AddRange(curves);
                 if (!curves.Contains(curveName))
@@ -544,7 +546,7 @@ namespace SurfaceForm.Dialog
             if (gridView1.FocusedColumn == gridColumnVersion) //version
             {
                 int row = gridView1.FocusedRowHandle;
-                DataRow dr = table.Rows[row];
+                DataRow dr = gridView1.GetDataRow(row);
                 string wellCode = dr[gridColumnWellCode.FieldName].ToString();
                 string tabName = dr[gridColumnTable.FieldName].ToString();
                 string curveName = dr[gridColumnCurve.FieldName].ToString();

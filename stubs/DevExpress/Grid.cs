@@ -500,6 +500,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
 
+        /// <summary>The DataRow of a row when the source is a DataTable, else null.</summary>
+        public DataRow GetDataRow(int rowHandle)
+        {
+            DataRowView view = GetRow(rowHandle) as DataRowView;
+            return view == null ? null : view.Row;
+        }
+
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
 
         public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(FocusedRowHandle); }

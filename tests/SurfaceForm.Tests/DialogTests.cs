@@ -136,6 +136,9 @@ namespace SurfaceForm.Tests
                 Ui.Get<ComboBoxEdit>(form, "comboBoxEditTables").EditValue = "测井曲线";
                 Ui.Get<ComboBoxEdit>(form, "comboBoxEditCurve").EditValue = "POR";
                 Ui.Click(form, "btnBat");
+                // A row holds the table's name (LOGS); its curve list is found under the alias.
+                Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").FocusedRowHandle = 1;
+                Assert.Contains("POR", Ui.Get<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(form, "ComboBox_curve").Items.Cast<object>());
                 Ui.Get<CheckEdit>(form, "checkEditMid").Checked = true;
                 Ui.Get<ComboBoxEdit>(form, "cbxFirstSign").SelectedIndex = (int)CompareSignType.moreAndEqual;
                 Ui.Get<SpinEdit>(form, "spinEditFirstValue").Value = 0.1m;
