@@ -12,7 +12,8 @@ namespace SurfaceForm.Dialog
         {
             InitializeComponent();
             nodeProp = property;
-            InitControlData(property);
+            if (property != null)
+                InitControlData(property);
         }
 
       private void  InitControlData(TGS.Surface.PointNodeProp property)
