@@ -23,6 +23,7 @@ namespace SurfaceForm.Dialog
         /// </summary>
         private void xInc_EditValueChanged(object sender, EventArgs e)
         {
+            if (sender != null && xInc.ContainsFocus) return;
             double dxInc=0;
             // Text that is not a number, or a spacing of zero or less, is rejected and the
             // previous IncX is shown again.
@@ -53,6 +54,7 @@ namespace SurfaceForm.Dialog
         /// </summary>
         private void yInc_EditValueChanged(object sender, EventArgs e)
         {
+            if (sender != null && yInc.ContainsFocus) return;
             double dInc = 0;
             if (!double.TryParse(yInc.EditValue.ToString(), out dInc) || dInc <= 0)
             {
@@ -78,6 +80,7 @@ namespace SurfaceForm.Dialog
         /// </summary>
         private void xMinGridRange_EditValueChanged(object sender, EventArgs e)
         {
+            if (sender != null && xMin.ContainsFocus) return;
             double dxMin = 0;
             //输入的不数值，或者不是范围之内的数值则维持原先数值
             if ( !double.TryParse(xMin.EditValue.ToString(), out dxMin)|| dxMin >= surfaceClcParam.m_range.XMax)
@@ -155,6 +158,7 @@ namespace SurfaceForm.Dialog
         /// </summary>
         private void xMaxGridRange_EditValueChanged(object sender, EventArgs e)
         {
+            if (sender != null && xMax.ContainsFocus) return;
             double dxMax = 0;
             //输入的不数值，或者不是范围之内的数值则维持原先数值
             if ( !double.TryParse(xMax.EditValue.ToString(), out dxMax) || dxMax <= surfaceClcParam.m_range.XMin)
@@ -223,6 +227,7 @@ namespace SurfaceForm.Dialog
         /// </summary>
         private void yMinGridRange_EditValueChanged(object sender, EventArgs e)
         {
+            if (sender != null && yMin.ContainsFocus) return;
             double dyMin = 0;
             if ( !double.TryParse(yMin.EditValue.ToString(),out dyMin) || dyMin >= surfaceClcParam.m_range.YMax)
             {
@@ -294,6 +299,7 @@ namespace SurfaceForm.Dialog
         /// </summary>
         private void yMaxGridRange_EditValueChanged(object sender, EventArgs e)
         {
+            if (sender != null && yMax.ContainsFocus) return;
             double dyMax = 0;
             //输入的不数值，或者不是范围之内的数值则维持原先数值
             if (!double.TryParse(yMax.EditValue.ToString(), out dyMax) || dyMax <= surfaceClcParam.m_range.YMin)

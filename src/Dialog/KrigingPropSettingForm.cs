@@ -324,6 +324,14 @@ namespace SurfaceForm.Dialog
             initProperty();
             InitControls();
             RefreshParamValue();
+            // While the user is typing in a box, checking waits until focus leaves it; Leave
+            // calls the handler with no sender, which the handlers' focus test lets through.
+            xInc.Leave += (s, e) => xInc_EditValueChanged(null, e);
+            yInc.Leave += (s, e) => yInc_EditValueChanged(null, e);
+            xMin.Leave += (s, e) => xMinGridRange_EditValueChanged(null, e);
+            xMax.Leave += (s, e) => xMaxGridRange_EditValueChanged(null, e);
+            yMin.Leave += (s, e) => yMinGridRange_EditValueChanged(null, e);
+            yMax.Leave += (s, e) => yMaxGridRange_EditValueChanged(null, e);
         }
 
         public static KrigingPropSettingForm GetForm()

@@ -577,19 +577,32 @@ namespace SurfaceForm.Dialog
             }
         }
 
+        // While the user is typing in a limit box, checking waits until focus leaves it.
         private void xMinCoordTextBox_EditValueChanged(object sender, EventArgs e)
         {
+            if (xMinCoordTextBox.ContainsFocus) return;
             SetCoordXRangeTextBox();
         }
         private void yMinCoordTextBox_EditValueChanged(object sender, EventArgs e)
         {
+            if (yMinCoordTextBox.ContainsFocus) return;
             SetCoordYRangeTextBox();
         }
         private void xMaxCoordTextBox_EditValueChanged(object sender, EventArgs e)
         {
+            if (xMaxCoordTextBox.ContainsFocus) return;
             SetCoordXRangeTextBox();
         }
         private void yMaxCoordTextBox_EditValueChanged(object sender, EventArgs e)
+        {
+            if (yMaxCoordTextBox.ContainsFocus) return;
+            SetCoordYRangeTextBox();
+        }
+        private void xCoordTextBox_Leave(object sender, EventArgs e)
+        {
+            SetCoordXRangeTextBox();
+        }
+        private void yCoordTextBox_Leave(object sender, EventArgs e)
         {
             SetCoordYRangeTextBox();
         }
@@ -1055,6 +1068,7 @@ namespace SurfaceForm.Dialog
             this.yMaxCoordTextBox.Size = new System.Drawing.Size(72, 20);
             this.yMaxCoordTextBox.TabIndex = 33;
             this.yMaxCoordTextBox.EditValueChanged += new System.EventHandler(this.yMaxCoordTextBox_EditValueChanged);
+            this.yMaxCoordTextBox.Leave += new System.EventHandler(this.yCoordTextBox_Leave);
             // 
             // xMaxCoordTextBox
             // 
@@ -1063,6 +1077,7 @@ namespace SurfaceForm.Dialog
             this.xMaxCoordTextBox.Size = new System.Drawing.Size(72, 20);
             this.xMaxCoordTextBox.TabIndex = 32;
             this.xMaxCoordTextBox.EditValueChanged += new System.EventHandler(this.xMaxCoordTextBox_EditValueChanged);
+            this.xMaxCoordTextBox.Leave += new System.EventHandler(this.xCoordTextBox_Leave);
             // 
             // yMinCoordTextBox
             // 
@@ -1071,6 +1086,7 @@ namespace SurfaceForm.Dialog
             this.yMinCoordTextBox.Size = new System.Drawing.Size(72, 20);
             this.yMinCoordTextBox.TabIndex = 31;
             this.yMinCoordTextBox.EditValueChanged += new System.EventHandler(this.yMinCoordTextBox_EditValueChanged);
+            this.yMinCoordTextBox.Leave += new System.EventHandler(this.yCoordTextBox_Leave);
             // 
             // xMinCoordTextBox
             // 
@@ -1079,6 +1095,7 @@ namespace SurfaceForm.Dialog
             this.xMinCoordTextBox.Size = new System.Drawing.Size(72, 20);
             this.xMinCoordTextBox.TabIndex = 30;
             this.xMinCoordTextBox.EditValueChanged += new System.EventHandler(this.xMinCoordTextBox_EditValueChanged);
+            this.xMinCoordTextBox.Leave += new System.EventHandler(this.xCoordTextBox_Leave);
             // 
             // textBoxScale
             // 

@@ -45,6 +45,17 @@ namespace SurfaceForm.Tests
                 Assert.Equal(new KrigingModelParameter(1.5, 20, 600), applied.m_krigingModelParameter);
                 Assert.Equal(150, applied.m_range.XMin);
                 Assert.Equal(17, applied.m_range.ColumnCount);
+
+                // A box being typed in is judged only when focus leaves it: cleared, then 1150.
+                tabs.SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
+                Application.DoEvents();
+                var xMax = Ui.Get<TextEdit>(form, "xMax");
+                xMax.Focus();
+                xMax.Text = "";
+                Assert.Equal("", xMax.Text);
+                xMax.Text = "1150";
+                Ui.Get<TextEdit>(form, "xMin").Focus();
+                Assert.Equal("20", Ui.Get<TextEdit>(form, "se_xsize").Text);
             }
         }
 
@@ -122,6 +133,16 @@ namespace SurfaceForm.Tests
                 Ui.Get<TextEdit>(form, "xMaxCoordTextBox").Text = "-5";
                 Assert.Equal("1000", Ui.Get<TextEdit>(form, "xMaxCoordTextBox").Text);
                 Assert.Equal("50000", Ui.Get<TextEdit>(form, "textBoxScale").Text);
+                // A box being typed in is judged only when focus leaves it: cleared, then 3000.
+                form.Show();
+                Ui.Get<TabControl>(form, "propTabControl").SelectedIndex = 1;
+                Application.DoEvents();
+                Ui.Get<TextEdit>(form, "xMaxCoordTextBox").Focus();
+                Ui.Get<TextEdit>(form, "xMaxCoordTextBox").Text = "";
+                Assert.Equal("", Ui.Get<TextEdit>(form, "xMaxCoordTextBox").Text);
+                Ui.Get<TextEdit>(form, "xMaxCoordTextBox").Text = "3000";
+                Ui.Get<TextEdit>(form, "xMinCoordTextBox").Focus();
+                Assert.Equal("150000", Ui.Get<TextEdit>(form, "textBoxScale").Text);
             }
         }
 
