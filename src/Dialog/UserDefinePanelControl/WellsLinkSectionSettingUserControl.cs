@@ -278,6 +278,10 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
         {
             string value = "";
 
+            if (wellsLinkStyle == null)
+            {
+                wellsLinkStyle = new WellsLinkSectionStyle();
+            }
             wellsLinkStyle.strGuid = this.strNodeGuid;
 
             wellsLinkStyle.bLineVisible = this.ShowSectionCheckEdit.Checked;
