@@ -1002,9 +1002,18 @@ namespace SurfaceForm.Tests
                 WellProperty w002 = info.GetWellPropertyByWellCode("W002");
                 map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 8, Checked = true, DataPropertys = { w002 } });
                 DataProperty wells = info.GetProperty(PropertyType.WELLS_PROPERTY, "wells");
+                // The names were put on a surface before: a panel opened again keeps that surface.
+                string formGuid = Ui.Get<FormInfo>(map, "_formInfo").FormGuid;
+                var before = new WellAllStyle();
+                before.wellLocaProp.wellNamePosStyle = Dialog.UserDefinePanelControl.StylePositionType.SURFACE_POS;
+                before.wellLocaProp.strWellNamePosName = "S1面";
+                before.wellLocaProp.strWellNamePosGuid = "S1-surface";
+                BaseWindowsPropertyCache.updateElementPropertyCache(formGuid, new BaseElementProperty(wells.Guid, "", 2, false, before));
                 ISettingControl panel = map.GetSettingControls(new InstanceSign { TypeID = 2, InstanceID = wells.Guid }).Single();
                 Ui.Get<CheckEdit>(panel, "check_WellName").Checked = false;
                 panel.ApplySetting();
+                var applied = (WellAllStyle)BaseWindowsPropertyCache.getBaseElementProp(formGuid, wells.Guid, 2).objProp;
+                Assert.Equal("S1-surface", applied.wellLocaProp.strWellNamePosGuid);
 
                 var pane = Ui.Get<Panel2D>(map, "skiaPane");
                 Assert.True(pane.RaiseEvent(228, new InteropEventArgs("W002")));

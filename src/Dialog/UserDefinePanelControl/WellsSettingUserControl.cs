@@ -174,6 +174,10 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
             // This is set after the position index. A position change runs the change handler,
             // which empties this text for top, middle and bottom positions.
             text_surface.Text = wellsStyle.wellLocaProp.strWellNamePosName;
+            strWellNamePos = wellsStyle.wellLocaProp.strWellNamePosName;
+            strWellNameSurface = wellsStyle.wellLocaProp.strWellNamePosGuid;
+            strWellNameSurfaceFile = wellsStyle.wellLocaProp.strWellNameFileName;
+            nWellNameSurfaceType = wellsStyle.wellLocaProp.wellsNameType;
 
             //初始化符号
             symbolCheckEdit.Checked= wellsStyle.wellLocaProp.bWellSymbolIsVisible;
@@ -199,6 +203,10 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
             }
 
             symbolPosSurfaceTextEdit.Text = wellsStyle.wellLocaProp.strWellSymbolPosName;
+            strSymbolPos = wellsStyle.wellLocaProp.strWellSymbolPosName;
+            strSymbolSurface = wellsStyle.wellLocaProp.strWellSymbolPosGuid;
+            strSymbolSurfaceFile = wellsStyle.wellLocaProp.strWellSymbolFileName;
+            nSymbolSurfaceType = wellsStyle.wellLocaProp.wellsSymbolType;
 
             //初始化轨迹
             check_Traj.Checked= wellsStyle.wellTraProp.bIsVisible;
@@ -451,6 +459,11 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
         {
             String strChoice = "";
 
+            if (wellsStyle == null)
+            {
+                wellsStyle = new WellAllStyle();
+            }
+
             wellsStyle.strWellCode = strNodeGuid;
             wellsStyle.wellLocaProp.strWellCode = strNodeGuid;
             wellsStyle.wellLocaProp.bWellNameIsVisible =
@@ -512,12 +525,13 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
             wellsStyle.wellTraProp.bIsVisible =
                 check_Traj.Checked;
 
-            // The width box accepts free text. An empty box keeps the previous width.
+            // The width box accepts free text. An empty or non-numeric box keeps the previous width.
             strChoice = cbx_TrajWidth.Text.Trim();
-            if (!String.IsNullOrEmpty(strChoice))
+            double fWidth;
+            if (!String.IsNullOrEmpty(strChoice) && Double.TryParse(strChoice, out fWidth))
             {
                 wellsStyle.wellTraProp.fLineWidth =
-                    (float)Convert.ToDouble(strChoice);
+                    (float)fWidth;
             }
 
             strChoice = Convert.ToString(
