@@ -552,9 +552,9 @@ namespace SurfaceForm.ElementPropertyCache
                 return false;
             }
 
-            // This check ignores caches with only defaults, so a view holding only defaults gets
-            // replaced by a new cache holding this property.
-            if (!IsCurWindowHasPropCache(strViewGuid))
+            // A new cache is built only when the view has none; a view holding only defaults
+            // keeps its cache and gets this property added to it.
+            if (!windowPropMap.ContainsKey(strViewGuid))
             {
                 BaseElementPropertyCache tempCache = new BaseElementPropertyCache();
                 tempCache.addNewElementProperty(baseProp);
