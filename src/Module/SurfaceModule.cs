@@ -56,6 +56,11 @@ namespace SurfaceForm.Module
                     return null;
                 }
             }
+            else if (!frm.bIsOpenSuccess)
+            {
+                frm.Dispose();
+                return null;
+            }
 
             // Only windows from NewWindow are added to Windows here; OnOpenFile returns its form
             // without adding it.
