@@ -432,6 +432,10 @@ namespace SurfaceForm
             if (System.IO.File.Exists(this.WindowInfo.WindowPath))
             {
                 // File.Move throws if the target already exists.
+                if (System.IO.File.Exists(path) && !string.Equals(Path.GetFullPath(path), Path.GetFullPath(this.WindowInfo.WindowPath), StringComparison.OrdinalIgnoreCase))
+                {
+                    System.IO.File.Delete(path);
+                }
                 System.IO.File.Move(this.WindowInfo.WindowPath, path);
             }
             string backFileName = this.GetNewNameForBackstage(this._formInfo.FormGuid);
