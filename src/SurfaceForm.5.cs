@@ -121,6 +121,7 @@ namespace SurfaceForm
         protected bool InitElementGuidList()
         {
             List<KeyValuePair<string, PropertyType>> removedList = new List<KeyValuePair<string, PropertyType>>();
+            List<string> removedPolygonList = new List<string>();
             // Entries are collected in removedList and dropped only after this loop ends, because
             // HandleNodeCheckChange may change _formInfo.guidList, and changing it while
             // enumerating would throw.
@@ -144,7 +145,7 @@ namespace SurfaceForm
                     else if (item.Value == PropertyType.Polygon)
                     {
                         CheckPolygonHandler(item.Key, false);
-                        RemoveRelatePolyLine(item.Key);
+                        removedPolygonList.Add(item.Key);
                     }
                     else if (item.Value == PropertyType.PolyLine)
                     {
@@ -205,6 +206,10 @@ namespace SurfaceForm
             foreach (KeyValuePair<string, PropertyType> removed in removedList)
             {
                 _formInfo.HandleNodeCheckChange(removed.Key, removed.Value, false, "");
+            }
+            foreach (string polygonGuid in removedPolygonList)
+            {
+                RemoveRelatePolyLine(polygonGuid);
             }
             return true;
         }
