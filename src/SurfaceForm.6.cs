@@ -113,6 +113,8 @@ namespace SurfaceForm
             // The template lookup may also write a default color name back into the node property
             // when it has none.
             shadeTemData.Clrdata = getColorBarDataByTemplate(ref nodeProp, ref strColorTmpName, levelStyleData.fMinValue, levelStyleData.fMaxValue);
+            if (shadeTemData.Clrdata == null || shadeTemData.Clrdata.MarkValue.Count == 0)
+                return false;
             // The displayed range is taken from the first and last marks the template actually
             // produced, not from the requested range, since marks without an axis value are
             // skipped.
@@ -168,6 +170,8 @@ namespace SurfaceForm
 
             shadeTemData.StrObjGuid = strGuid;
             shadeTemData.Clrdata = getColorBarDataByTemplate(ref nodeProp, ref strColorTmpName, levelStyleData.dZMinValue, levelStyleData.dZMaxValue);
+            if (shadeTemData.Clrdata == null || shadeTemData.Clrdata.MarkValue.Count == 0)
+                return false;
             shadeTemData.FDepthMin = shadeTemData.Clrdata.MarkValue[0];
             shadeTemData.FDepthMax = shadeTemData.Clrdata.MarkValue[shadeTemData.Clrdata.MarkValue.Count - 1];
             if (shadeTemData.FDepthMin == levelStyleData.dZMinValue && shadeTemData.FDepthMax == levelStyleData.dZMaxValue)
