@@ -439,8 +439,10 @@ namespace SurfaceForm
                 MessageBox.Show("复制失败", "操作结束", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            Bitmap picCopyToClip = new Bitmap(filePath);
-            Clipboard.SetImage(picCopyToClip);
+            using (Bitmap picCopyToClip = new Bitmap(filePath))
+            {
+                Clipboard.SetImage(picCopyToClip);
+            }
             return;
         }
         /// <summary>
