@@ -364,10 +364,10 @@ namespace SurfaceForm
         private void txt_scale_EditValueChanged(object sender, EventArgs e)
         {
             string str = txt_scale.EditValue.ToString();
-            // If parsing fails TryParse sets scale to 0, not 2000, and 0 is then stored and sent
-            // for both axes.
+            // If parsing fails the default 2000 is used for both axes.
             float scale = 2000;
-            float.TryParse(str, out scale);
+            if (!float.TryParse(str, out scale))
+                scale = 2000;
             // X and Y always share one scale.
             _workSpaceProp.AxisX.Scale = scale;
             _workSpaceProp.AxisY.Scale = scale;
@@ -663,10 +663,11 @@ namespace SurfaceForm
         private void txt_symbolSz_EditValueChanged(object sender, EventArgs e)
         {
 
-            // TrimEnd removes the trailing "mm"; a failed parse leaves size at 0, not 3.
+            // TrimEnd removes the trailing "mm"; if parsing fails the default 3 is used.
             string str = txt_symbolSz.EditValue.ToString().TrimEnd(new char[] { 'm' });
             float size = 3;
-            float.TryParse(str, out size);
+            if (!float.TryParse(str, out size))
+                size = 3;
             WellLocationProp prop = new WellLocationProp();
             prop.SymbolSz = size;
             SendWellLocationProp(prop);
