@@ -1,7 +1,7 @@
 // This designer part was written anew: the original KrigingPropSettingForm.Designer.cs was missing.
 // It creates the controls declared in KrigingPropSettingForm.cs, lays them out on three tab pages
 // (0 Create, 1 Grid, 2 Adjust: SurfaceModelCreateOper / SurfaceModelAdjustOper select pages 0 and 2)
-// and wires the handlers of KrigingPropSettingForm.2.cs. The kriging type, model type, calculation
+// and wires the handlers of KrigingPropSettingForm.Handlers.cs. The kriging type, model type, calculation
 // method and weight combo boxes are filled by initProperty (KrigingPropSettingForm.cs), not here.
 namespace SurfaceForm.Dialog
 {

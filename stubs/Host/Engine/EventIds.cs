@@ -1,5 +1,5 @@
 // Plain stand-in for the host's drawing engine: the request ids it answers. `EngineOp` lists them as
-// plain ints, each named after the member of the module's own enums (src/+Compile.cs:
+// plain ints, each named after the member of the module's own enums (src/InteropIDs.cs:
 // WorkspaceInteropID.OperationID 200.., SurfaceInteropID.OperationID 500.., the CppToCSOperatonID
 // lists for call-backs, GeoBaseMetaID / SurfaceMetaID for element kinds). The host enums the module
 // names (WorkspaceEvent, SurfaceEvent, PublicEvent, InteropEvent, RenderEventEnums,
