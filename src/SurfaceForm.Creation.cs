@@ -43,7 +43,7 @@ namespace SurfaceForm
             InitMap();
             InitWorkPage();
             registerUserSettingControlHandler();
-            this.FormClosed += new FormClosedEventHandler(t);
+            this.FormClosed += new FormClosedEventHandler(SurfaceForm_FormClosed);
 
             if (string.IsNullOrEmpty(path))
             {

@@ -242,7 +242,7 @@ namespace SurfaceForm
         /// <summary>
         /// Saves the window's selection state as the form is destroyed.
         /// </summary>
-        private void t(Object o, FormClosedEventArgs e)
+        private void SurfaceForm_FormClosed(Object o, FormClosedEventArgs e)
         {
             //本窗体销毁事件
             SaveFormAllInfo();
