@@ -533,7 +533,7 @@ namespace SurfaceForm
             return true;
         }
 
-        #region
+        #region 部件的数据更新
 
         protected bool RefreshTrackData(string strTrackGuid)
         {

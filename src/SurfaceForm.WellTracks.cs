@@ -220,7 +220,7 @@ namespace SurfaceForm
 
         #endregion
 
-        #region MyRegion
+        #region Delegates and zoom types
 
 
         private delegate bool UpdateCustomDelegate(InteropEventArgs e, SurfaceForm form);
