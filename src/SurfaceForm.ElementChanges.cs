@@ -176,12 +176,12 @@ namespace SurfaceForm
                     }
                     else if (item.Value == PropertyType.Surface)
                     {
-                        RefreshSurfacePropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, 52));
+                        RefreshSurfacePropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, (int)PropertyType.surface_level_pro));
                         RefreshSurfaceColorBar(item.Key);
                     }
                     else if (item.Value == PropertyType.Polygon)
                     {
-                        RefreshPolygonPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, 159));
+                        RefreshPolygonPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, (int)PropertyType.wellPolygon_pro));
                     }
                     else if (item.Value == PropertyType.PolyLine)
                     {
@@ -189,15 +189,15 @@ namespace SurfaceForm
                     }
                     else if (item.Value == PropertyType.ContrastSection)
                     {
-                        RefreshWellsLinkSecPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, 16));
+                        RefreshWellsLinkSecPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, (int)TGS.ModuleInterface.Window.FileTypeConst.FILETYPE_PC_WELLSLINKSETION));
                     }
                     else if (item.Value == PropertyType.MarkFolder)
                     {
-                        RefreshWellMarkFloderPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, 30));
+                        RefreshWellMarkFloderPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, (int)PropertyType.well_maker_pro));
                     }
                     else if (item.Value == PropertyType.PointData)
                     {
-                        RefreshPointCloudPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, 161));
+                        RefreshPointCloudPropHandler(ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, item.Key, (int)PropertyType.point_cloud_style_pro));
                         RefreshPointCloudColorBar(item.Key);
                     }
                 }

@@ -277,7 +277,7 @@ namespace SurfaceForm
             ReloadMarKFloderData(markFloder.Guid);
             // 30 is the mark-folder element id, the same one used by the mark item and mark folder
             // handlers.
-            RefreshWellMarkFloderPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, markFloder.Guid, 30));
+            RefreshWellMarkFloderPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, markFloder.Guid, (int)PropertyType.well_maker_pro));
 
             return true;
         }
@@ -359,7 +359,7 @@ namespace SurfaceForm
                 RefreshColorBarBut();
                 if (node.Checked)
                 {
-                    RefreshSurfacePropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, prop.Guid, 52));
+                    RefreshSurfacePropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, prop.Guid, (int)PropertyType.surface_level_pro));
                 }
             }
             UpdateRibbonButtonState();
@@ -380,7 +380,7 @@ namespace SurfaceForm
                 bRes = CheckPolygonHandler(prop.Guid, args.Checked);
                 if (args.Checked)
                 {
-                    RefreshPolygonPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, prop.Guid, 159));
+                    RefreshPolygonPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, prop.Guid, (int)PropertyType.wellPolygon_pro));
                 }
             }
             return bRes;
@@ -406,7 +406,7 @@ namespace SurfaceForm
             bool bRes = CheckWellsLinkSectionHandler(data, args.Checked);
             if (args.Checked)
             {
-                BaseElementProperty baseProp = BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, args.DataProperty.Guid, 16);
+                BaseElementProperty baseProp = BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, args.DataProperty.Guid, (int)FileTypeConst.FILETYPE_PC_WELLSLINKSETION);
                 
                 // TOP_POS is kept when ConvertAlginStyle leaves the value unchanged.
                 StylePositionType alignStyle=StylePositionType.TOP_POS;
@@ -446,7 +446,7 @@ namespace SurfaceForm
             CheckMarkFloderData(markItemProperty, true, bChecked);
             if (bChecked)
             {
-                RefreshWellMarkFloderPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, markItemProperty.MarkFolderGuid, 30));
+                RefreshWellMarkFloderPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, markItemProperty.MarkFolderGuid, (int)PropertyType.well_maker_pro));
             }
             return true;
         }
@@ -480,7 +480,7 @@ namespace SurfaceForm
             }
             if (bChecked)
             {
-                RefreshWellMarkFloderPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, markFolderProperty.Guid, 30));
+                RefreshWellMarkFloderPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, markFolderProperty.Guid, (int)PropertyType.well_maker_pro));
             }
             return true;
         }
@@ -505,7 +505,7 @@ namespace SurfaceForm
             RefreshColorBarBut();
             if (bChecked)
             {
-                RefreshPointCloudPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, pointDataProperty.Guid, 161));
+                RefreshPointCloudPropHandler(BaseWindowsPropertyCache.getBaseElementProp(_formInfo.FormGuid, pointDataProperty.Guid, (int)PropertyType.point_cloud_style_pro));
             }
             return true;
         }
