@@ -21,9 +21,8 @@ namespace SurfaceForm
 
         protected override void OnMouseWheelCore(MouseEventArgs e)
         {
-            // 131072 is the Shift flag of Keys; Shift with the wheel zooms the view, the plain
-            // wheel zooms the work range.
-            if (131072 == ((int)Control.ModifierKeys & 131072))//按住shift放大放小视图
+            // Control with the wheel zooms the view, the plain wheel zooms the work range.
+            if ((int)Keys.Control == ((int)Control.ModifierKeys & (int)Keys.Control))//按住shift放大放小视图
             {
                 skiaPane_MouseWheel_ScaleView(e);
             }
@@ -43,13 +42,13 @@ namespace SurfaceForm
             dA.Values.Add(e.Y);
             //鼠标点所对应的坐标点
             InteropEventArgs param = new InteropEventArgs(dA.ToByteArray());
-            // The Shift test repeats the caller's check so this method keeps plain-wheel behaviour
+            // The Control test repeats the caller's check so this method keeps plain-wheel behaviour
             // when called directly.
-            if (e.Delta > 0 && (131072 !=((int)Control.ModifierKeys & 131072)))//滑轮放大   
+            if (e.Delta > 0 && ((int)Keys.Control !=((int)Control.ModifierKeys & (int)Keys.Control)))//滑轮放大   
             {
                 if (!RaiseEvent(525, param)) return;
             }
-            else if (e.Delta < 0 && (131072 !=((int)Control.ModifierKeys & 131072)))//滑轮缩小  
+            else if (e.Delta < 0 && ((int)Keys.Control !=((int)Control.ModifierKeys & (int)Keys.Control)))//滑轮缩小  
             {
                 if (!RaiseEvent(526, param)) return;
             }
@@ -68,11 +67,11 @@ namespace SurfaceForm
         {
             // A wheel-up is sent as ZoomOut and wheel-down as ZoomIn, so the enum names are the
             // reverse of the visible effect.
-            if (e.Delta > 0 && (131072 ==((int)Control.ModifierKeys & 131072)))
+            if (e.Delta > 0 && ((int)Keys.Control ==((int)Control.ModifierKeys & (int)Keys.Control)))
             {
                 RaiseEvent(524, new InteropEventArgs((int)ZoomType.ZoomOut));
             }
-            else if (e.Delta < 0 && (131072 ==((int)Control.ModifierKeys & 131072)))
+            else if (e.Delta < 0 && ((int)Keys.Control ==((int)Control.ModifierKeys & (int)Keys.Control)))
             {
                 RaiseEvent(524, new InteropEventArgs((int)ZoomType.ZoomIn));
             }
