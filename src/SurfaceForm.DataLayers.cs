@@ -718,8 +718,8 @@ namespace SurfaceForm
             int deviationCount = pData.Deviation.Xs.Count;
             // The mid point is the middle deviation sample by index, not by depth; for 5 samples
             // that is index 2.
-            MidCoords[0] = pData.Deviation.Xs[(int)(deviationCount / 2)];
-            MidCoords[1] = pData.Deviation.Ys[(int)(deviationCount / 2)];
+            MidCoords[0] = pData.Deviation.Xs[deviationCount / 2];
+            MidCoords[1] = pData.Deviation.Ys[deviationCount / 2];
             MidCoords[2] = 0;
             if (MidCoords == null || !wellLoader.GetWellTopCoord(wellCodeName, ref TopCoords) || !wellLoader.GetWellBotCoord(wellCodeName, ref BotCoords))
                 return null;
