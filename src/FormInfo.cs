@@ -100,8 +100,7 @@ namespace SurfaceForm
         {
             _serializeHelper.BeginAddItem();
             AddItem();
-            SerializeItem item = _serializeHelper.EndAddItem();
-            return item;
+            return _serializeHelper.EndAddItem();
         }
 
         /// <summary>

@@ -326,9 +326,7 @@ namespace SurfaceForm
             // A single tree-state refresh runs after the loop instead of one per well.
             TGS.ModuleInterface.EventCenter.EventHelper.Instance.Invoke((int)ContrastWindowsConst.ContrastTreeFormHandlerUpdateTagCheckState, null);
 
-            WellsLinkSectionData linkSecData = CheckWellsLinkSectionPointsHandler(data, strList);
-
-            return linkSecData;
+            return CheckWellsLinkSectionPointsHandler(data, strList);
         }
 
         /// <summary>

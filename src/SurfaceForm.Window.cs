@@ -172,8 +172,7 @@ namespace SurfaceForm
 
             // Builds a name with the given prefix that does not clash with any .sur file name
             // already in the result folder.
-            string newName = OrderdNameBuilder.GetNewStringName(preFix, windowNames, "", "");
-            return newName;
+            return OrderdNameBuilder.GetNewStringName(preFix, windowNames, "", "");
         }
 
         private List<string> GetAllFileName()
