@@ -79,7 +79,7 @@ namespace SurfaceForm
                     InteropEventArgs interopEventArgs = new InteropEventArgs(wellTrackData.ToByteArray());
                     // The track data must reach the pane before its properties are sent, so the
                     // visibility message has a track to apply to.
-                    skiaPane.RaiseEvent(215, interopEventArgs);
+                    skiaPane.RaiseEvent((int)TGS.Rendering.Element.RenderEventEnums.AddWellTrack, interopEventArgs);
                     SendWellTrackProp(wellTrackSetProp);
                 }
             }
@@ -105,7 +105,7 @@ namespace SurfaceForm
                 if (wellTrackData == null)
                     continue;
                 InteropEventArgs interopEventArgs = new InteropEventArgs(wellTrackData.ToByteArray());
-                skiaPane.RaiseEvent(218, interopEventArgs);
+                skiaPane.RaiseEvent((int)PublicEvent.GET_TRACKPROTOCLASS_EVENT, interopEventArgs);
             }
         }
         private bool ExistsWellTrack(string wellCode)
@@ -140,7 +140,7 @@ namespace SurfaceForm
         private void SendWellTrackProp(WellTrackSetProp prop)
         {
             InteropEventArgs interopEventArgs = new InteropEventArgs(prop.ToByteArray());
-            skiaPane.RaiseEvent(219, interopEventArgs);
+            skiaPane.RaiseEvent((int)InteropEvent.INTER_SURAPE_WELLTRACK, interopEventArgs);
         }
         #endregion
 

@@ -357,7 +357,7 @@ namespace SurfaceForm
             // applies it as a partial update; the local copy is merged or assigned separately and
             // the two must stay in step.
             TGS.InteropEventArgs args = new TGS.InteropEventArgs(prop.ToByteArray());
-            skiaPane.RaiseEvent(203, args);
+            skiaPane.RaiseEvent((int)TGS.PublicEvent.SEND_WORKSPACEPROP_EVENT, args);
         }
 
 
@@ -438,7 +438,7 @@ namespace SurfaceForm
         private void SendWorkspaceRange()
         {
             TGS.InteropEventArgs args = new TGS.InteropEventArgs(_workspaceRange.ToByteArray());
-            skiaPane.RaiseEvent(202, args);
+            skiaPane.RaiseEvent((int)TGS.WorkspaceEvent.SetWorkspaceRange, args);
         }
         #endregion
 
@@ -726,7 +726,7 @@ namespace SurfaceForm
             setProp.WellLocationProp = prop;
 
             TGS.InteropEventArgs args = new TGS.InteropEventArgs(setProp.ToByteArray());
-            skiaPane.RaiseEvent(226, args);
+            skiaPane.RaiseEvent((int)TGS.InteropEvent.INTER_SURAPE_WELLORIGNLOCA, args);
         }
 
         #endregion
