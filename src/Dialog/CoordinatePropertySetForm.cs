@@ -234,7 +234,7 @@ namespace SurfaceForm.Dialog
             // A missing entry falls back to a default CoordPropStyle below. The key is built the
             // same way btApp_Click builds strGuid, so applied settings are found again on the next
             // open.
-            this.coordStyle = (CoordPropStyle)BaseWindowsPropertyCache.getBaseElementProp(this.strViewGuid, SurfaceSetGuidCreator.createGuid(this.strViewGuid, SurfaceSetTypeDefine.CoordinatePropertyFormType), 1664).objProp;
+            this.coordStyle = (CoordPropStyle)BaseWindowsPropertyCache.getBaseElementProp(this.strViewGuid, SurfaceSetGuidCreator.createGuid(this.strViewGuid, SurfaceSetTypeDefine.CoordinatePropertyFormType), (int)Property_Module_Type.DISPLAY_COORDINATE).objProp;
             if (this.coordStyle == null)
             {
                 this.coordStyle = new CoordPropStyle();

@@ -35,7 +35,7 @@ namespace SurfaceForm.Dialog
         }
         protected void initWindows()
         {
-            windowStyle = global::SurfaceForm.ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(strViewGuid, SurfaceSetGuidCreator.createGuid(strViewGuid, SurfaceSetTypeDefine.WindowsPropertyFormType), 1666).objProp as WindowsSetStyle;
+            windowStyle = global::SurfaceForm.ElementPropertyCache.BaseWindowsPropertyCache.getBaseElementProp(strViewGuid, SurfaceSetGuidCreator.createGuid(strViewGuid, SurfaceSetTypeDefine.WindowsPropertyFormType), (int)Property_Module_Type.DISPLAY_WINDOW).objProp as WindowsSetStyle;
 
             windowStyle.strWindowsName = strWindowsName;
             this.Text = "\"" + strWindowsName + "\"设置";
@@ -124,7 +124,7 @@ namespace SurfaceForm.Dialog
             // Same key as in initWindows, so this replaces the entry that was read there.
             string strGuid = SurfaceSetGuidCreator.createGuid(strViewGuid, SurfaceSetTypeDefine.WindowsPropertyFormType);
             windowStyle.strGuid = strGuid;
-            BaseElementProperty elementProp = new BaseElementProperty(strGuid, "", 1666, false, windowStyle);
+            BaseElementProperty elementProp = new BaseElementProperty(strGuid, "", (int)Property_Module_Type.DISPLAY_WINDOW, false, windowStyle);
             BaseWindowsPropertyCache.updateElementPropertyCache(strViewGuid, elementProp);
             // The cache is already updated before the subscriber runs, so a false result keeps the
             // dialog open but does not undo the stored settings.

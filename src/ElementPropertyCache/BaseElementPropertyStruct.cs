@@ -684,8 +684,8 @@ namespace SurfaceForm.ElementPropertyCache
             // First() throws if the project has no wells property; only the first one is used.
             TGS.ModuleInterface.PropertyManager.Property.WellsProperty wellProp        = (from item in wellProps select item).First();
 
-            // 2 is the type mapped to WellAllStyle.
-            return getBaseElementProp(strViewGuid, wellProp.Guid, 2);
+            // The wells type is the one mapped to WellAllStyle.
+            return getBaseElementProp(strViewGuid, wellProp.Guid, (int)TGS.ModuleInterface.PropertyManager.PropertyType.WELLS_PROPERTY);
         }
     };
 

@@ -128,7 +128,7 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
 
             //获取缓存信息
             wellsStyle = (WellAllStyle)BaseWindowsPropertyCache.getBaseElementProp(strViewGuid, strNodeGuid,
-                2).objProp;
+                (int)PropertyType.PROPERTY_TYPE_WELLS).objProp;
             // There is no cached style for this view and node, so a fresh one is used. The node
             // key is written into all three well codes so the style matches the node it was made
             // for.
@@ -264,7 +264,7 @@ namespace SurfaceForm.Dialog.UserDefinePanelControl
             // The kind passed here must match the one read back in InitControlsData. Otherwise the
             // next panel for this view and node will not find what was saved.
             BaseElementProperty baseElementProperty = new BaseElementProperty(strNodeGuid, "",
-                2, false, wellsStyle);
+                (int)PropertyType.PROPERTY_TYPE_WELLS, false, wellsStyle);
 
             // The same wellsStyle object goes into the cache and to the view.
             BaseWindowsPropertyCache.updateElementPropertyCache(strViewGuid, baseElementProperty);
