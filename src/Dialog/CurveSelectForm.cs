@@ -440,9 +440,9 @@ namespace SurfaceForm.Dialog
         {
             List<KeyValuePair<string, int>> curveVerList = GetLogNameList(wellCode, tabName);
 
-            List<KeyValuePair<string, int>> temp = curveVerList.Where(d => d.Key == curve).ToList();
+            List<KeyValuePair<string, int>> matchingCurves = curveVerList.Where(d => d.Key == curve).ToList();
 
-            List<int> verList = temp.Select(d => d.Value).ToList();
+            List<int> verList = matchingCurves.Select(d => d.Value).ToList();
             return verList;
         }
 
@@ -1074,12 +1074,12 @@ namespace SurfaceForm.Dialog
 
             for (int i = 0; i < wellCNs.Count; ++i)
             {
-                Dictionary<string, string> temp = project.getAllCurveAliasAndName(wellCNs[i][0], CurveType.enLoggingCurve);
-                if (temp == null || temp.Count < 1)
+                Dictionary<string, string> wellAliasAndName = project.getAllCurveAliasAndName(wellCNs[i][0], CurveType.enLoggingCurve);
+                if (wellAliasAndName == null || wellAliasAndName.Count < 1)
                 {
                     continue;
                 }
-                foreach (KeyValuePair<string, string> inItem in temp)
+                foreach (KeyValuePair<string, string> inItem in wellAliasAndName)
                 {
                     if (curveTableAliasAndName.ContainsKey(inItem.Key)) continue;
                     curveTableAliasAndName.Add(inItem.Key, inItem.Value);
@@ -1098,12 +1098,12 @@ namespace SurfaceForm.Dialog
             List<string> curveNameList = new List<string>();
             for (int i = 0; i < wellCNs.Count; ++i)
             {
-                List<string> temp = project.getAllItemNameByBuf(wellCNs[i][0], curveTable);
-                if (temp == null || temp.Count < 1)
+                List<string> wellCurveNames = project.getAllItemNameByBuf(wellCNs[i][0], curveTable);
+                if (wellCurveNames == null || wellCurveNames.Count < 1)
                 {
                     continue;
                 }
-                curveNameList.AddRange(temp);
+                curveNameList.AddRange(wellCurveNames);
             }
             return curveNameList;
         }

@@ -123,16 +123,16 @@ namespace SurfaceForm.Dialog
             if (string.IsNullOrEmpty(strObjKey) || nObjTypeID < 0)
                 return "";
             DataProperty dataProperty = null;
-            int i = 0;
+            int nPropType = 0;
             // Only the type ids listed here get a looked-up name; any other id shows the key
             // unchanged.
             if (314 == nObjTypeID)
             {
-                i = (int)PropertyType.W_WSL_WELLBASICINFO;
+                nPropType = (int)PropertyType.W_WSL_WELLBASICINFO;
             }
             else if (319 == nObjTypeID)
             {
-                i = (int)PublicObject.S_LAYERTREE_ASSIST;
+                nPropType = (int)PublicObject.S_LAYERTREE_ASSIST;
             }
             else if (10004 == nObjTypeID || 10003 == nObjTypeID)
             {
@@ -141,26 +141,26 @@ namespace SurfaceForm.Dialog
             }
             else if (316 == nObjTypeID)
             {
-                i = (int)PublicObject.S_LAYERTREE_GEOSHAPE;
+                nPropType = (int)PublicObject.S_LAYERTREE_GEOSHAPE;
             }
             else if (317 == nObjTypeID)
             {
-                i = (int)PublicObject.S_LAYERTREE_LANDMARK;
+                nPropType = (int)PublicObject.S_LAYERTREE_LANDMARK;
             }
             else if (318 == nObjTypeID)
             {
-                i = ((int)PublicObject.S_LAYERTREE_SCALE);
+                nPropType = ((int)PublicObject.S_LAYERTREE_SCALE);
             }
             else if (321 == nObjTypeID)
             {
-                i = ((int)PublicObject.S_LAYERTREE_GEOTIFF);
+                nPropType = ((int)PublicObject.S_LAYERTREE_GEOTIFF);
             }
             else
             {
                 return strObjKey;
             }
             // A failed lookup gives an empty name rather than falling back to the key.
-            dataProperty = global::SurfaceForm.DataManager.PublicDataInterface.GetPropertyInfo(project).GetProperty((PropertyType)i, strObjKey);
+            dataProperty = global::SurfaceForm.DataManager.PublicDataInterface.GetPropertyInfo(project).GetProperty((PropertyType)nPropType, strObjKey);
             if (dataProperty != null)
                 return dataProperty.ShowName;
             return "";

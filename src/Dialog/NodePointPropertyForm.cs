@@ -45,9 +45,9 @@ namespace SurfaceForm.Dialog
             // The combo box holds size names and point values; GetFontSize turns the shown text
             // into points and PoundTomm turns that into millimetres, the unit FtHeight is stored
             // in, mirroring the load path in InitControlData.
-            string m = f.GetFontSize(this.comboBoxEdit_font.EditValue.ToString());
-            string pic =PoundMMConvert.PoundTomm (m);
-            this.nodeProp.Ft.FtHeight = float.Parse(pic);
+            string fontPoints = f.GetFontSize(this.comboBoxEdit_font.EditValue.ToString());
+            string fontHeightMm =PoundMMConvert.PoundTomm (fontPoints);
+            this.nodeProp.Ft.FtHeight = float.Parse(fontHeightMm);
             this.nodeProp.Ft.FtColor = (uint)this.colorPickEdit_font.Color.ToArgb();
             this.nodeProp.Showframe = this.checkEditFrame.Checked ;
             this.nodeProp.ShowLabe = this.checkEdit_showLable.Checked;
