@@ -220,8 +220,7 @@ namespace SurfaceForm.DataManager
             // The list ends up ordered by well name; OrderBy is stable, so wells with equal names
             // keep their sorted order.
             Wells.Sort(delegate(WellLocationBasic x, WellLocationBasic y) { return string.Compare(x.wellName, y.wellName); });
-            List<WellLocationBasic> sList =Wells.OrderBy(x => x.wellName).ToList();
-            return sList;
+            return Wells.OrderBy(x => x.wellName).ToList();
 
         }
         /// <summary>

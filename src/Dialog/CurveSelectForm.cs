@@ -442,8 +442,7 @@ namespace SurfaceForm.Dialog
 
             List<KeyValuePair<string, int>> matchingCurves = curveVerList.Where(d => d.Key == curve).ToList();
 
-            List<int> verList = matchingCurves.Select(d => d.Value).ToList();
-            return verList;
+            return matchingCurves.Select(d => d.Value).ToList();
         }
 
 
