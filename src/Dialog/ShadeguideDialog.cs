@@ -190,7 +190,7 @@ namespace SurfaceForm.Dialog
                 int g = Convert.ToInt32(row[2]);
                 int b = Convert.ToInt32(row[3]);
                 Color color = Color.FromArgb(r, g, b);
-                colorBarData.Pos.Add((float)perc);
+                colorBarData.Pos.Add(perc);
                 colorBarData.Clr.Add((uint)color.ToArgb());
             }
             return colorBarData;
