@@ -729,7 +729,6 @@ namespace SurfaceForm.Dialog
         /// <returns></returns>
         private ColorAtla CompuerPositionColor(int pointX, ColorAtla startColorAtla, ColorAtla endColorAtla)
         {
-            ColorAtla colorAtlaNew = null;
             Rectangle rect = pictureBox1.Bounds;
             int startR = 0;
             int startG = 0;
@@ -751,8 +750,7 @@ namespace SurfaceForm.Dialog
                 if (counter == pointX)
                 {
                     // The 0 position is overwritten by the double-click handler.
-                    colorAtlaNew = new ColorAtla(0, startR, startG, startB);
-                    return colorAtlaNew;
+                    return new ColorAtla(0, startR, startG, startB);
                 }
             }
             return null;

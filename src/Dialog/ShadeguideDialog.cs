@@ -619,7 +619,6 @@ namespace SurfaceForm.Dialog
 
         private ColorAtla CompuerPositionColor(int pointX, ColorAtla startColorAtla, ColorAtla endColorAtla)
         {
-            ColorAtla colorAtla = null;
             Rectangle rec = pictureBox1.Bounds;
             int resultRed = 0;
             int resultGreen = 0;
@@ -641,8 +640,7 @@ namespace SurfaceForm.Dialog
                     // gives null and the double click adds nothing.
                     if (i == pointX)
                     {
-                        colorAtla = new ColorAtla(0, resultRed, resultGreen, resultBlue);
-                        return colorAtla;
+                        return new ColorAtla(0, resultRed, resultGreen, resultBlue);
                     }
                 }
             }
