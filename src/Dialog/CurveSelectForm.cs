@@ -653,11 +653,11 @@ namespace SurfaceForm.Dialog
                 wellCodeAndNames.Add(new string[] { currentParam.WellCode, currentParam.WellName });
                 // The table list is built for this row's well only. The new aliases are merged
                 // into curveTableAliasAndName so the Closed handler can resolve the picked alias.
-                Dictionary<string, string> inTemp = GetCurveTableAliasAndName(wellCodeAndNames);
+                Dictionary<string, string> rowTableAliasAndName = GetCurveTableAliasAndName(wellCodeAndNames);
                 repositoryItemCbxFirstCurveTable.Items.Clear();
-                if (inTemp == null || inTemp.Count < 1) return;
-                repositoryItemCbxFirstCurveTable.Items.AddRange(inTemp.Keys.ToArray());
-                addCurveTableAliasAndName(inTemp, curveTableAliasAndName);
+                if (rowTableAliasAndName == null || rowTableAliasAndName.Count < 1) return;
+                repositoryItemCbxFirstCurveTable.Items.AddRange(rowTableAliasAndName.Keys.ToArray());
+                addCurveTableAliasAndName(rowTableAliasAndName, curveTableAliasAndName);
             }
             else if (gridViewFirstCurve.FocusedColumn.Equals(gridColCurve))
             {
@@ -786,11 +786,11 @@ namespace SurfaceForm.Dialog
             {
                 List<string[]> wellCodeAndNames = new List<string[]>();
                 wellCodeAndNames.Add(new string[] { currentParam.WellCode, currentParam.WellName });
-                Dictionary<string, string> inTemp = GetCurveTableAliasAndName(wellCodeAndNames);
+                Dictionary<string, string> rowTableAliasAndName = GetCurveTableAliasAndName(wellCodeAndNames);
                 repositoryItemCbxSecondCurveTable.Items.Clear();
-                if (inTemp == null || inTemp.Count < 1) return;
-                repositoryItemCbxSecondCurveTable.Items.AddRange(inTemp.Keys.ToArray());
-                addCurveTableAliasAndName(inTemp, curveTableAliasAndName);
+                if (rowTableAliasAndName == null || rowTableAliasAndName.Count < 1) return;
+                repositoryItemCbxSecondCurveTable.Items.AddRange(rowTableAliasAndName.Keys.ToArray());
+                addCurveTableAliasAndName(rowTableAliasAndName, curveTableAliasAndName);
             }
             else if (gridViewSecondCurve.FocusedColumn.Equals(gridColSecondCurve))
             {
@@ -915,11 +915,11 @@ namespace SurfaceForm.Dialog
             {
                 List<string[]> wellCodeAndNames = new List<string[]>();
                 wellCodeAndNames.Add(new string[] { currentParam.WellCode, currentParam.WellName });
-                Dictionary<string, string> inTemp = GetCurveTableAliasAndName(wellCodeAndNames);
+                Dictionary<string, string> rowTableAliasAndName = GetCurveTableAliasAndName(wellCodeAndNames);
                 repositoryItemCbxThirdCurveTable.Items.Clear();
-                if (inTemp == null || inTemp.Count < 1) return;
-                repositoryItemCbxThirdCurveTable.Items.AddRange(inTemp.Keys.ToArray());
-                addCurveTableAliasAndName(inTemp, curveTableAliasAndName);
+                if (rowTableAliasAndName == null || rowTableAliasAndName.Count < 1) return;
+                repositoryItemCbxThirdCurveTable.Items.AddRange(rowTableAliasAndName.Keys.ToArray());
+                addCurveTableAliasAndName(rowTableAliasAndName, curveTableAliasAndName);
             }
             else if (gridViewThirdCurve.FocusedColumn.Equals(gridColThirdCurve))
             {
