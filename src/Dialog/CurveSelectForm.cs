@@ -440,10 +440,9 @@ namespace SurfaceForm.Dialog
         {
             List<KeyValuePair<string, int>> curveVerList = GetLogNameList(wellCode, tabName);
 
-            List<KeyValuePair<string, int>> temp = curveVerList.Where(d => d.Key == curve).ToList();
+            List<KeyValuePair<string, int>> matchingCurves = curveVerList.Where(d => d.Key == curve).ToList();
 
-            List<int> verList = temp.Select(d => d.Value).ToList();
-            return verList;
+            return matchingCurves.Select(d => d.Value).ToList();
         }
 
 
@@ -654,11 +653,11 @@ namespace SurfaceForm.Dialog
                 wellCodeAndNames.Add(new string[] { currentParam.WellCode, currentParam.WellName });
                 // The table list is built for this row's well only. The new aliases are merged
                 // into curveTableAliasAndName so the Closed handler can resolve the picked alias.
-                Dictionary<string, string> inTemp = GetCurveTableAliasAndName(wellCodeAndNames);
+                Dictionary<string, string> rowTableAliasAndName = GetCurveTableAliasAndName(wellCodeAndNames);
                 repositoryItemCbxFirstCurveTable.Items.Clear();
-                if (inTemp == null || inTemp.Count < 1) return;
-                repositoryItemCbxFirstCurveTable.Items.AddRange(inTemp.Keys.ToArray());
-                addCurveTableAliasAndName(inTemp, curveTableAliasAndName);
+                if (rowTableAliasAndName == null || rowTableAliasAndName.Count < 1) return;
+                repositoryItemCbxFirstCurveTable.Items.AddRange(rowTableAliasAndName.Keys.ToArray());
+                addCurveTableAliasAndName(rowTableAliasAndName, curveTableAliasAndName);
             }
             else if (gridViewFirstCurve.FocusedColumn.Equals(gridColCurve))
             {
@@ -787,11 +786,11 @@ namespace SurfaceForm.Dialog
             {
                 List<string[]> wellCodeAndNames = new List<string[]>();
                 wellCodeAndNames.Add(new string[] { currentParam.WellCode, currentParam.WellName });
-                Dictionary<string, string> inTemp = GetCurveTableAliasAndName(wellCodeAndNames);
+                Dictionary<string, string> rowTableAliasAndName = GetCurveTableAliasAndName(wellCodeAndNames);
                 repositoryItemCbxSecondCurveTable.Items.Clear();
-                if (inTemp == null || inTemp.Count < 1) return;
-                repositoryItemCbxSecondCurveTable.Items.AddRange(inTemp.Keys.ToArray());
-                addCurveTableAliasAndName(inTemp, curveTableAliasAndName);
+                if (rowTableAliasAndName == null || rowTableAliasAndName.Count < 1) return;
+                repositoryItemCbxSecondCurveTable.Items.AddRange(rowTableAliasAndName.Keys.ToArray());
+                addCurveTableAliasAndName(rowTableAliasAndName, curveTableAliasAndName);
             }
             else if (gridViewSecondCurve.FocusedColumn.Equals(gridColSecondCurve))
             {
@@ -916,11 +915,11 @@ namespace SurfaceForm.Dialog
             {
                 List<string[]> wellCodeAndNames = new List<string[]>();
                 wellCodeAndNames.Add(new string[] { currentParam.WellCode, currentParam.WellName });
-                Dictionary<string, string> inTemp = GetCurveTableAliasAndName(wellCodeAndNames);
+                Dictionary<string, string> rowTableAliasAndName = GetCurveTableAliasAndName(wellCodeAndNames);
                 repositoryItemCbxThirdCurveTable.Items.Clear();
-                if (inTemp == null || inTemp.Count < 1) return;
-                repositoryItemCbxThirdCurveTable.Items.AddRange(inTemp.Keys.ToArray());
-                addCurveTableAliasAndName(inTemp, curveTableAliasAndName);
+                if (rowTableAliasAndName == null || rowTableAliasAndName.Count < 1) return;
+                repositoryItemCbxThirdCurveTable.Items.AddRange(rowTableAliasAndName.Keys.ToArray());
+                addCurveTableAliasAndName(rowTableAliasAndName, curveTableAliasAndName);
             }
             else if (gridViewThirdCurve.FocusedColumn.Equals(gridColThirdCurve))
             {
@@ -1074,12 +1073,12 @@ namespace SurfaceForm.Dialog
 
             for (int i = 0; i < wellCNs.Count; ++i)
             {
-                Dictionary<string, string> temp = project.getAllCurveAliasAndName(wellCNs[i][0], CurveType.enLoggingCurve);
-                if (temp == null || temp.Count < 1)
+                Dictionary<string, string> wellAliasAndName = project.getAllCurveAliasAndName(wellCNs[i][0], CurveType.enLoggingCurve);
+                if (wellAliasAndName == null || wellAliasAndName.Count < 1)
                 {
                     continue;
                 }
-                foreach (KeyValuePair<string, string> inItem in temp)
+                foreach (KeyValuePair<string, string> inItem in wellAliasAndName)
                 {
                     if (curveTableAliasAndName.ContainsKey(inItem.Key)) continue;
                     curveTableAliasAndName.Add(inItem.Key, inItem.Value);
@@ -1098,12 +1097,12 @@ namespace SurfaceForm.Dialog
             List<string> curveNameList = new List<string>();
             for (int i = 0; i < wellCNs.Count; ++i)
             {
-                List<string> temp = project.getAllItemNameByBuf(wellCNs[i][0], curveTable);
-                if (temp == null || temp.Count < 1)
+                List<string> wellCurveNames = project.getAllItemNameByBuf(wellCNs[i][0], curveTable);
+                if (wellCurveNames == null || wellCurveNames.Count < 1)
                 {
                     continue;
                 }
-                curveNameList.AddRange(temp);
+                curveNameList.AddRange(wellCurveNames);
             }
             return curveNameList;
         }

@@ -190,7 +190,7 @@ namespace SurfaceForm.Dialog
                 int g = Convert.ToInt32(row[2]);
                 int b = Convert.ToInt32(row[3]);
                 Color color = Color.FromArgb(r, g, b);
-                colorBarData.Pos.Add((float)perc);
+                colorBarData.Pos.Add(perc);
                 colorBarData.Clr.Add((uint)color.ToArgb());
             }
             return colorBarData;
@@ -619,7 +619,6 @@ namespace SurfaceForm.Dialog
 
         private ColorAtla CompuerPositionColor(int pointX, ColorAtla startColorAtla, ColorAtla endColorAtla)
         {
-            ColorAtla colorAtla = null;
             Rectangle rec = pictureBox1.Bounds;
             int resultRed = 0;
             int resultGreen = 0;
@@ -641,8 +640,7 @@ namespace SurfaceForm.Dialog
                     // gives null and the double click adds nothing.
                     if (i == pointX)
                     {
-                        colorAtla = new ColorAtla(0, resultRed, resultGreen, resultBlue);
-                        return colorAtla;
+                        return new ColorAtla(0, resultRed, resultGreen, resultBlue);
                     }
                 }
             }
