@@ -62,7 +62,6 @@ namespace SurfaceForm.Tests
             return double.NaN;
         }
 
-        /// <summary>Picks the S1 mark item as the data and as the grid range (from its wells).</summary>
         /// <summary>Runs a test on a fresh sample project with the host listening on the event centre, then stops it listening.</summary>
         static void WithHost(Action<TGSProject, PropertyInfo, Host> test)
         {
@@ -73,6 +72,7 @@ namespace SurfaceForm.Tests
             finally { EventHelper.Instance.RemoveListener(host); XtraMessageBox.Handler = null; }
         }
 
+        /// <summary>Picks the S1 mark item as the data and as the grid range (from its wells).</summary>
         static void PickS1(Host host, PropertyInfo info)
         {
             KrigingPropSettingForm form = KrigingPropSettingForm.GetForm();
