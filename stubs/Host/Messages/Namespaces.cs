@@ -1,6 +1,6 @@
-// Stand-in for the host platform's protobuf messages (TGS.Rendering.PB.Net, TGS.BaseTypePB, TGS.Geometry, TGS.GeoShape, TGS.SurfaceData, ModuleInteropData, TGSProjectInteropData): plain classes with the fields the module uses, encoded by PbMessage.
-// The module only names these namespaces in `using` directives and uses no type of them yet, so
-// each gets an empty marker class, only so that the namespace exists and those directives compile.
+// Stand-in for namespaces of the host platform (TGS.Rendering.PB.Net, TGS.BaseTypePB, TGS.Geometry, TGS.GeoShape, TGS.SurfaceData, ModuleInteropData, TGSProjectInteropData) that the module names in `using` directives.
+// Each gets an empty marker class, so that the namespace exists and those directives compile
+// (ModuleInteropData also holds the classes of Framework/InteropData.cs).
 namespace TGS.Rendering.PB.Net
 {
     public static class RenderingPbNetNamespace { }

@@ -612,7 +612,7 @@ namespace TGS.Surface
         StyleFill _fillInfo;
     }
 
-    /// <summary>Read back from the engine when a facies edge line is hit; no field is used yet.</summary>
+    /// <summary>Read back from the engine when a facies edge line is hit; the module reads none of its fields.</summary>
     public sealed partial class BezierEditMenu : PbMessage<BezierEditMenu>
     {
     }
