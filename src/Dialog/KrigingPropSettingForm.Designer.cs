@@ -1,4 +1,4 @@
-// This designer part was written anew: the original KrigingPropSettingForm.Designer.cs was missing.
+// The designer part of KrigingPropSettingForm.
 // It creates the controls declared in KrigingPropSettingForm.cs, lays them out on three tab pages
 // (0 Create, 1 Grid, 2 Adjust: SurfaceModelCreateOper / SurfaceModelAdjustOper select pages 0 and 2)
 // and wires the handlers of KrigingPropSettingForm.Handlers.cs. The kriging type, model type, calculation
