@@ -20,17 +20,16 @@ namespace SurfaceForm.Dialog
             {
                 if (instance == null)
                 {
-                    ContourDataConfig created = new ContourDataConfig();
+                    instance = new ContourDataConfig();
 
                     //读取配置文件
-                    created.contourConfig = loadConfigData();
+                    instance.contourConfig = loadConfigData();
                     // A missing or unreadable file gives an empty configuration, so
                     // ContourLineInfoList is never null after this point.
-                    if (created.contourConfig == null)
+                    if (instance.contourConfig == null)
                     {
-                        created.contourConfig = new ContourLineConfig();
+                        instance.contourConfig = new ContourLineConfig();
                     }
-                    instance = created;
                 }
                 return instance;
             }
@@ -89,9 +88,7 @@ namespace SurfaceForm.Dialog
             }
             catch (Exception)
             {
-                // This only affects the static field; the getter still holds its local reference
-                // and keeps the instance it created.
-                instance = null;
+                return null;
             }
             finally
             {
