@@ -441,7 +441,7 @@ namespace SurfaceForm
             }
             using (Bitmap picCopyToClip = new Bitmap(filePath))
             {
-                Clipboard.SetImage(picCopyToClip);
+                Clipboard.SetImage(new Bitmap(picCopyToClip));
             }
             return;
         }

@@ -321,6 +321,9 @@ namespace SurfaceForm.Tests
                 Ui.Get<BarButtonItem>(map, "btnExportPic").PerformClick();
                 using (var picture = System.Drawing.Image.FromFile(file))
                     Assert.True(picture.Width > 100 && picture.Height > 100);
+                // The copied picture stays readable on the clipboard after the copy.
+                Ui.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(map, "ribbon").Items.Single(i => i.Name == "butItemCopyBit").PerformClick();
+                Assert.True(System.Windows.Forms.Clipboard.ContainsImage());
             }
         }
     
