@@ -153,7 +153,8 @@ namespace SurfaceForm
                     }
                     else if (item.Value == PropertyType.ContrastSection)
                     {
-                        CheckWellsLinkSectionHandler((ContrastSectionProperty)property, false);
+                        // property is null here; removing the section needs only its guid.
+                        CheckWellsLinkSectionHandler(new ContrastSectionProperty { Guid = item.Key }, false);
                     }
                     else if (item.Value == PropertyType.MarkItem)
                     {

@@ -655,7 +655,15 @@ namespace SurfaceForm.Dialog
                     break;
             }
             m_modelAdjustPara.b_isEffectRadius = checkEdit_isEffectRadius.Checked;
-            m_modelAdjustPara.m_effectRadius = Convert.ToDouble(textedit_effectRadius.EditValue);
+            // A box never filled (null) is radius 0; typed text that is no number is refused like
+            // the other fields.
+            double dRadius = 0;
+            if (textedit_effectRadius.EditValue != null && !double.TryParse(Convert.ToString(textedit_effectRadius.EditValue), out dRadius))
+            {
+                XtraMessageBox.Show("影响半径数据非法", "提示");
+                return false;
+            }
+            m_modelAdjustPara.m_effectRadius = dRadius;
             return true;
         }
 

@@ -381,7 +381,7 @@ namespace SurfaceForm.Dialog
             this.comboBoxEditMaxLineWidth.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown)});
             this.comboBoxEditMaxLineWidth.Properties.Items.AddRange(new object[] {
-            "0.1mm ",
+            "0.1mm",
             "0.2mm",
             "0.25mm",
             "0.5mm",

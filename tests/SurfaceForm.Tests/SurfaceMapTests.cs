@@ -92,8 +92,13 @@ namespace SurfaceForm.Tests
             string path;
             WorkspaceRange range;
             string formGuid;
+            int elements;
+            var info = PropertyHelper.Instance.GetPropertyInfo(project.getProjectPath());
             using (var map = NewMap(module, project))
             {
+                elements = Ui.Get<Panel2D>(map, "skiaPane").ElementCount;
+                // A section ticked here and deleted from the project while the map is closed is not shown again.
+                map.Invoke((int)WindowEvents.CheckNodeEvent, new CheckTreeNodeArgs { NodeTypeId = 16, Checked = true, DataPropertys = { info.GetProperty(PropertyType.ContrastSection, "cs-t1t5t4") } });
                 range = Ask<WorkspaceRange>(map, 205);
                 formGuid = Ui.Get<FormInfo>(map, "_formInfo").FormGuid;
                 string styleGuid = SurfaceSetGuidCreator.createGuid(formGuid, SurfaceSetTypeDefine.WindowsPropertyFormType);
@@ -103,12 +108,14 @@ namespace SurfaceForm.Tests
                 path = map.WindowInfo.WindowPath;
             }
             BaseWindowsPropertyCache.windowPropMap.Clear();
+            info.RemoveProperty("cs-t1t5t4");
 
             using (var reopened = (SurfaceForm)module.OpenFile(path, project))
             {
                 Assert.NotNull(reopened);
                 Assert.True(reopened.bIsOpenSuccess);
                 Assert.Equal(5, Wells(reopened).Count);
+                Assert.Equal(elements, Ui.Get<Panel2D>(reopened, "skiaPane").ElementCount);
                 Assert.Equal(range, Ask<WorkspaceRange>(reopened, 205));
                 string styleGuid = SurfaceSetGuidCreator.createGuid(formGuid, SurfaceSetTypeDefine.WindowsPropertyFormType);
                 var style = (WindowsSetStyle)BaseWindowsPropertyCache.getBaseElementProp(formGuid, styleGuid, 1666).objProp;
@@ -894,6 +901,17 @@ namespace SurfaceForm.Tests
                     OnPage(map, "平面分析", caption).PerformClick();
                     Assert.True(Pixels(panel, argb) > 50);
                 }
+                // Graded, with the smallest maximum width.
+                float maxWidth = 0;
+                Ui.WhenShown<LineDialog>(form =>
+                {
+                    Ui.Get<RadioGroup>(form, "radioGroup1").SelectedIndex = 1;
+                    Ui.Get<ComboBoxEdit>(form, "comboBoxEditMaxLineWidth").SelectedIndex = 0;
+                    Ui.Click(form, "btnOK");
+                    maxWidth = form.lineInfo.LineMaxWidth;
+                });
+                OnPage(map, "平面分析", "边界线设置").PerformClick();
+                Assert.Equal(0.1f, maxWidth);
             }
         }
     

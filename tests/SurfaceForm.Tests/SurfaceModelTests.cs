@@ -187,6 +187,13 @@ namespace SurfaceForm.Tests
 
                 KrigingPropSettingForm form = PickAdjust(host, info, reference, 1);
                 Ui.Get<RadioGroup>(form, "radioGroup_adjustArea").SelectedIndex = area;
+                // An effect radius that is no number is refused with a message, not thrown.
+                Ui.Get<TextEdit>(form, "textedit_effectRadius").Text = "abc";
+                Apply(null, null, null);
+                Assert.Equal("影响半径数据非法", host.Messages.Single());
+                Assert.Single(host.NewSurfaces);
+                host.Messages.Clear();
+                Ui.Get<TextEdit>(form, "textedit_effectRadius").Text = "0";
                 Apply(null, null, null);
                 KrigingPropSettingForm.CloseForm();
 
