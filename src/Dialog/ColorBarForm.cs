@@ -435,6 +435,8 @@ namespace SurfaceForm.Dialog
         /// <param name="e"></param>
         private void picTriangle_Move(object sender, EventArgs e)
         {
+            // A dragged node's position follows its place on the bar (paintControl's mapping).
+            ((ColorAtla)((PictureEdit)sender).Tag).colorPercent = (float)((PictureEdit)sender).Left / (pictureBox1.Width - 2);
             DrawPictureBox();
         }
 
@@ -603,10 +605,10 @@ namespace SurfaceForm.Dialog
             float percent = 0;
             // A failed parse leaves 0; the editor mask admits only 0.xx or 1.00.
             float.TryParse(txtPrecent.Text, out percent);
-            // The node is changed in place; DrawPictureBox sorts the list again by way of the
-            // rebuild.
+            txtCurrentpicTriangle.Location = new Point((int)(percent * (pictureBox1.Width - 2)), iY);
+            // The node is changed in place, after the move, whose handler takes the position from
+            // the whole-pixel place; DrawPictureBox sorts the list again by way of the rebuild.
             temppicTriangle.colorPercent = percent;
-            txtCurrentpicTriangle.Location = new Point((int)(temppicTriangle.colorPercent * (pictureBox1.Width - 2)), iY);
 
             txtCurrentpicTriangle.Tag = temppicTriangle;
             txtPrecent.EditValueChanged += new EventHandler(txtPrecent_EditValueChanged);

@@ -367,6 +367,8 @@ namespace SurfaceForm.Dialog
         }
         private void picTriangle_Move(object sender, EventArgs e)
         {
+            // A dragged marker's position follows its place on the bar (paintControl's mapping).
+            ((ColorAtla)((PictureEdit)sender).Tag).colorPercent = (float)((PictureEdit)sender).Left / (pictureBox1.Width - 2);
             DrawPictureBox();
         }
         private string setTriangleToolTip(ColorAtla colorAtla)
@@ -519,9 +521,10 @@ namespace SurfaceForm.Dialog
             ColorAtla tempColorAtlas = (ColorAtla)txtCurrentpicTriangle.Tag;
             float percent = 0;
             float.TryParse(txtPrecent.Text, out percent);
+            // Moving the marker fires its Move handler, which redraws the bar as well; the typed
+            // percent is set after it, so the whole-pixel place does not round it.
+            txtCurrentpicTriangle.Location = new System.Drawing.Point((int)(percent * (pictureBox1.Width - 2)), iY);
             tempColorAtlas.colorPercent = percent;
-            // Moving the marker fires its Move handler, which redraws the bar as well.
-            txtCurrentpicTriangle.Location = new System.Drawing.Point((int)(tempColorAtlas.colorPercent * (pictureBox1.Width - 2)), iY);
             txtCurrentpicTriangle.Tag = tempColorAtlas;
             txtPrecent.EditValueChanged += new EventHandler(txtPrecent_EditValueChanged);
             DrawPictureBox();

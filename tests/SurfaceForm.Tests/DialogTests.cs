@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SurfaceForm.Dialog;
+using TGS.Controls;
 using TGS.GeoBaseData;
 using TGS.GeoBaseProp;
 using TGS.Surface;
@@ -70,6 +71,7 @@ namespace SurfaceForm.Tests
             }
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".clr");
             TGS.Rendering.ColorBarData loaded = null;
+            int drawn;
             using (var form = new ColorBarForm(bar))
             {
                 form.Show();
@@ -78,10 +80,13 @@ namespace SurfaceForm.Tests
                 Assert.Equal("ColorMap 1 1", System.IO.File.ReadAllLines(file)[0]);
                 Ui.AnswerFileDialog(file);
                 Ui.Click(form, "btnLoad");
+                // The middle node dragged to the middle of the drawn bar.
+                drawn = Ui.Get<PictureBox>(form, "pictureBox1").Width - 2;
+                DragMarker(form, 0.4f, drawn / 2);
                 form.SendShadeguide += (data, f) => loaded = data;
                 Ui.Click(form, "btnOK");
             }
-            Assert.Equal(new[] { 0f, 0.4f, 1f }, loaded.Pos.Take(3).ToArray());
+            Assert.Equal(new[] { 0f, (float)(drawn / 2) / drawn, 1f }, loaded.Pos.Take(3).ToArray());
             Assert.Equal(new[] { 0xFF102030u, 0xFF00FF00u, 0xFFFF0000u }, loaded.Clr.Take(3).ToArray());
         }
 
@@ -107,6 +112,8 @@ namespace SurfaceForm.Tests
                     Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 
                     Ui.Get<TextEdit>(dialog, "textEdit_MinVal").Text = "20";
+                    // The middle marker dragged to a quarter of the bar (302 wide: 300 drawn pixels).
+                    DragMarker(dialog, 0.5f, 75);
                     Ui.Click(dialog, "btnOK");
                     Assert.Single(messages);
                     Assert.Equal(DialogResult.OK, dialog.DialogResult);
@@ -114,9 +121,16 @@ namespace SurfaceForm.Tests
             }
             finally { XtraMessageBox.Handler = null; }
             Assert.Equal(20f, data.ValueBegin);
-            Assert.Equal(new[] { 0f, 0.5f, 1f }, data.Clrdata.Pos.Take(3).ToArray());
+            Assert.Equal(new[] { 0f, 0.25f, 1f }, data.Clrdata.Pos.Take(3).ToArray());
             Assert.Equal(new[] { 0xFF0000FFu, 0xFF00FF00u, 0xFFFF0000u }, data.Clrdata.Clr.Take(3).ToArray());
-            Assert.Equal(60f, data.Clrdata.MarkValue[1]);
+            Assert.Equal(40f, data.Clrdata.MarkValue[1]);
+        }
+
+        /// <summary>Moves the colour-bar marker at the given position to a new left edge, as a drag does.</summary>
+        static void DragMarker(Form dialog, float at, int left)
+        {
+            var marker = Ui.Get<Panel>(dialog, "panel1").Controls.OfType<PictureEdit>().Single(m => ((ColorAtla)m.Tag).colorPercent == at);
+            marker.Location = new System.Drawing.Point(left, marker.Top);
         }
 
         [Fact]
