@@ -211,9 +211,7 @@ namespace SurfaceForm.DataManager
                 }
                 else
                 {
-                    // Only x and y change in place; the depth in slot 2 is kept. Since the arrays
-                    // are shared (see addNewWellInfoData), this write also reaches every other
-                    // dictionary that holds the same array.
+                    // Only x and y change in place; the depth in slot 2 is kept.
                     generalData.WellLayerCoordTop[wellCode][0] = coordx;
                     generalData.WellLayerCoordTop[wellCode][1] = coordy;
                 }
@@ -341,22 +339,22 @@ namespace SurfaceForm.DataManager
             //添加或更新井上点信息
             if (generalData.WellLayerCoordTop.ContainsKey(wellCode))
             {
-                // The same array objects go into WellTopCoord/WellBotCoord and the layer-point
-                // dictionaries, so editing one through modifyWellLayrCoord also changes the other.
-                generalData.WellLayerCoordTop[wellCode] = topCoord;
+                // The layer points are copies, so moving one through modifyWellLayrCoord leaves
+                // the well head and bottom in WellTopCoord/WellBotCoord as they are.
+                generalData.WellLayerCoordTop[wellCode] = (double[])topCoord.Clone();
             }
             else
             {
-                generalData.WellLayerCoordTop[wellCode] = topCoord;
+                generalData.WellLayerCoordTop[wellCode] = (double[])topCoord.Clone();
             }
 
             if (generalData.WellLayerCoordBot.ContainsKey(wellCode))
             {
-                generalData.WellLayerCoordBot[wellCode] = botCoord;
+                generalData.WellLayerCoordBot[wellCode] = (double[])botCoord.Clone();
             }
             else
             {
-                generalData.WellLayerCoordBot[wellCode] = botCoord;
+                generalData.WellLayerCoordBot[wellCode] = (double[])botCoord.Clone();
             }
         }
 

@@ -490,12 +490,12 @@ namespace SurfaceForm.Dialog
             int start_X = (int)((rect.Width - 2) * start.colorPercent);
             for (int counter = start_X; counter < ((rect.Width - 2) * end.colorPercent); counter++)
             {
-                startR = ColorOper.Interpolate(start.rRGB, end.rRGB, counter - rect.Width * start.colorPercent,
-                                                                        rect.Width * (end.colorPercent - start.colorPercent));
-                startG = ColorOper.Interpolate(start.gRGB, end.gRGB, counter - rect.Width * start.colorPercent,
-                                                                        rect.Width * (end.colorPercent - start.colorPercent));
-                startB = ColorOper.Interpolate(start.bRGB, end.bRGB, counter - rect.Width * start.colorPercent,
-                                                                        rect.Width * (end.colorPercent - start.colorPercent));
+                startR = ColorOper.Interpolate(start.rRGB, end.rRGB, counter - (rect.Width - 2) * start.colorPercent,
+                                                                        (rect.Width - 2) * (end.colorPercent - start.colorPercent));
+                startG = ColorOper.Interpolate(start.gRGB, end.gRGB, counter - (rect.Width - 2) * start.colorPercent,
+                                                                        (rect.Width - 2) * (end.colorPercent - start.colorPercent));
+                startB = ColorOper.Interpolate(start.bRGB, end.bRGB, counter - (rect.Width - 2) * start.colorPercent,
+                                                                        (rect.Width - 2) * (end.colorPercent - start.colorPercent));
                 // Only negative channel values are clamped; Color.FromArgb throws for any channel
                 // outside 0–255.
                 startR = startR < 0 ? 0 : startR;
@@ -740,12 +740,12 @@ namespace SurfaceForm.Dialog
             // pointX, or null when pointX falls outside this segment.
             for (int counter = start_X; counter < ((rect.Width - 2) * endColorAtla.colorPercent); counter++)
             {
-                startR = ColorOper.Interpolate(startColorAtla.rRGB, endColorAtla.rRGB, counter - rect.Width * startColorAtla.colorPercent,
-                                                                        rect.Width * (endColorAtla.colorPercent - startColorAtla.colorPercent));
-                startG = ColorOper.Interpolate(startColorAtla.gRGB, endColorAtla.gRGB, counter - rect.Width * startColorAtla.colorPercent,
-                                                                        rect.Width * (endColorAtla.colorPercent - startColorAtla.colorPercent));
-                startB = ColorOper.Interpolate(startColorAtla.bRGB, endColorAtla.bRGB, counter - rect.Width * startColorAtla.colorPercent,
-                                                                        rect.Width * (endColorAtla.colorPercent - startColorAtla.colorPercent));
+                startR = ColorOper.Interpolate(startColorAtla.rRGB, endColorAtla.rRGB, counter - (rect.Width - 2) * startColorAtla.colorPercent,
+                                                                        (rect.Width - 2) * (endColorAtla.colorPercent - startColorAtla.colorPercent));
+                startG = ColorOper.Interpolate(startColorAtla.gRGB, endColorAtla.gRGB, counter - (rect.Width - 2) * startColorAtla.colorPercent,
+                                                                        (rect.Width - 2) * (endColorAtla.colorPercent - startColorAtla.colorPercent));
+                startB = ColorOper.Interpolate(startColorAtla.bRGB, endColorAtla.bRGB, counter - (rect.Width - 2) * startColorAtla.colorPercent,
+                                                                        (rect.Width - 2) * (endColorAtla.colorPercent - startColorAtla.colorPercent));
                 startR = startR < 0 ? 0 : startR;
                 startG = startG < 0 ? 0 : startG;
                 startB = startB < 0 ? 0 : startB;

@@ -415,9 +415,9 @@ namespace SurfaceForm.Dialog
             for (int i = startPercent; i < ((rec.Width - 2) * end.colorPercent); i++)
             {
                 {
-                    resultRed = Interpolate(start.rRGB, end.rRGB, i - rec.Width * start.colorPercent, rec.Width * (end.colorPercent - start.colorPercent));
-                    resultGreen = Interpolate(start.gRGB, end.gRGB, i - rec.Width * start.colorPercent, rec.Width * (end.colorPercent - start.colorPercent));
-                    resultBlue = Interpolate(start.bRGB, end.bRGB, i - rec.Width * start.colorPercent, rec.Width * (end.colorPercent - start.colorPercent));
+                    resultRed = Interpolate(start.rRGB, end.rRGB, i - (rec.Width - 2) * start.colorPercent, (rec.Width - 2) * (end.colorPercent - start.colorPercent));
+                    resultGreen = Interpolate(start.gRGB, end.gRGB, i - (rec.Width - 2) * start.colorPercent, (rec.Width - 2) * (end.colorPercent - start.colorPercent));
+                    resultBlue = Interpolate(start.bRGB, end.bRGB, i - (rec.Width - 2) * start.colorPercent, (rec.Width - 2) * (end.colorPercent - start.colorPercent));
 
                     resultRed = resultRed < 0 ? 0 : resultRed;
                     resultGreen = resultGreen < 0 ? 0 : resultGreen;

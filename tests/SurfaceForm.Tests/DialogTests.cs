@@ -106,6 +106,13 @@ namespace SurfaceForm.Tests
                 using (var dialog = new ShadeguideDialog(data, new ShadeguidProp()))
                 {
                     dialog.Show();
+                    // The bar's 300 inner pixels: green (0.5) to red (1) over pixels 150 to 300.
+                    var bar = Ui.Get<PictureBox>(dialog, "pictureBox1");
+                    using (var image = new System.Drawing.Bitmap(bar.Width, bar.Height))
+                    {
+                        bar.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, bar.Width, bar.Height));
+                        Assert.Equal((int)(148 * 255f / 150), image.GetPixel(298, 10).R);
+                    }
                     Ui.Get<TextEdit>(dialog, "textEdit_MinVal").Text = "100";
                     Ui.Click(dialog, "btnOK");
                     Assert.Single(messages);
